@@ -1,0 +1,41 @@
+using UnityEngine;
+
+/// <summary>
+/// Tweens camera field of view from its value at Init to the target over duration seconds.
+/// </summary>
+public class CameraFov : Cocos2dAction
+{
+    float _duration;
+    float _start_time;
+    float _start;
+    float _end;
+    Camera _cam;
+
+    public CameraFov(Camera target, float end_fov, float duration = 1.0f)
+    {
+        _cam = target;
+        _end = end_fov;
+        _duration = duration;
+    }
+
+    public override void Init()
+    {
+        _start_time = Time.time;
+        _start = _cam.fieldOfView;
+        initialized = true;
+    }
+
+    public override void Update()
+    {
+        if (!completed)
+        {
+            _cam.fieldOfView = Mathf.Lerp(_start, _end, (Time.time - _start_time) / _duration);
+            if (Time.time - _start_time >= _duration)
+            {
+                // Snaps to the end value because the last Lerp step may fall short of it.
+                EndAction();
+                _cam.fieldOfView = _end;
+            }
+        }
+    }
+}

@@ -1,0 +1,50 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class EroticNewsExposureData : ExposureData
+{
+    public EroticNewsExposureData (GirlData girl, float i, bool e) : base (girl, i, e)
+    {
+        this.name = "erotic-news";
+    }
+
+    /// <summary>
+    /// The most costly news type, topping out at 100,000.
+    /// </summary>
+    public override int GetPrice ()
+    {
+        float fans_count = this.girl_ref.fans_data.fans_count;
+        if (fans_count < 5000)
+        {
+            return 750;
+        }
+        else if (fans_count < 10000)
+        {
+            return 1500;
+        }
+        else if (fans_count < 20000)
+        {
+            return 3000;
+        }
+        else if (fans_count < 40000)
+        {
+            return 6000;
+        }
+        else if (fans_count < 60000)
+        {
+            return 12000;
+        }
+        else if (fans_count < 80000)
+        {
+            return 22500;
+        }
+        else if (fans_count < 100000)
+        {
+            return 50000;
+        }
+        else
+        {
+            return 100000;
+        }
+    }
+}

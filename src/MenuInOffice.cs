@@ -1,0 +1,86 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+/// <summary>
+/// In-office pause menu. Time is paused while it is open.
+/// </summary>
+public class MenuInOffice : Window
+{
+    public GameObject save_complete;
+    public Button look_game_ending_data_btn;
+
+    public override void Open()
+    {
+        base.Open();
+        Globals.office_scene.PauseTime(true);
+        if (Globals.self.has_seen_game_ending)
+        {
+            look_game_ending_data_btn.gameObject.SetActive(true);
+        }
+        else
+        {
+            look_game_ending_data_btn.gameObject.SetActive(false);
+        }
+
+        allow_esc_close = true;
+    }
+
+    public override void Close()
+    {
+        base.Close();
+        Globals.office_scene.PauseTime(false);
+        save_complete.SetActive(false);
+    }
+
+    public void Audio()
+    {
+        Globals.office_scene.audio_settings.Open();
+    }
+
+    public void SaveAchives()
+    {
+        Globals.self.save_to_file();
+        save_complete.SetActive(true);
+        // The game is saved to file before the zip is created.
+        Globals.create_zip();
+    }
+
+    public void LookGameEndingData()
+    {
+        Close();
+        Globals.office_scene.game_ending_wnd.Open();
+    }
+
+    public void ContinueGame()
+    {
+        Close();
+    }
+
+    /// <summary>
+    /// Clears the scene's actions, windows and player, and disables input so nothing runs during
+    /// the fade. Time is resumed so the fade can play; the title scene loads when it ends.
+    /// </summary>
+    public void QuitToTitle()
+    {
+        Globals.office_scene.ClearAllActions();
+        close_others_wnds();
+        allow_esc_close = false;
+        Globals.self = null;
+        Globals.canvases_cache.Clear();
+        Globals.office_scene.PauseTime(false);
+        EventSystem.current.enabled = false;
+        Globals.office_scene.cam_screen_effect.FadeToBlack(
+        delegate
+        {
+            UnityEngine.SceneManagement.SceneManager.LoadScene("Title");
+        }
+        , false);
+    }
+
+    public void close_save_complete()
+    {
+        save_complete.SetActive(false);
+    }
+
+}

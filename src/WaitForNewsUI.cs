@@ -1,0 +1,75 @@
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+
+/// <summary>
+/// Waiting dialog for producing news: the countdown starts as soon as it opens, and when it ends
+/// the news is made and the window closes itself.
+/// </summary>
+public class WaitForNewsUI : CommonWindowUI
+{
+    public MakeNewsUI make_news_ui;
+    public int news_text_number;
+    public Girl girl_ref;
+    SleepFor wait_action;
+    public BigCommonWnd big_common_wnd;
+    public MultiLanguageUIText main_words;
+    public Image time_icon;
+    public MultiLanguageUIText last_time;
+
+    public override void init_UI()
+    {
+        base.init_UI();
+        // Game time runs while the news is being made; the close callback pauses it again however
+        // the window is closed.
+        Globals.office_scene.PauseTime(false);
+        big_common_wnd.close_function = () =>
+        {
+            Globals.office_scene.PauseTime(true);
+        };
+        big_common_wnd.portrait_static.sprite = girl_ref.girl_data.portrait_static;
+        big_common_wnd.confirm_btn.gameObject.SetActive(false);
+        big_common_wnd.allow_esc_close = false;
+        big_common_wnd.close_btn.gameObject.SetActive(false);
+        Globals.languageTable.SetText(big_common_wnd.title, "promote");
+        Globals.languageTable.SetText(big_common_wnd.confirm_text, "good");
+        Globals.languageTable.SetText(main_words, "waiting_for_news");
+        // The wait is a fixed 10800 game-time units scaled by the reality rate, so a higher rate
+        // gives a shorter real wait.
+        Sequence sequence = SleepThenCallFunction(10800f / Globals.game_reality_time_rate, refresh, false);
+        // Keeps the sleep action so the countdown can read its remaining time; this relies on the
+        // sleep being the sequence's first action.
+        wait_action = sequence.actions[0] as SleepFor;
+        wait_time_begin();
+    }
+
+    public override void FixedFrameFunc()
+    {
+        base.FixedFrameFunc();
+        if (wait_action != null)
+        {
+            // Once the remaining time reaches zero the reference is dropped, so the icon and label
+            // keep their last values.
+            if (wait_action.get_time_last() > 0)
+            {
+                time_icon.fillAmount = (float)wait_action.get_time_last() / wait_action._duration;
+                last_time.text = Globals.GetTimeLastStr(wait_action.get_time_last());
+            }
+            else
+                wait_action = null;
+        }
+    }
+
+    void refresh()
+    {
+        Globals.languageTable.SetText(main_words, "news_complete");
+        // Closing is allowed again only after the wait, because the controls were hidden and Esc
+        // blocked during it.
+        big_common_wnd.allow_esc_close = true;
+        big_common_wnd.close_btn.gameObject.SetActive(true);
+        big_common_wnd.confirm_btn.gameObject.SetActive(true);
+        make_news_ui._news(news_text_number);
+        big_common_wnd.Close();
+        wait_time_over();
+    }
+}
