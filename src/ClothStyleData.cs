@@ -14,6 +14,12 @@ public class ClothStyleData : GirlLiveOptionData
         funny_cloth_style,
         sexy_cloth_style,
         elegant_cloth_style,
+        sexy_clothes,
+        formal_wear,
+        kimono,
+        kindergarten_uniform,
+        transparent_clothes,
+        nue_body_clothes,
     }
 
     public ClothStyleType style;

@@ -49,7 +49,7 @@ public class ExchangeBackgroundBoard : CommonWindowUI
         // Options with style none are skipped and never listed.
         foreach(var v in girl_ref.girl_data.room_data_ref.bg_board_datas.options)
         {
-            if(v.style != BackgroundBoardStyle.none)
+            if(v.style != BackgroundBoard.BackgroundBoardStyle.none_bg_board)
             {
                 // Each call instantiates new items without clearing earlier ones, so calling this
                 // twice would list every option twice.

@@ -27,6 +27,7 @@ public class FacilityData : GirlLiveOptionData
         MIC,
         LED,
         all_others,
+        coffee_machine,
     }
 
     public enum Size

@@ -31,7 +31,7 @@ public class FurnitureSuit
     public FurnitureSuit (SuitType type_input)
     {
         type = type_input;
-        if (type == SuitType.BabyBed)
+        if (type == SuitType.Comfort)
         {
             suit_elements.Add(FurnitureType.椅子);
             suit_elements.Add(FurnitureType.凳子);

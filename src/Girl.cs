@@ -818,7 +818,7 @@ public class Girl: ActorInOffice
                 else
                 {
                     LiveProgramDuration(delta_time * Globals.office_scene.get_time_speed_up_rate());
-                    if (Globals.self.assist_idx >= PlayerInfo.AssistTutorial.dialog_choose_1)
+                    if (Globals.self.assist_idx >= PlayerInfo.AssistTutorial.welcome_and_need_help_or_not)
                     {
                         LiveProgramData current_live_program = girl_data.live_programs.get_current_option_data();
                         girl_data.tired += girl_data.get_tired_decrease_when_live_programe();
@@ -1698,7 +1698,7 @@ public class Girl: ActorInOffice
 
     public void Rest_a_while_loop()
     {
-        if (Globals.self.assist_idx >= PlayerInfo.AssistTutorial.chating_tip_visit && talk_in_live_with == null)
+        if (Globals.self.assist_idx >= PlayerInfo.AssistTutorial.first_kpi_player_move && talk_in_live_with == null)
         {
             WorkDayOff(true);
             string lines = "girl_go_to_rest_line_" + UnityEngine.Random.Range(0, 4);

@@ -1372,7 +1372,7 @@ public class GirlData: ActorData {
             index -= decrease;
             // The index is clamped at zero. It is also forced to 0 during the early guide steps,
             // so no bad opinion builds up before that guide stage has passed.
-            if(index < Mathf.Epsilon || Globals.self.assist_idx <= Guider.GUIDE_GIRL.OPEN_GIRL_WIN_2) {
+            if(index < Mathf.Epsilon || Globals.self.assist_idx <= PlayerInfo.AssistTutorial.after_arrange_program) {
                 index = 0f;
             }
         }
@@ -1419,7 +1419,7 @@ public class GirlData: ActorData {
             right_texts = Regex.Split(right_text, "\n");
         }
 
-        public List<string> get_facility_effect_str(FacilityData facility, bool is_train_wnd) {
+        public List<string> get_facility_effect_str(FacilityData facility, bool is_train_wnd = false) {
             List<string> ret = new List<string>();
 
             // display face add
@@ -3156,7 +3156,7 @@ public class GirlData: ActorData {
     /// </summary>
     public static List<Sprite> train_icon_sprites = load_train_icon_sprites();
 
-    public static Sprite GetTrainSpriteByName(string name, string suffix, int lv) {
+    public static Sprite GetTrainSpriteByName(string name, string suffix, int lv = -1) {
         string icon_name_with_lv;
         // A level of −1 means the icon name has no level part. Otherwise the name becomes name_lv
         // plus the suffix, for example "cloth_2" plus the suffix.

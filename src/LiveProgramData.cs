@@ -29,6 +29,21 @@ public class LiveProgramData : GirlLiveOptionData
         sleep,
         eat,
         taobao,
+        kpop_dance,
+        FPS_game,
+        MOBA,
+        puzzle_game,
+        makeup,
+        s_makeup,
+        asmr,
+        game_show,
+        toy,
+        cosplay,
+        chat,
+        outside,
+        guide_download,
+        channel_change,
+        exam,
     }
 
     public LiveProgram program;

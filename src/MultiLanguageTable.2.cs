@@ -8,10 +8,7 @@ using Random = UnityEngine.Random;
 
 public partial class MultiLanguageTable
 {
-	public static Dictionary<string, string[]> table;
-	public static List<string> string_needs_harmonize;
-
-    public void SetText(Text uiText, string key, string[] strings = null)
+    public void SetText(Text uiText, string key, params string[] strings)
     {
         if(uiText == null) {
             global::Globals.Assert(false, "");
@@ -32,7 +29,7 @@ public partial class MultiLanguageTable
         }
     }
 
-    public static string GetText(string key, string[] strings = null)
+    public static string GetText(string key, params string[] strings)
 	{
         // In the editor, outside play mode, the Title scene shows raw keys.
         if (!UnityEngine.Application.isPlaying)
@@ -45,7 +42,7 @@ public partial class MultiLanguageTable
 
         string str = "";
 		if(table.ContainsKey(key)) {
-			if(strings == null) {
+			if(strings == null || strings.Length == 0) {
 				str = table[key][(int)global::Globals.current_language];
 			}
 			else {
@@ -83,7 +80,7 @@ public partial class MultiLanguageTable
 
     static string get_harmonized_text(string original)
     {
-        if(global::Globals.current_language != Language.kZN)
+        if(global::Globals.current_language != global::Globals.Languages.china)
         {
             return original;
         }

@@ -473,10 +473,4 @@ public partial class MultiLanguageTable
 			""
 		});
 	}
-
-	/// <summary>
-	/// This maps a text key to its per-language array. It is null until assigned, so it must be
-	/// created before any add_* method runs.
-	/// </summary>
-	public static Dictionary<string, string[]> table;
 }

@@ -7,13 +7,6 @@ using System;
 public partial class MultiLanguageTable
 {
     /// <summary>
-    /// Shared key-to-translations map that every add_* method fills. It must be assigned a
-    /// dictionary before add_shooter_lines runs, or the first Add throws NullReferenceException.
-    /// Each value is one array of five strings, one per language slot.
-    /// </summary>
-    public static Dictionary<string, string[]> table;
-
-    /// <summary>
     /// Adds the audience chat lines: bad_msg_0 to bad_msg_117, the two filtered-message
     /// placeholders, and good_msg_0 to good_msg_53. Dictionary.Add throws ArgumentException on a
     /// key that already exists. A second call on the same table therefore stops at bad_msg_0, and

@@ -22,6 +22,21 @@ public partial class MultiLanguageTable
         }
     }
 
+    // Builds the table from every add_* filler. The word lists stay empty: src holds no words for them.
+    static void InitTable()
+    {
+        table = new Dictionary<string, string[]>();
+        harmony_strings = new List<string>();
+        string_needs_harmonize = new List<string>();
+        add_girl_live_lines();
+        add_fans_meeting_lines();
+        add_camgirl_title_lines();
+        add_ability_skilled_tooltip_lines();
+        add_shooter_lines();
+        add_fans_letter_words();
+        add_furniture_lines();
+    }
+
     public static bool steam_init_error;
 
     public static Dictionary<string, string[]> table;

@@ -1593,7 +1593,7 @@ public class OfficeScene : LevelController
 		base.OnDestroy();
 	}
 
-	public bool ChangeCash(float delta, Button btn, bool auto_ask_for_debt = true )
+	public bool ChangeCash(float delta, Button btn = null, bool auto_ask_for_debt = true )
 	{
 		cash_ui_mover.ScaleToTarget(1.25f, 0.2f, true);
 		SleepThenCallFunction(0.2f, ()=>

@@ -141,5 +141,8 @@ public partial class PlayerInfo
         Easy,
         Normal,
         Max,
+        Caring,
+        Hard,
+        Hell,
     }
 }

@@ -24,7 +24,7 @@ public class PopTipInOffice : Actor
 	}
 
 	Color32 color_cache;
-	public void SetDelta (float delta, bool will_up)
+	public void SetDelta (float delta, bool will_up = true)
 	{
 		
 		tip.text = prefix + delta.ToString ("F0") + suffix;

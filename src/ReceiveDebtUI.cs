@@ -61,14 +61,14 @@ public class ReceiveDebtUI : CommonWindowUI
     public void what_do_i_do_btn()
     {
         main_words.alignment = TextAnchor.UpperLeft;
-        if (Globals.self.difficulty == PlayerInfo.Difficulty.easy && Globals.self.investment_rest_times > 0)
+        if (Globals.self.difficulty == PlayerInfo.Difficulty.Easy && Globals.self.investment_rest_times > 0)
         {
             main_words.alignment = TextAnchor.UpperCenter;//合中
             Globals.languageTable.SetText(title, "investment");
             Globals.languageTable.SetText(main_words, "debt_warning_easy_mode", new string[] { Globals.self.investment_rest_times.ToString() });
             Globals.languageTable.SetText(debt, "receive_investment", new string[] { debt_cash.ToString() });
         }
-        else if (Globals.self.difficulty == PlayerInfo.Difficulty.easy && Globals.self.investment_rest_times == 0)
+        else if (Globals.self.difficulty == PlayerInfo.Difficulty.Easy && Globals.self.investment_rest_times == 0)
         {
             Globals.languageTable.SetText(title, "debt");
             Globals.languageTable.SetText(main_words, "debt_warning_overcost_too_many_times");
@@ -104,7 +104,7 @@ public class ReceiveDebtUI : CommonWindowUI
         // Easy mode spends one investment use per confirm. Example: with 2 left, two confirms are
         // free. The third (0 to -1) sets the debt and target, and later confirms take the else
         // branch.
-        if (Globals.self.difficulty == PlayerInfo.Difficulty.easy && Globals.self.investment_rest_times >= 0)
+        if (Globals.self.difficulty == PlayerInfo.Difficulty.Easy && Globals.self.investment_rest_times >= 0)
         {
             Globals.self.investment_rest_times -= 1;
             if(Globals.self.investment_rest_times == -1)//获得最后一次免费权利

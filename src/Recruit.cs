@@ -104,7 +104,7 @@ public class Recruit : Window
                 {
                     // Only leveled styles other than normal and wordless become labels. If none
                     // qualify, one "no_voice_skill" label keeps the layout from staying empty.
-                    if (option.level > 0 && option.style != VoiceData.VoiceStyle.normal && option.style != VoiceData.VoiceStyle.wordless)
+                    if (option.level > 0 && option.style != VoiceData.VoiceStyle.none_voice && option.style != VoiceData.VoiceStyle.wordless)
                     {
                         GameObject go = GameObject.Instantiate(resumes[count].voice_skill_prefab.gameObject);
                         go.transform.SetParent(resumes[count].voice_skill_layout.transform);

@@ -4,7 +4,7 @@ public class ShoesData : GirlLiveOptionData
 {
     public enum ShoesStyle
     {
-        none_shoes, sport_shoes, dance_shoes, sneakers, slippers, high_heels
+        none_shoes, sport_shoes, dance_shoes, sneakers, slippers, high_heels, barefoot
     }
 
     public ShoesStyle style;

@@ -202,7 +202,7 @@ public class TitleSceneController : LevelController
 
 
     //新游戏没有存档
-    public void new_game_empty_archive(bool is_overwrite)
+    public void new_game_empty_archive(bool is_overwrite = false)
     {
         name_your_company.is_overwrite = is_overwrite; 
         name_your_company.Open();

@@ -17,7 +17,15 @@ public class VoiceData : GirlLiveOptionData
         dirty,
         funny,
         cool,
-        spicy
+        spicy,
+        moan,
+        clear,
+        falsetto,
+        nasal,
+        hoarse,
+        magnetic,
+        rounded,
+        bright
     }
 
     public VoiceStyle style;

@@ -29,7 +29,7 @@ public class WaitForShoes : CommonWindowUI
         option_name.gameObject.SetActive(true);
         // Choosing no shoes gets different lines and, on confirm, skips both the cost and the
         // wait.
-        if (shoes_data.style == ShoesStyle.none)
+        if (shoes_data.style == ShoesData.ShoesStyle.none_shoes)
         {
             Globals.languageTable.SetText(girl_words, "girl_change_shoes_words_none_shoes");
             Globals.languageTable.SetText(big_common_wnd.confirm_text, "believe_me");
@@ -57,7 +57,7 @@ public class WaitForShoes : CommonWindowUI
     {
         Globals.office_scene.PauseTime(false);
         desc.gameObject.SetActive(false);
-        if (shoes_data.style == ShoesStyle.none)
+        if (shoes_data.style == ShoesData.ShoesStyle.none_shoes)
         {
             wait_over(girl_ref.girl_data);
         }
@@ -116,7 +116,7 @@ public class WaitForShoes : CommonWindowUI
         girl_data.shoes_datas.set_current(shoes_data.style);
         Globals.office_scene.train.UpdateUI();
         Globals.office_scene.girl_info.update_facility_icons();
-        if (shoes_data.style == ShoesStyle.none)
+        if (shoes_data.style == ShoesData.ShoesStyle.none_shoes)
         {
             Globals.languageTable.SetText(girl_words, "change_to_none_shoes");
             Globals.languageTable.SetText(training_text, "height_has_not_up_in_tooltip");

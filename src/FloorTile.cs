@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Part of the old block map (Block); nothing else uses it.
+/// </summary>
+public class FloorTile : MonoBehaviour
+{
+}
