@@ -33,7 +33,8 @@ public class IniFile
     public string get(string key)
     {
         string v;
-        return values.TryGetValue(key, out v) ? v : null;
+        // A missing key reads as an empty value.
+        return values.TryGetValue(key, out v) ? v : "";
     }
 
     public string get(string key, string default_value)

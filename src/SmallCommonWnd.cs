@@ -238,6 +238,8 @@ public class SmallCommonWnd : Window
         TipDialogUI ui = create_body<TipDialogUI>(wnd);
         ui.small_common_wnd = wnd;
         ui.init_UI();
+        ui.confirm_btn.gameObject.SetActive(false);
+        ui.refuse_btn.gameObject.SetActive(false);
         Globals.languageTable.SetText(ui.self_title, title);
         Globals.languageTable.SetText(ui.main_words, words);
         return ui;

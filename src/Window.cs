@@ -17,6 +17,7 @@ public class Window : Actor
     [HideInInspector]
     public WindowType type = WindowType.normal;
     public bool allow_esc_close = true;
+    [HideInInspector]
     public Girl girl_ref;
     public GameObject assistant;
     public MultiLanguageUIText assistant_text;

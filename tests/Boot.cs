@@ -31,7 +31,35 @@ public static class Boot
             registered = true;
         }
         EngineHost.Reset();
+        EngineHost.LastException = null;
         EngineHost.LoadFirstScene("Title");
         EngineHost.Frame();
+    }
+
+    /// <summary>
+    /// From the title's own handlers (behind the licence check): new game, an empty slot, the
+    /// company's name and difficulty, then the office scene once the fade is over.
+    /// </summary>
+    public static OfficeScene NewGame(string company = "TestCo", bool easy = true)
+    {
+        NewDataDir();
+        Title();
+        Globals.title_scene_controller.new_game_menu_btn();
+        UnityEngine.Object.FindObjectOfType<MenuArchives>().archive_items[0].btn.onClick.Invoke();
+        NameYourCompany naming = UnityEngine.Object.FindObjectOfType<NameYourCompany>();
+        naming.msg.text = company;
+        if (easy)
+        {
+            naming.easy_difficulty();
+        }
+        else
+        {
+            naming.normal_difficulty();
+        }
+        naming.NameComplete();
+        EngineHost.RunSeconds(3f);
+        Assert.Equal("office", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+        Assert.Null(EngineHost.LastException);
+        return Globals.office_scene;
     }
 }

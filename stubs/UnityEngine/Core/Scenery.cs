@@ -90,11 +90,12 @@ namespace UnityEngine
 					return Child(owner.transform, name).transform;
 				if (typeof(Component).IsAssignableFrom(t))
 				{
-					if (t.Assembly != typeof(Object).Assembly)
+					if (t.Assembly != typeof(Object).Assembly && !typeof(UI.Graphic).IsAssignableFrom(t) && !typeof(UI.Selectable).IsAssignableFrom(t))
 					{
-						// A game class: the scene's one object of that type. Where the scene holds several (or only the
-						// owner itself), the field is state the game sets, and stays null.
-						Component[] held = Pool(owner, t).Take(2).ToArray();
+						// A game class (not a UI element): the scene's one object of that type. Where the scene holds several
+						// (or only the owner itself), the field is state the game sets, and stays null. Placeholders are
+						// layout and never shared.
+						Component[] held = Pool(owner, t).Where(c => !c.gameObject.placeholder).Take(2).ToArray();
 						if (held.Length > 0)
 							return held.Length == 1 && !ReferenceEquals(held[0], owner) ? held[0] : null;
 					}
@@ -115,11 +116,11 @@ namespace UnityEngine
 			return null;
 		}
 
-		// The components of that type a field may point at: the running scenes', or for a template its own hierarchy's.
+		// The components of that type a field may point at: the running scenes', and for a template its own hierarchy's too.
 		static IEnumerable<Component> Pool(Component owner, Type t)
 		{
 			if (owner.go.asset)
-				return owner.transform.root.go.Walk(true).Where(t.IsInstanceOfType);
+				return owner.transform.root.go.Walk(true).Where(t.IsInstanceOfType).Concat(Engine.GameComponents(t));
 			return Engine.GameComponents(t);
 		}
 

@@ -30,7 +30,6 @@ namespace UnityEngine
 	{
 		public Collider collider { get; set; }
 		public Vector3 point { get; set; }
-		public Transform transform { get { return collider != null ? collider.transform : null; } }
 	}
 
 	public struct LayerMask
@@ -65,7 +64,6 @@ namespace UnityEngine
 	public class CharacterController : Collider
 	{
 		public float radius { get; set; } = 0.5f;
-		public float height { get; set; } = 2f;
 		public Vector3 center { get; set; }
 	}
 }
