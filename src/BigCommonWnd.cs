@@ -94,6 +94,23 @@ public class BigCommonWnd : Window
         ui.init_UI();
     }
 
+    /// <summary>
+    /// She resigns to marry a client: the dialogue, then the news of it. The window's own buttons
+    /// are hidden, so the body's buttons lead on; leaving it sends her out of the office.
+    /// </summary>
+    public static void open_lost_girl_dialogue_UI(Girl girl)
+    {
+        BigCommonWnd wnd = CreateWnd();
+        LostGirlDialogueUI ui = create_body<LostGirlDialogueUI>(wnd);
+        ui.big_common_wnd = wnd;
+        ui.girl_ref = girl;
+        wnd.confirm_btn.gameObject.SetActive(false);
+        wnd.close_btn.gameObject.SetActive(false);
+        wnd.confirm_function = ui.Close;
+        wnd.close_function = ui.Close;
+        ui.init_UI();
+    }
+
     static void open_target_UI(string target, bool new_target)
     {
         BigCommonWnd wnd = CreateWnd();

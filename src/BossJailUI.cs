@@ -119,11 +119,11 @@ public class BossJailUI : CommonWindowUI {
         var days_to_sue = Globals.office_scene.get_days_to_ceremony();
 
         Globals.self.date = Globals.self.date.AddDays(jail_duration);
-        // Month is compared numerically, so a December-to-January skip does not count as a new
-        // month.
-        if (Globals.self.date.Month > month_befor && Globals.office_scene.get_days_to_ceremony() > days_to_sue) {
+        // A sentence crosses at most one month end, so any change of month (December to January
+        // too) is a new month.
+        if (Globals.self.date.Month != month_befor && Globals.office_scene.get_days_to_ceremony() > days_to_sue) {
             Globals.languageTable.SetText(assist_welcome_words, "we_miss_ceremony_and_girl_wait_for_money");
-        } else if (Globals.self.date.Month > month_befor) {
+        } else if (Globals.self.date.Month != month_befor) {
             Globals.languageTable.SetText(assist_welcome_words, "girls_wait_for_money");
         } else if (Globals.office_scene.get_days_to_ceremony() > days_to_sue) {
             Globals.languageTable.SetText(assist_welcome_words, "we_miss_ceremony");

@@ -831,6 +831,7 @@ public class Ceremony : Window
 
     void show_assist_words_and_set_award_data(string winner)
     {
+        award_ui_end_btn.onClick.RemoveAllListeners();
         cash_increase_text.text = "";
         exposure_all_text.text = "";
         cash_increase_text.gameObject.SetActive(false);
@@ -1093,7 +1094,7 @@ public class Ceremony : Window
         Globals.self.ceremony_times += 1;
         Globals.self.cash_increase_during_quarter = 0.0f;
         bribe_ratio = 0.0f;
-        AwardRecord.Record r = new AwardRecord.Record(award_record_list);
+        AwardRecord.Record r = new AwardRecord.Record(new List<string>(award_record_list));
         Globals.self.award_record_list.Add(r);
         Globals.self.save_to_file();
         Globals.office_scene.PauseTime(false);

@@ -118,16 +118,16 @@ public class ClientData : ActorData
             if (news_id_temp != "")
             {
                 Globals.languageTable.SetText(news_ui.news_title, news_id_temp);
-                Globals.languageTable.SetText(news_ui.news_main_text, news_id_temp + "_description");
+                Globals.languageTable.SetText(news_ui.news_main_text, news_id_temp + "_description", new string[] { girl_data.stage_name });
                 Globals.self.NewsHappened(news_id_temp);
             }
         }
         else if (client_type == ClientType.dad)
         {
-            if (Globals.self.IsNewsHappened("dad_sell_daughter_news_0"))
+            if (!Globals.self.IsNewsHappened("dad_sell_daughter_news_0"))
             {
                 Globals.languageTable.SetText(news_ui.news_title, "dad_sell_daughter_news_0");
-                Globals.languageTable.SetText(news_ui.news_main_text, "dad_sell_daughter_news_0_description");
+                Globals.languageTable.SetText(news_ui.news_main_text, "dad_sell_daughter_description_0");
                 Globals.self.NewsHappened("dad_sell_daughter_news_0");
             }
         }

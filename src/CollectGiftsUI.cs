@@ -168,8 +168,8 @@ public class CollectGiftsUI : CommonWindowUI
 
                 // These calls run while the lists still hold this collection, before the counts
                 // are zeroed below.
-                host_girl_data.get_gifts_gain_total_value(host_girl_data.gift_gain_list_in_live_with);
-                another_girl_data.get_gifts_gain_total_value(another_girl_data.gift_gain_list_in_live_with);
+                host_girl_data.ask_salary_when_earn_money(host_girl_data.get_gifts_gain_total_value(host_girl_data.gift_gain_list_in_live_with));
+                another_girl_data.ask_salary_when_earn_money(another_girl_data.get_gifts_gain_total_value(another_girl_data.gift_gain_list_in_live_with));
 
                 reset_gifts_to_zero(girl_ref.girl_data.gift_gain_list_in_live_with);
                 reset_gifts_to_zero(girl_ref.another_girl_live_with.girl_data.gift_gain_list_in_live_with);

@@ -1,8 +1,10 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
 /// State of the furniture edit mode: the piece being handled, the wall material picked in the
-/// paint list, and the tips shown over placed pieces.
+/// paint list, and the tips shown over placed pieces. The furniture list, the placing click, the
+/// operate panel's remove button and the paint click call the handlers below.
 /// </summary>
 public class FurEditController : MonoBehaviour
 {
@@ -12,4 +14,124 @@ public class FurEditController : MonoBehaviour
     public PopTipInOffice suits_data_pop_tip;
     // Shows the stock change when a piece goes into or out of a room.
     public PopTipInOffice stock_pop_tip;
+
+    /// <summary>
+    /// Takes a piece of that kind out of stock, or buys a new one at its price. Null when the
+    /// cash is short.
+    /// </summary>
+    public FurnitureGameObj pick_furniture(FurnitureSubType sub_type)
+    {
+        FurData data = Globals.self.get_furniture_in_stock(sub_type);
+        if (data != null)
+        {
+            Globals.self.in_stock_fur_data_list.Remove(data);
+        }
+        else
+        {
+            data = RoomData.create_new_furniture(sub_type, 0, Vector3.zero, Vector3.zero, true);
+            if (!Globals.office_scene.ChangeCash(-data.Price, null))
+            {
+                return null;
+            }
+        }
+        data.inStock = false;
+        current_furniture = Instantiate(Resources.Load<GameObject>("Prefabs/Furniture/" + sub_type.ToString())).GetComponent<FurnitureGameObj>();
+        current_furniture.fur_data_ref = data;
+        return current_furniture;
+    }
+
+    /// <summary>
+    /// Puts the held piece into the room at pos, turned rotate_state quarter turns, if all the
+    /// blocks it covers there are editable and free; false leaves it held.
+    /// </summary>
+    public bool place_furniture(Room room, Vector3 pos, int rotate_state)
+    {
+        FurnitureGameObj obj = current_furniture;
+        obj.transform.position = pos;
+        obj.transform.rotation = Quaternion.Euler(new Vector3(0, rotate_state * 90, 0));
+        obj.fur_data_ref.rotate_state = rotate_state;
+        obj.fur_data_ref.StartPoint = obj.recalculate_search_start_point();
+        obj.calculate_item_grids();
+        List<Vector3> blocks = obj.recalculate_all_blocks();
+        Dictionary<string, bool> able = blocks_taken(room, obj);
+        if (able != null)
+        {
+            foreach (Vector3 block in blocks)
+            {
+                if (!able.TryGetValue(block.ToString(), out bool free) || !free)
+                {
+                    return false;
+                }
+            }
+        }
+        obj.Blocks = blocks;
+        set_blocks(room, obj, false);
+        room.add_furniture(obj);
+        current_furniture = null;
+        return true;
+    }
+
+    /// <summary>
+    /// Sends a placed piece back into stock and frees its blocks.
+    /// </summary>
+    public void remove_furniture(FurnitureGameObj obj)
+    {
+        Room room = obj.room_belong_ref;
+        set_blocks(room, obj, true);
+        room.remove_furniture(obj);
+        if (current_furniture == obj)
+        {
+            current_furniture = null;
+        }
+    }
+
+    /// <summary>
+    /// Paints the room's paintable walls with the material picked in the paint list.
+    /// </summary>
+    public void paint_walls(Room room)
+    {
+        foreach (MeshRenderer wall in room.walls_able_to_paint)
+        {
+            wall.materials = new Material[] { current_choosen_shared_material };
+        }
+    }
+
+    // Wall pieces take the wall's blocks, carpets none, the rest the floor's (as Room.Awake marks them).
+    static Dictionary<string, bool> blocks_taken(Room room, FurnitureGameObj obj)
+    {
+        switch (obj.fur_data_ref.type)
+        {
+            case FurnitureType.空调:
+            case FurnitureType.电视:
+            case FurnitureType.壁架:
+            case FurnitureType.壁灯:
+            case FurnitureType.壁镜:
+            case FurnitureType.挂饰:
+            case FurnitureType.海报壁画:
+                return room.room_data_ref.editable_blocks_for_wall_deco_able;
+            case FurnitureType.地毯:
+                return null;
+            default:
+                return room.room_data_ref.editable_blocks_able;
+        }
+    }
+
+    static void set_blocks(Room room, FurnitureGameObj obj, bool free)
+    {
+        Dictionary<string, bool> able = blocks_taken(room, obj);
+        if (able == null)
+        {
+            return;
+        }
+        Dictionary<string, bool> wall = room.room_data_ref.editable_blocks_for_wall_deco_able;
+        foreach (Vector3 block in obj.Blocks)
+        {
+            able[block.ToString()] = free;
+            // Tall pieces also cover the wall behind them.
+            if (able != wall && obj.is_tall_furniture() && wall.ContainsKey(block.ToString()))
+            {
+                wall[block.ToString()] = free;
+            }
+        }
+    }
 }

@@ -224,7 +224,7 @@ public static class GameEndingData
         }
         // Equal counts trigger this line, including when both are 0, so it also appears with no
         // letters at all.
-        if(return_money_to_special_and_rich_fans_times == fans_letters_count)
+        if(return_money_to_special_and_rich_fans_times == super_fans_count)
         {
             data = new GameEndingDataItem();
             data.mult_language_key = "all_special_fans_money_returned";

@@ -769,7 +769,7 @@ public class Girl: ActorInOffice
                 {
                     skilled.valid_duration_talk += delta_time;
                     skilled.valid_duration_game += delta_time;
-                    skilled.valid_duration_game += delta_time;
+                    skilled.valid_duration_art += delta_time;
                 }
                 break;
             default:

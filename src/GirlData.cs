@@ -485,7 +485,6 @@ public class GirlData: ActorData {
                     right_text += "+" + (girl_data_ref.attractive_ability_data.live_score_effect_art() * 0.8f).ToString("F0") + "\n";
                     left_text += MultiLanguageTable.GetText("talk_score", null) + "\n";
                     right_text += "+" + (girl_data_ref.attractive_ability_data.live_score_effect_talk() * 0.2f).ToString("F0") + "\n";
-                    right_text += "\n\n";
 
 
 
@@ -667,7 +666,7 @@ public class GirlData: ActorData {
             left_text += MultiLanguageTable.GetText(girl_data_ref.get_current_voice_match_result_str(), null) + "\n";
             right_text += voice_effect.ToString("+#;-#;0") + "\n";
             left_text += "\u3000\u3000" + MultiLanguageTable.GetText("voice_level", new string[] { girl_data_ref.get_current_voice().level.ToString() }) + "　";
-            left_text += "+" + (((girl_data_ref.get_current_voice().level - 1) / 4f) * 100f).ToString("F0") + "%\n";
+            left_text += "+" + (((girl_data_ref.get_current_voice().level - 1) / 5f) * 100f).ToString("F0") + "%\n";
             right_text += "\n";
             left_text += MultiLanguageTable.GetText(girl_data_ref.get_current_cloth_match_result_str(), null) + "\n";
             right_text += cloth_effect.ToString("+#;-#;0") + "\n";
@@ -2141,7 +2140,7 @@ public class GirlData: ActorData {
            voice_style == VoiceData.VoiceStyle.spicy && LiveProgramData.LiveProgram.dota == program ||
            voice_style == VoiceData.VoiceStyle.cool && LiveProgramData.LiveProgram.dota == program ||
            voice_style == VoiceData.VoiceStyle.sweet && LiveProgramData.LiveProgram.taobao == program ||
-           voice_style != VoiceData.VoiceStyle.friendly && LiveProgramData.LiveProgram.taobao == program ||
+           voice_style == VoiceData.VoiceStyle.friendly && LiveProgramData.LiveProgram.taobao == program ||
            voice_style == VoiceData.VoiceStyle.wordless && LiveProgramData.LiveProgram.sleep == program ||
            voice_style == VoiceData.VoiceStyle.dirty && LiveProgramData.LiveProgram.talk == program ||
            voice_style == VoiceData.VoiceStyle.feminine && LiveProgramData.LiveProgram.talk == program ||
@@ -2731,13 +2730,13 @@ public class GirlData: ActorData {
         }
 
         // The client is rebuilt only when the stored type is not none. Enum.Parse throws on an
-        // unknown name.
-        if(
-            (ClientData.ClientType)System.Enum.Parse(typeof(ClientData.ClientType),
-                                                     ini_file.get("ClientType", ClientData.ClientType.none.ToString())) != ClientData.ClientType.none) {
+        // unknown name. Its portrait is drawn by PlayerInfo.read_file once all is read.
+        ClientData.ClientType client_type = (ClientData.ClientType)System.Enum.Parse(typeof(ClientData.ClientType),
+                                                     ini_file.get("client", ClientData.ClientType.none.ToString()));
+        if(client_type != ClientData.ClientType.none) {
             client = new ClientData();
             client.girl_data = this;
-            client.InitPortrait();
+            client.client_type = client_type;
             client.wechat_dialogue_idx = ini_file.get("wechat_dialogue_idx", -1);
             client.new_dialogue = ini_file.get("new_dialogue", false);
         }

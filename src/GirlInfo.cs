@@ -601,8 +601,8 @@ public class GirlInfo : Window {
                         girl.live_programs.current == LiveProgramData.LiveProgram.wang_zhe_rong_yao)
                     {
                         // Random.Range with ints excludes the upper bound, so keys go from 0 to
-                        // 99. Missing keys fall back to the general lines below.
-                        str = "moba_lines_" + Random.Range(0, 100);
+                        // 105. Missing keys fall back to the general lines below.
+                        str = "moba_lines_" + Random.Range(0, 106);
                     }
                     else if (girl.live_programs.current == LiveProgramData.LiveProgram.guang_bo_ti_cao)
                     {

@@ -237,7 +237,7 @@ public class MakeNewsUI : CommonWindowUI
                 small_common_wnd.allow_esc_close = true;
             });
 
-            options_panel.SetActive(true);
+            options_panel.SetActive(false);
             Globals.languageTable.SetText(small_common_wnd.assist_words, "news-spreading");
         }
         else

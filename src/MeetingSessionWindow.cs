@@ -169,9 +169,8 @@ public class MeetingSessionWindow : Window
 
     public void Confirm()
     {
-        // The lower bound of the clamp is the current tiredness plus 0.05, so the amount added is
-        // never smaller than that. The line below caps the total at 0.95.
-        float added_tired = Mathf.Clamp(data_ref.calculate_tired_inc(data_ref.sessions), meeting_ui_ref.girl_ref.girl_data.tired + 0.05f, 1f);
+        // At least 0.05 is added. The line below caps the total at 0.95.
+        float added_tired = Mathf.Clamp(data_ref.calculate_tired_inc(data_ref.sessions), 0.05f, 1f);
 
         meeting_ui_ref.girl_ref.girl_data.tired += added_tired;
         if (meeting_ui_ref.girl_ref.girl_data.tired >= 1)

@@ -82,7 +82,7 @@ public class MenuArchives : Window
         int temp = idx;      archive_items[idx].delete_button.onClick.AddListener(
             delegate
             {
-                open_archive_delete_dialog(temp);
+                open_archive_delete_dialog(temp, dir_info.ToString());
             }
             );
 
@@ -94,9 +94,9 @@ public class MenuArchives : Window
         Globals.languageTable.SetText(archive_items[idx].archive_item_idx, "archive_item_idx", (idx + 1).ToString());
         Globals.languageTable.SetText(archive_items[idx].cashAmount, "archive_cashAmount", ((float)ini_file.get("cashAmount", 0.0d)).ToString("F0"));
         DateTime archieve_date = Convert.ToDateTime(ini_file.get("date"));
-        // Elapsed time is the year and month differences taken separately, so the month part can
-        // be negative.
-        Globals.languageTable.SetText(archive_items[idx].game_time, "archive_game_time", (archieve_date.Year - Globals.date_at_first.Year).ToString(), (archieve_date.Month - Globals.date_at_first.Month).ToString());
+        // Elapsed time in whole years and the months left over.
+        int months = (archieve_date.Year - Globals.date_at_first.Year) * 12 + archieve_date.Month - Globals.date_at_first.Month;
+        Globals.languageTable.SetText(archive_items[idx].game_time, "archive_game_time", (months / 12).ToString(), (months % 12).ToString());
         if (ini_file.get("is_game_over", false))
         {
             archive_items[idx].company_name.text += MultiLanguageTable.GetText("is_game_over");
@@ -187,10 +187,10 @@ public class MenuArchives : Window
     public GameObject archive_delete_dialog;
     public Button delete_confirm_button;
 
-    public void open_archive_delete_dialog(int idx)
+    public void open_archive_delete_dialog(int idx, string path)
     {
         delete_confirm_button.onClick.RemoveAllListeners();
-        delete_confirm_button.onClick.AddListener(delegate { delete_archive(idx); });
+        delete_confirm_button.onClick.AddListener(delegate { delete_archive(idx, path); });
         archive_delete_dialog.SetActive(true);
     }
 
@@ -200,16 +200,15 @@ public class MenuArchives : Window
         archive_delete_dialog.SetActive(false);
     }
 
-    public void delete_archive(int i)
+    public void delete_archive(int i, string path)
     {
-        // The index refers to archieve_directory_paths, which matches the slot index only while
-        // update_list has left the paths in slot order.
-        DirectoryInfo dir_info = new DirectoryInfo(Globals.title_scene_controller.archieve_directory_paths[i]);
-        FileInfo zip_info = new FileInfo(Globals.title_scene_controller.archieve_directory_paths[i] + ".zip");
+        // i is the slot; path is the archive shown in it when the dialog opened.
+        DirectoryInfo dir_info = new DirectoryInfo(path);
+        FileInfo zip_info = new FileInfo(path + ".zip");
         update_when_have_no_archieve(i);
         dir_info.Delete(true);
         zip_info.Delete();
-        Globals.title_scene_controller.archieve_directory_paths.Remove(Globals.title_scene_controller.archieve_directory_paths[i]);
+        Globals.title_scene_controller.archieve_directory_paths.Remove(path);
 
         archive_delete_dialog.SetActive(false);
         // The list is rebuilt so the remaining slots move up one place.

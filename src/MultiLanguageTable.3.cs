@@ -175,7 +175,7 @@ public partial class MultiLanguageTable
         table.Add("pubg_lines_45", new string[] { "等我先丢个手雷!", "Wait till I throw a grenade! ", "等我先丟個手雷!", "", "" });
         table.Add("pubg_lines_46", new string[] { "发生了什么~我怎么挂了", "What happened? How did I die?", "發生了什麽~我怎麽掛了", "", "" });
         table.Add("pubg_lines_47", new string[] { "打出脾气来了", "Out of temper ", "打出脾氣來了", "", "" });
-        table.Add("pubg_lines48_", new string[] { "哎呀，我卡了", "Oh, I'm stuck", "哎呀，我卡了", "", "" });
+        table.Add("pubg_lines_48", new string[] { "哎呀，我卡了", "Oh, I'm stuck", "哎呀，我卡了", "", "" });
         table.Add("pubg_lines_49", new string[] { "楼梯有一个，包过来了", "There's a bag on the stairs.", "樓梯有一個，包過來了", "", "" });
         table.Add("pubg_lines_50", new string[] { "我枪法太奔放了", "I shoot too fast.", "我槍法太奔放了", "", "" });
         // General chat lines go under their own prefix, general_lines_0 through general_lines_11,

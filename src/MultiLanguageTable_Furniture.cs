@@ -1737,9 +1737,9 @@ public partial class MultiLanguageTable
 			, "Audio and video suite: aesthetics + satisfaction effect +"
 			, "影音套件：美觀度+ 满意度效果+", "", "" } );
 		table.Add("Entertainment_suit_eff_tooltip", new string[] {
-			 "影音套件：健身效果+ 满意度效果+"
-			, "Audio and video suite: fitness effect + satisfaction effect +"
-			, "影音套件：健身效果+ 满意度效果+", "", "" } );
+			 "娱乐套件：健身效果+ 满意度效果+"
+			, "Entertainment kit: fitness effect + satisfaction effect +"
+			, "娛樂套件：健身效果+ 满意度效果+", "", "" } );
 		table.Add("Dresser_suit_eff_tooltip", new string[] {
 			 "梳妆台套件：颜值++"
 			, "Dresser kit: appearance level ++"

@@ -69,7 +69,7 @@ public class NameYourCompany : Actor
         // rejected.
         foreach(string adp in title_scene_controler_ref.archieve_directory_paths){
             DirectoryInfo dir_info = new DirectoryInfo(adp);
-            if (title_scene_controler_ref.overwrite_dir_cache != null) {
+            if (is_overwrite && title_scene_controler_ref.overwrite_dir_cache != null) {
                 if (msg.text != dir_info.Name) continue;
                 if (msg.text == title_scene_controler_ref.overwrite_dir_cache.Name) continue;
             }

@@ -57,6 +57,7 @@ public class OfficeModels : Actor
         cash_amount_need = office_level_up.cash_amount_need[Level];
         cash_increase_during_month_need = office_level_up.cash_increase_during_month_need[Level];
         rent_price = office_level_up.rent_price[Level];
+        cleaning_fee = office_level_up.cleaning_fee[Level];
         coffee_recover_ratio = office_level_up.coffee_recover_ratio[Level];
         camera_restriction = office_level_up.camera_restriction[Level];
 

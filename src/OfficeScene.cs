@@ -271,12 +271,13 @@ public class OfficeScene : LevelController
 			scroll_text.texts[0].text = MultiLanguageTable.GetText("this_is_your_goal");
 			scroll_text.ResetScroll();
 			// Resuming at the recruit step with someone already hired means the recruit goal is
-			// met, so the next step is queued after two seconds on top of the immediate NextAssist
-			// call.
+			// met, so after two seconds the step advances and the next one shows, on top of the
+			// immediate NextAssist call.
 			if(Globals.self.assist_idx == PlayerInfo.AssistTutorial.recruit_player_move && Globals.self.GetHiredCount() > 0)
 			{
 				Globals.office_scene.SleepThenCallFunction(2.0f, ()=>
 				{
+					Globals.self.assist_idx++;
 					NextAssist();
 				}, false);
 			}
@@ -952,9 +953,9 @@ public class OfficeScene : LevelController
 			force_assist[28].SetActive(true);
 			force_assist[28].GetComponentInChildren<TypeWriterText>().Begin();
 			Globals.self.targets.Clear();
-			if(!Globals.self.targets.Contains("develop_a_gift"))
+			if(!Globals.self.targets.Contains(MultiLanguageTable.GetText("develop_a_gift", Globals.basic_gifts_develop_target.ToString())))
 			{
-				Globals.self.targets.Add("develop_a_gift");
+				Globals.self.targets.Add(MultiLanguageTable.GetText("develop_a_gift", Globals.basic_gifts_develop_target.ToString()));
 			}
 			if(!Globals.self.targets.Contains("one_girl_has_100_live_score"))
 			{
@@ -964,9 +965,9 @@ public class OfficeScene : LevelController
 			{
 				Globals.self.targets.Add("up_platform_level");
 			}
-			if(!Globals.self.targets.Contains("first_kpi_target"))
+			if(!Globals.self.targets.Contains(MultiLanguageTable.GetText("first_kpi_target", Globals.first_kpi_cash.ToString())))
 			{
-				Globals.self.targets.Add("first_kpi_target");
+				Globals.self.targets.Add(MultiLanguageTable.GetText("first_kpi_target", Globals.first_kpi_cash.ToString()));
 			}
 			force_to_let_assist_on_the_top();
 		}
@@ -1821,8 +1822,8 @@ public class OfficeScene : LevelController
 	public void office_level_up()
 	{
 		PauseTime(false);
-		// Queued delayed calls are cleared before the level swap, which can cut off the periodic
-		// loop; it is restarted after the new office is set up.
+		// Queued delayed calls are cleared before the level swap, which cuts off the periodic
+		// loops and the voice timer; they are restarted after the new office is set up.
 		ClearAllActions();
 		float waiting_time = 1.0f;
 		cam_screen_effect.FadeToBlack(null, false, waiting_time);
@@ -1862,6 +1863,8 @@ public class OfficeScene : LevelController
 			campivot.Restriction_min = office_list[Globals.self.office_level].camera_restriction;
 			room_data_panel.controller_ref.room_list_ref = office_list[Globals.self.office_level].rooms;
 			FunctionsCallOnceInAWhile();		//上一个level的functioncall有可能被中断了
+			LoopFunctionsBegin();
+			voice_ready = true;
 
             Globals.self.save_to_file();
 

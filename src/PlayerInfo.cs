@@ -269,6 +269,11 @@ public partial class PlayerInfo
         read_record_from_file();
         GameEndingData.read_globals_file();
         GameEndingData.read_file();
+        // Restored clients draw their portraits now that the lists are filled (this saves).
+        foreach (var data in girl_datas)
+        {
+            if (data.client != null) data.client.InitPortrait();
+        }
     }
 
 
@@ -1249,6 +1254,9 @@ public partial class PlayerInfo
                 if (each_persona_traffic_ratios.Length == persona_count)
                 {
                     platform_data.set_platform_persona(get_names, each_persona_traffic_ratios);
+                    List<PersonaType> pers = new List<PersonaType>(platform_data.traffic.persona_traffic_table.Keys);
+                    foreach (var p in pers)
+                        platform_data.traffic.persona_traffic_table[p] = (float)ini_file.get("platform_signed_" + p.ToString() + "_traffic", (double)platform_data.traffic.get_persona_traffic(p));
                     platform_signed = platform_data;
                     platform_signed.over_days = ini_file.get("platform_signed_over_days", -1);
                 }

@@ -254,7 +254,8 @@ public class SmallCommonWnd : Window
 
     /// <summary>
     /// Debt that cannot be paid ends the company: the save is marked game over (the title refuses
-    /// to load it), the failure is counted for the ending, and the game returns to the title.
+    /// to load it), the failure is counted for the ending and the broke achievements, and the game
+    /// returns to the title.
     /// </summary>
     public static void open_cannot_pay_UI()
     {
@@ -262,6 +263,14 @@ public class SmallCommonWnd : Window
         ui.small_common_wnd.allow_esc_close = false;
         Globals.self.is_game_over = true;
         GameEndingData.loser_times++;
+        if (Globals.steam_launch)
+        {
+            Globals.achievements.UnlockAchievement(SteamStatsAndAchievements.Achievement.first_broke);
+            if (Globals.self.difficulty == PlayerInfo.Difficulty.Easy)
+            {
+                Globals.achievements.UnlockAchievement(SteamStatsAndAchievements.Achievement.easy_mode_broke);
+            }
+        }
         Globals.self.save_to_file();
         show_tip_button(ui.confirm_btn, ui.confirm_btn_text, "back_to_title", () => Globals.office_scene.menu.QuitToTitle());
     }
@@ -278,24 +287,28 @@ public class SmallCommonWnd : Window
     }
 
     /// <summary>
-    /// A raise of a fifth of her salary, asked by her (girl_ask, after earning money this month)
-    /// or offered by the boss. Her asking count starts again from the money earned after this.
+    /// Her salary, set by the boss: asked by her (girl_ask, after earning money this month) or
+    /// from her info panel. The boss types the new amount; below lowest_salary she demands more
+    /// after the month's pay. Her asking count starts again from the money earned after this.
     /// </summary>
     public static void open_raise_salary_UI(Girl girl, bool girl_ask, float money = 0f)
     {
         GirlData data = girl.girl_data;
-        int new_salary = (int)(data.salary * 1.2f);
         string words = girl_ask
-            ? MultiLanguageTable.GetText("girl_ask_raise_salary", data.stage_name, money.ToString("F0"), new_salary.ToString())
-            : MultiLanguageTable.GetText("raise_salary_desc", data.stage_name, data.salary.ToString(), new_salary.ToString());
+            ? MultiLanguageTable.GetText("girl_ask_raise_salary", data.stage_name, money.ToString("F0"))
+            : MultiLanguageTable.GetText("salary_monthly", data.salary.ToString());
         TipDialogUI ui = create_tip_dialog("increase_salary_apply", words);
         if (girl_ask)
         {
             data.money_earned_during_month_use_to_ask_salary = 0;
         }
+        InputField amount = new GameObject("salary", typeof(InputField)).GetComponent<InputField>();
+        amount.transform.SetParent(ui.transform, false);
+        amount.text = data.salary.ToString();
+        amount.onValidateInput = (text, index, c) => char.IsDigit(c) ? c : '\0';
         show_tip_button(ui.confirm_btn, ui.confirm_btn_text, "ok", () =>
         {
-            data.salary = new_salary;
+            data.salary = int.Parse("0" + amount.text);
             ui.small_common_wnd.Close();
         });
         show_tip_button(ui.refuse_btn, ui.refuse_btn_text, "say_it_next_time", () =>

@@ -359,7 +359,8 @@ public class Train : Window {
 
 			if (facility_data.type == FacilityData.Facility.desk || 
 				facility_data.type == FacilityData.Facility.background_board ||
-				facility_data.type == FacilityData.Facility.all_others) {
+				facility_data.type == FacilityData.Facility.all_others ||
+				facility_data.type == FacilityData.Facility.coffee_machine) {
 				option_dev_uis[option_ui_idx].gameObject.SetActive(false);
 				++i;
 				continue;

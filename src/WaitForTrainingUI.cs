@@ -206,7 +206,7 @@ public class WaitForTrainingUI : CommonWindowUI
             if (training_data.level == 1)
             {
                 Globals.languageTable.SetText(girl_words, "learn_over");
-                training_text.text = MultiLanguageTable.GetText("learn_over", MultiLanguageTable.GetText((training_data as VoiceData).style.ToString()), MultiLanguageTable.GetText(training_data.level.ToString()));
+                training_text.text = MultiLanguageTable.GetText("learn_over_lv_up", MultiLanguageTable.GetText((training_data as VoiceData).style.ToString()), MultiLanguageTable.GetText(training_data.level.ToString()));
             }
             else
             {

@@ -48,6 +48,11 @@ public class bl_AllSettingsPro : Window
     public override void FrameFunc()
     {
         base.FrameFunc();
+        // The open window's current panel reads the navigation keys.
+        if (gameObject.activeInHierarchy)
+        {
+            current_options_panel.UIFrameFunc();
+        }
     }
 
     void OnDisable()

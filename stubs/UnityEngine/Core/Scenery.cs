@@ -94,8 +94,8 @@ namespace UnityEngine
 					{
 						// A game class (not a UI element): the scene's one object of that type. Where the scene holds several
 						// (or only the owner itself), the field is state the game sets, and stays null. Placeholders are
-						// layout and never shared.
-						Component[] held = Pool(owner, t).Where(c => !c.gameObject.placeholder).Take(2).ToArray();
+						// layout and never shared, and so is a game component on a UI element (a tooltip on a text).
+						Component[] held = Pool(owner, t).Where(c => !c.gameObject.placeholder && !OnUIElement(c)).Take(2).ToArray();
 						if (held.Length > 0)
 							return held.Length == 1 && !ReferenceEquals(held[0], owner) ? held[0] : null;
 					}
@@ -114,6 +114,11 @@ namespace UnityEngine
 				return o;
 			}
 			return null;
+		}
+
+		static bool OnUIElement(Component c)
+		{
+			return c.gameObject.components.Any(x => x is UI.Graphic || x is UI.Selectable);
 		}
 
 		// The components of that type a field may point at: the running scenes', and for a template its own hierarchy's too.

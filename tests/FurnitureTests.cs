@@ -1,0 +1,223 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class FurnitureTests
+{
+    // A new company past the tutorial ("no help", its cash taken) with girls hired through Recruit.
+    internal static OfficeScene Office(string company, int hires)
+    {
+        // As at a program start, the language table is built afresh (WeChat adds its lines on first opening).
+        Globals.languageTable = new MultiLanguageTable();
+        OfficeScene office = Boot.NewGame(company);
+        office.jump_assist();
+        office.not_need_help_obj.GetComponentInChildren<TypeWriterText>().click_continue_btn.onClick.Invoke();
+        EngineHost.RunSeconds(1f);
+        for (int i = 0; i < hires; i++)
+        {
+            office.recruit.Open();
+            office.recruit.HireHer(0);
+            Newest<BigCommonWnd>().Confirm();
+            EngineHost.RunSeconds(1f);
+        }
+        Assert.Equal(hires, Globals.self.GetHiredCount());
+        Assert.Null(EngineHost.LastException);
+        return office;
+    }
+
+    // The game's own copies of prefabs (common windows and their bodies), oldest first; GetComponents makes no placeholder part.
+    internal static T[] Clones<T>() where T : Component
+    {
+        return EngineHost.AllObjects.Where(g => g.activeInHierarchy && g.name.EndsWith("(Clone)"))
+            .SelectMany(g => g.GetComponents<T>()).ToArray();
+    }
+
+    internal static T Newest<T>() where T : Component => Clones<T>().LastOrDefault();
+
+    // Closes the pop-ups that pause the game (new targets, requests), as the player would.
+    internal static void CloseDialogs()
+    {
+        foreach (Window w in Clones<SmallCommonWnd>().Cast<Window>().Concat(Clones<BigCommonWnd>()))
+        {
+            w.Close();
+        }
+    }
+
+    [Fact]
+    public void Upgrading_the_office_pays_moves_the_girls_and_keeps_the_office_loops()
+    {
+        OfficeScene office = Office("UpCo", 3);
+        OfficeLevelUp wnd = office.office_list[0].office_level_up;
+        Girl girl = office.GetRoom(0).girl;
+        EngineHost.RunSeconds(5f);          // the hiring voice's pause
+        wnd.Open();
+        Assert.False(wnd.level_up_btn.interactable);        // best monthly income below 50k
+        wnd.Close();
+        Globals.self.cash_increase_during_month_max = 50000;
+        wnd.Open();
+        Assert.True(wnd.level_up_btn.interactable);
+        Assert.True(office.PlayGirlVoice(girl, new[] { new AudioClip() }));
+        float cash = Globals.self.cash_amount;
+        int ex = Globals.self.boss_data.EXP;
+        wnd.level_up();
+        EngineHost.RunSeconds(2f);
+
+        Assert.Equal(1, Globals.self.office_level);
+        Assert.Equal(cash - 20000f, (float)Globals.self.cash_amount);
+        Assert.Equal(ex + 100, Globals.self.boss_data.EXP);
+        Assert.True(office.office_list[1].gameObject.activeSelf);
+        Assert.False(office.office_list[0].gameObject.activeSelf);
+        Assert.All(Globals.self.GetHiredGirlList(), g => Assert.Contains(g.girl_ref.room, office.office_list[1].rooms));
+        Assert.Contains("fans_meeting_target", Globals.self.targets);
+        Assert.Equal(1, new IniFile("UpCo/ini").get("office_level", 0));
+        Assert.Contains(Assets.Scripts.Main.Development.Countly.Events, e => e.Key == "office_level_up");
+
+        // S11: the voice timer and the jail check run again after the upgrade.
+        EngineHost.RunSeconds(5f);
+        Assert.True(office.PlayGirlVoice(girl, new[] { new AudioClip() }));
+        girl.girl_data.clothes.set_current(ClothStyleData.ClothStyleType.sexy_cloth_style);
+        girl.girl_data.live_programs.set_current(LiveProgramData.LiveProgram.sing);
+        girl.girl_data.fans_data.fans_list[PersonaType.young_staff] = 2000000;
+        office.TimeSpeedUp();
+        office.TimeSpeedUp();
+        for (int i = 0; i < 40 && Newest<BossJailUI>() == null; i++)     // the check comes within 120 s
+        {
+            CloseDialogs();
+            EngineHost.RunSeconds(1f);
+        }
+        Assert.NotNull(Newest<BossJailUI>());
+        Assert.Null(EngineHost.LastException);
+    }
+
+    [Fact]
+    public void Furnishing_a_room_buys_places_removes_and_paints_and_saves_room_and_stock()
+    {
+        OfficeScene office = Office("FurCo", 1);
+        Room room = office.GetRoom(0);
+        office.edit_window.gameObject.SetActive(true);     // furniture_btn opens the edit mode
+        FurEditController edit = office.edit_window.controller;
+        float cash = Globals.self.cash_amount;
+        FurnitureGameObj bed = edit.pick_furniture(FurnitureSubType.床_朴素木质床);
+        Assert.Equal(cash - bed.fur_data_ref.Price, (float)Globals.self.cash_amount);
+        Assert.True(edit.place_furniture(room, Vector3.zero, 0));
+        edit.pick_furniture(FurnitureSubType.床头柜_木质床头柜);
+        Assert.False(edit.place_furniture(room, Vector3.zero, 0));            // taken
+        Assert.False(edit.place_furniture(room, new Vector3(9, 0, 9), 0));    // off the floor
+        Assert.True(edit.place_furniture(room, new Vector3(1, 0, 0), 1));
+        int comfort = room.room_data_ref.comfort;
+        edit.pick_furniture(FurnitureSubType.立灯_朴素立灯);
+        Assert.True(edit.place_furniture(room, new Vector3(2, 0, 0), 0));
+
+        // The lamp completes the bedroom suit: its tip, its bonus, its permanent unlock.
+        Assert.True(room.room_data_ref.owned_suits[(int)SuitType.Bedroom]);
+        Assert.True(Globals.self.furniture_suit_list[(int)SuitType.Bedroom].unlocked);
+        Assert.Contains(MultiLanguageTable.GetText("Bedroom"), edit.suits_data_pop_tip.tip.text);
+        Assert.True(room.room_data_ref.comfort >= comfort + 20);
+
+        edit.remove_furniture(bed);
+        Assert.Equal(1, Globals.self.refresh_furniture_in_stock_count(FurnitureSubType.床_朴素木质床));
+        Assert.False(room.room_data_ref.owned_suits[(int)SuitType.Bedroom]);
+        cash = Globals.self.cash_amount;
+        edit.pick_furniture(FurnitureSubType.床_朴素木质床);                  // from stock, free
+        Assert.Equal(cash, (float)Globals.self.cash_amount);
+        Assert.True(edit.place_furniture(room, Vector3.zero, 0));
+        FurnitureGameObj chair = edit.pick_furniture(FurnitureSubType.椅子_普通椅子);
+        Assert.True(edit.place_furniture(room, new Vector3(3, 0, 3), 0));
+        edit.remove_furniture(chair);
+
+        edit.paint_walls(room);
+        Assert.Same(edit.current_choosen_shared_material, room.walls_able_to_paint[0].materials[0]);
+
+        IniFile saved = new IniFile("FurCo/Room_Data_" + room.transform.GetSiblingIndex());
+        Assert.Equal(3, saved.get("Furniture_Count", 0));
+        Assert.Equal(1, new IniFile("FurCo/ini_Furniture_In_Stock").get("in_stock_fur_count", -1));
+        Assert.Null(EngineHost.LastException);
+    }
+
+    // Places the pieces in a row through the edit mode's handlers.
+    static void Furnish(FurEditController edit, Room room, params FurnitureSubType[] pieces)
+    {
+        for (int i = 0; i < pieces.Length; i++)
+        {
+            edit.pick_furniture(pieces[i]);
+            Assert.True(edit.place_furniture(room, new Vector3(i, 0, 0), 0));
+        }
+    }
+
+    [Fact]
+    public void Inspecting_a_room_shows_its_girl_gauges_and_suits_until_Esc()
+    {
+        OfficeScene office = Office("StatCo", 1);
+        Room room = office.GetRoom(0);
+        office.edit_window.gameObject.SetActive(true);
+        Furnish(office.edit_window.controller, room, FurnitureSubType.床_朴素木质床, FurnitureSubType.床头柜_木质床头柜, FurnitureSubType.立灯_朴素立灯);
+        office.edit_window.gameObject.SetActive(false);
+
+        // A click on the room (the stand-in's raycast hits nothing) opens the panel like this.
+        RoomDataPanel panel = office.room_data_panel;
+        panel.current_room_ref = room;
+        panel.Open();
+        EngineHost.RunSeconds(0.5f);
+        RoomData data = room.room_data_ref;
+        Assert.Contains(room.girl.girl_data.stage_name, panel.whos_room.text);
+        Assert.Equal(data.brightness.ToString(), panel.brightness_num.text);
+        Assert.Equal(data.comfort * 3 / 4f, panel.comfort_gauge.sizeDelta.x, 1);
+        Assert.True(panel.owned_suit_list.transform.GetChild((int)SuitType.Bedroom).gameObject.activeSelf);
+        Assert.False(panel.owned_suit_list.transform.GetChild((int)SuitType.Comfort).gameObject.activeSelf);
+
+        EngineHost.PressKey(KeyCode.Escape);
+        EngineHost.RunSeconds(0.1f);
+        Assert.False(panel.gameObject.activeSelf);
+        Assert.Null(EngineHost.LastException);
+    }
+
+    [Fact]
+    public void A_completed_suit_unlocks_for_good_and_its_panel_and_tooltip_tell_its_bonus()
+    {
+        OfficeScene office = Office("SuitCo", 1);
+        office.edit_window.gameObject.SetActive(true);
+        Furnish(office.edit_window.controller, office.GetRoom(0), FurnitureSubType.书架_木质书架, FurnitureSubType.健身器材_急速跑步机, FurnitureSubType.玩偶_小狐狸玩偶);
+        FurnitureSuit suit = Globals.self.furniture_suit_list[(int)SuitType.Entertainment];
+        Assert.True(Globals.achievements.m_Achievements[(int)SteamStatsAndAchievements.Achievement.first_suit_found].m_bAchieved);
+
+        // The suit panel slides up on its switch; seeing the entry marks the suit checked.
+        SuitLayoutUI suit_panel = office.edit_window.GetComponentInChildren<SuitLayoutUI>();
+        Assert.True(suit_panel.has_new_suit.gameObject.activeSelf);
+        suit_panel.panel_switch.onClick.Invoke();
+        EngineHost.RunSeconds(1f);
+        SuitLayout entry = suit_panel.suitlayout_list[(int)SuitType.Entertainment];
+        Assert.False(entry.locked_mask.activeSelf);
+        Assert.Equal(suit.provide_desc_string(), entry.suit_desc.text);
+        Assert.True(suit_panel.suitlayout_list[(int)SuitType.Dresser].locked_mask.activeSelf);
+        IniFile saved = new IniFile("SuitCo/ini_suits");
+        Assert.True(saved.get("suit_5_unlocked", false));
+        Assert.True(saved.get("suit_5_checked", false));
+
+        // S24: hovering a suit in the room panel tells that suit's bonus.
+        office.room_data_panel.current_room_ref = office.GetRoom(0);
+        office.room_data_panel.Open();
+        var hover = office.room_data_panel.owned_suit_list.GetComponentsInChildren<RoomDataPanelSuitTooltipController>(true)[(int)SuitType.Entertainment];
+        hover.OnPointerEnter(null);
+        Assert.StartsWith("娱乐套件", hover.controller.tool_tip.leftSideText[0].text);
+        Assert.Null(EngineHost.LastException);
+    }
+
+    [Fact]
+    public void The_rest_icon_of_a_room_tells_why_its_girl_is_away()
+    {
+        OfficeScene office = Office("AwayCo", 1);
+        Room room = office.GetRoom(0);
+        room.girl.RestDays(2, true);
+        room.InRestIconClick();
+        ThankBossUI dialog = Newest<BigCommonWnd>().thank_boss_UI;
+        Assert.Equal(room.girl.girl_data.stage_name, dialog.title.text);
+        Assert.Equal(MultiLanguageTable.GetText("im_resting"), dialog.thank_words.text);
+        Newest<BigCommonWnd>().Confirm();
+
+        room.girl.girl_data.rest_days = 0;
+        room.girl.girl_data.escort_days = 3;
+        room.InRestIconClick();
+        Assert.Equal(MultiLanguageTable.GetText("im_escorting"), Newest<BigCommonWnd>().thank_boss_UI.thank_words.text);
+        Assert.Null(EngineHost.LastException);
+    }
+}
