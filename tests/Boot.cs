@@ -32,6 +32,8 @@ public static class Boot
         }
         EngineHost.Reset();
         EngineHost.LastException = null;
+        // As at a program start, the language table is built afresh (WeChat adds its lines on first opening).
+        Globals.languageTable = new MultiLanguageTable();
         EngineHost.LoadFirstScene("Title");
         EngineHost.Frame();
     }

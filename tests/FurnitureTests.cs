@@ -7,8 +7,6 @@ public class FurnitureTests
     // A new company past the tutorial ("no help", its cash taken) with girls hired through Recruit.
     internal static OfficeScene Office(string company, int hires)
     {
-        // As at a program start, the language table is built afresh (WeChat adds its lines on first opening).
-        Globals.languageTable = new MultiLanguageTable();
         OfficeScene office = Boot.NewGame(company);
         office.jump_assist();
         office.not_need_help_obj.GetComponentInChildren<TypeWriterText>().click_continue_btn.onClick.Invoke();

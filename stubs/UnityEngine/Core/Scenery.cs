@@ -95,6 +95,13 @@ namespace UnityEngine
 						// A game class (not a UI element): the scene's one object of that type. Where the scene holds several
 						// (or only the owner itself), the field is state the game sets, and stays null. Placeholders are
 						// layout and never shared, and so is a game component on a UI element (a tooltip on a text).
+						// A part of a window or prefab points at the one it sits in.
+						for (Transform up = owner.transform.parentTf; up != null; up = up.parentTf)
+						{
+							Component around = up.go.components.FirstOrDefault(t.IsInstanceOfType);
+							if (around != null)
+								return around;
+						}
 						Component[] held = Pool(owner, t).Where(c => !c.gameObject.placeholder && !OnUIElement(c)).Take(2).ToArray();
 						if (held.Length > 0)
 							return held.Length == 1 && !ReferenceEquals(held[0], owner) ? held[0] : null;
