@@ -64,4 +64,14 @@ public static class Boot
         Assert.Null(EngineHost.LastException);
         return Globals.office_scene;
     }
+
+    /// <summary>A new company past the tutorial: its own "no help" handler, its lines clicked through.</summary>
+    public static OfficeScene PastTutorial(string company = "TestCo", bool easy = true)
+    {
+        OfficeScene office = NewGame(company, easy);
+        office.jump_assist();
+        office.not_need_help_obj.GetComponentInChildren<TypeWriterText>().click_continue_btn.onClick.Invoke();
+        EngineHost.Frame();
+        return office;
+    }
 }

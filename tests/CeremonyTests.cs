@@ -7,14 +7,9 @@ using Object = UnityEngine.Object;
 
 public class CeremonyTests
 {
-    // A new company past the tutorial, its starting cash paid.
     internal static OfficeScene Office(string company, bool easy = true)
     {
-        OfficeScene office = Boot.NewGame(company, easy);
-        office.jump_assist();
-        office.not_need_help_obj.GetComponentInChildren<TypeWriterText>().clicked_when_lines_end();
-        EngineHost.Frame();
-        return office;
+        return Boot.PastTutorial(company, easy);
     }
 
     internal static GirlData Hire(OfficeScene office)

@@ -5,13 +5,9 @@ using Xunit;
 
 public class FansTests
 {
-    // A new company past the tutorial (the "no help" handler, its lines clicked through).
     static OfficeScene Office()
     {
-        OfficeScene office = Boot.NewGame("FanCo");
-        office.jump_assist();
-        office.not_need_help_obj.GetComponentInChildren<TypeWriterText>().click_continue_btn.onClick.Invoke();
-        return office;
+        return Boot.PastTutorial("FanCo");
     }
 
     // Hires the first résumé through the Recruit window.

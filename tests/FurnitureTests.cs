@@ -7,9 +7,7 @@ public class FurnitureTests
     // A new company past the tutorial ("no help", its cash taken) with girls hired through Recruit.
     internal static OfficeScene Office(string company, int hires)
     {
-        OfficeScene office = Boot.NewGame(company);
-        office.jump_assist();
-        office.not_need_help_obj.GetComponentInChildren<TypeWriterText>().click_continue_btn.onClick.Invoke();
+        OfficeScene office = Boot.PastTutorial(company);
         EngineHost.RunSeconds(1f);
         for (int i = 0; i < hires; i++)
         {

@@ -5,15 +5,9 @@ using Xunit;
 
 public class GirlTests
 {
-    // A new company past the tutorial, its starting cash paid.
     static OfficeScene Office(string company)
     {
-        OfficeScene office = Boot.NewGame(company);
-        office.jump_assist();
-        // The boss clicks through the "no help" lines and takes the money.
-        office.not_need_help_obj.GetComponentInChildren<TypeWriterText>().clicked_when_lines_end();
-        EngineHost.Frame();
-        return office;
+        return Boot.PastTutorial(company);
     }
 
     static GirlData Hire(OfficeScene office, int slot)

@@ -20,12 +20,9 @@ public class LiveTests
         return done();
     }
 
-    // A new company past the tutorial (its own "no help" handler).
     static OfficeScene NewCompany()
     {
-        OfficeScene office = Boot.NewGame("LiveCo");
-        office.jump_assist();
-        office.not_need_help_obj.GetComponentInChildren<TypeWriterText>().click_continue_btn.onClick.Invoke();
+        OfficeScene office = Boot.PastTutorial("LiveCo");
         EngineHost.RunSeconds(1f);
         return office;
     }

@@ -23,13 +23,9 @@ public class OfficeTests
         EngineHost.RunSeconds(2 / 60f);
     }
 
-    // A new company past the tutorial's "no help" handler.
     static OfficeScene Skipped(string company = "TestCo", bool easy = true)
     {
-        OfficeScene office = Boot.NewGame(company, easy);
-        office.jump_assist();
-        Continue(office.not_need_help_obj);
-        return office;
+        return Boot.PastTutorial(company, easy);
     }
 
     // Help wanted, welcome, the goal, the pause button, Space, the recruit tip.

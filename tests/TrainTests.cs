@@ -8,9 +8,7 @@ public class TrainTests
     // A new company past the tutorial, the first résumé hired and chosen, her Train window open.
     static Girl OpenTrain(out Train train)
     {
-        OfficeScene office = Boot.NewGame("TrainCo");
-        office.jump_assist();
-        office.not_need_help_obj.GetComponentInChildren<TypeWriterText>().clicked_when_lines_end();
+        OfficeScene office = Boot.PastTutorial("TrainCo");
         office.recruit.Open();
         office.recruit.HireHer(0);
         Top<BigCommonWnd>().Confirm();

@@ -68,9 +68,7 @@ namespace UnityEngine
 		}
 
 		public void SetFloat(string name, float value) { floats[name] = value; }
-		public float GetFloat(string name) { return floats.TryGetValue(name, out float v) ? v : 0f; }
 		public void SetColor(string name, Color value) { colors[name] = value; }
-		public Color GetColor(string name) { return colors.TryGetValue(name, out Color c) ? c : default(Color); }
 	}
 
 	public class Font : Object { }

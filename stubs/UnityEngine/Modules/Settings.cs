@@ -43,7 +43,6 @@ namespace UnityEngine
 		public static int shadowCascades { get; set; } = 2;
 		public static float shadowDistance { get; set; } = 40f;
 
-		public static int GetQualityLevel() { return level; }
 		public static void SetQualityLevel(int index) { level = index; }
 	}
 
