@@ -314,6 +314,12 @@ public static class SceneTable
             model.rooms_root = new GameObject("rooms");
             model.rooms_root.transform.SetParent(model.transform, false);
             model.rooms_root.SetActive(false);
+            // The camera's side walls (one view a quarter turn): full height, and low for hiding.
+            foreach (int angle in new[] { 0, 90, 180, 270 })
+            {
+                Walls(model, "walls_closed_when_hide_" + angle, true);
+                Walls(model, "walls_open_when_hide_" + angle, false);
+            }
             for (int i = 0; i < rooms_per_level[level]; i++)
             {
                 // Rooms are active under the closed rooms root: opening it (office_level_up) wakes them.
@@ -581,6 +587,14 @@ public static class SceneTable
         GameObject go = UnityEngine.Object.Instantiate(Resources.Load<GameObject>(name), parent);
         go.name = name;
         return go.transform;
+    }
+
+    static void Walls(OfficeModels model, string list, bool active)
+    {
+        var wall = new GameObject(list);
+        wall.transform.SetParent(model.transform, false);
+        wall.SetActive(active);
+        typeof(OfficeModels).GetField(list).SetValue(model, new List<GameObject> { wall });
     }
 
     static GameObject WayPoints(string name, Transform parent, int count)

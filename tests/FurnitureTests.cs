@@ -216,4 +216,24 @@ public class FurnitureTests
         Assert.Equal(MultiLanguageTable.GetText("im_escorting"), Newest<BigCommonWnd>().thank_boss_UI.thank_words.text);
         Assert.Null(EngineHost.LastException);
     }
+
+    [Fact]
+    public void Hiding_the_walls_follows_the_camera_as_Q_and_E_turn_it()
+    {
+        OfficeScene office = Office("WallCo", 0);
+        OfficeModels model = office.office_list[0];
+        office.campivot.hide_walls();
+        Assert.False(model.walls_closed_when_hide_0[0].activeSelf);
+        Assert.True(model.walls_open_when_hide_0[0].activeSelf);
+
+        EngineHost.PressKey(KeyCode.E);
+        EngineHost.RunSeconds(0.05f);
+        Assert.True(model.walls_closed_when_hide_0[0].activeSelf);
+        Assert.False(model.walls_closed_when_hide_90[0].activeSelf);
+
+        office.campivot.hide_walls();
+        Assert.True(model.walls_closed_when_hide_90[0].activeSelf);
+        Assert.False(model.walls_open_when_hide_90[0].activeSelf);
+        Assert.Null(EngineHost.LastException);
+    }
 }
