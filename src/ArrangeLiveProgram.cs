@@ -115,24 +115,13 @@ public class ArrangeLiveProgram : Window
 
         if (!Globals.no_more_tip_in_arrange)
         {
-            open_predict_result();
+            BigCommonWnd.open_girl_predict_arrange_result_UI(this);
         }
         if (Globals.self.assist_idx == PlayerInfo.AssistTutorial.decide_arrange_player_move)
         {
             Globals.self.assist_idx++;
             Globals.office_scene.NextAssist();
         }
-    }
-
-    // The girl's guess of how the new arrangement will go, in a BigCommonWnd.
-    void open_predict_result()
-    {
-        BigCommonWnd wnd = BigCommonWnd.CreateWnd();
-        wnd.thank_boss_UI.gameObject.SetActive(false);
-        GirlPredictArrangeResultUI ui = create_ui("GirlPredictArrangeResultUI", wnd.transform).GetComponent<GirlPredictArrangeResultUI>();
-        ui.big_common_wnd = wnd;
-        ui.arrange_live_program_wnd = this;
-        ui.init_UI();
     }
 
     void fill_list<Style, Data>(ChooseList list, GirlData.GirlLiveOptionList<Style, Data> options, Style chosen)

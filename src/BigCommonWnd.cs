@@ -141,6 +141,25 @@ public class BigCommonWnd : Window
         ui.init_UI();
     }
 
+    public static void open_wait_for_shoes_UI(ShoesData shoes_data, Girl girl)
+    {
+        BigCommonWnd wnd = CreateWnd();
+        WaitForShoes ui = create_body<WaitForShoes>(wnd);
+        ui.big_common_wnd = wnd;
+        ui.shoes_data = shoes_data;
+        ui.girl_ref = girl;
+        ui.init_UI();
+    }
+
+    public static void open_girl_predict_arrange_result_UI(ArrangeLiveProgram arrange_live_program_wnd)
+    {
+        BigCommonWnd wnd = CreateWnd();
+        GirlPredictArrangeResultUI ui = create_body<GirlPredictArrangeResultUI>(wnd);
+        ui.big_common_wnd = wnd;
+        ui.arrange_live_program_wnd = arrange_live_program_wnd;
+        ui.init_UI();
+    }
+
     public static void open_wait_for_fitness_UI(Fitness fitness, Girl girl)
     {
         BigCommonWnd wnd = CreateWnd();

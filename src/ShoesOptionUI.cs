@@ -38,23 +38,9 @@ public class ShoesOptionUI : MonoBehaviour
         }
     }
 
-    /// <summary>
-    /// Opens WaitForShoes in a fresh BigCommonWnd (in place of its thank-boss dialog) and closes
-    /// the list.
-    /// </summary>
     public void buy()
     {
-        BigCommonWnd wnd = BigCommonWnd.CreateWnd();
-        wnd.thank_boss_UI.gameObject.SetActive(false);
-        GameObject go = Instantiate(Resources.Load<GameObject>("Prefabs/UI/WaitForShoes"));
-        go.transform.SetParent(wnd.transform, false);
-        go.transform.localScale = Vector3.one;
-        go.transform.localPosition = Vector3.zero;
-        WaitForShoes ui = go.GetComponent<WaitForShoes>();
-        ui.big_common_wnd = wnd;
-        ui.girl_ref = girl_data_ref.girl_ref;
-        ui.shoes_data = shoes_data;
-        ui.init_UI();
+        BigCommonWnd.open_wait_for_shoes_UI(shoes_data, girl_data_ref.girl_ref);
         exchange_shoes.small_common_wnd.Close();
     }
 }
