@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -73,5 +74,16 @@ public static class Boot
         office.not_need_help_obj.GetComponentInChildren<TypeWriterText>().click_continue_btn.onClick.Invoke();
         EngineHost.Frame();
         return office;
+    }
+
+    /// <summary>Hires the résumé in that slot through the Recruit window and confirms her thanks.</summary>
+    public static GirlData Hire(OfficeScene office, int slot = 0)
+    {
+        office.recruit.Open();
+        GirlData data = Globals.self.GetGirlData(int.Parse(office.recruit.resumes[slot].name));
+        office.recruit.HireHer(slot);
+        (Globals.LevelController.wnd_list.Last() as BigCommonWnd)?.Confirm();
+        EngineHost.Frame();
+        return data;
     }
 }

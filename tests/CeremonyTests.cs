@@ -7,21 +7,6 @@ using Object = UnityEngine.Object;
 
 public class CeremonyTests
 {
-    internal static OfficeScene Office(string company, bool easy = true)
-    {
-        return Boot.PastTutorial(company, easy);
-    }
-
-    internal static GirlData Hire(OfficeScene office)
-    {
-        office.recruit.Open();
-        GirlData data = Globals.self.GetGirlData(int.Parse(office.recruit.resumes[0].name));
-        office.recruit.HireHer(0);
-        (Globals.LevelController.wnd_list.Last() as BigCommonWnd).Confirm();
-        EngineHost.Frame();
-        return data;
-    }
-
     // The clock reaches the 15th of an even month (the month's bill taken as paid): the notice opens.
     static GoCeremonyUI Notice(int month)
     {
@@ -57,7 +42,7 @@ public class CeremonyTests
     [Fact]
     public void Attending_the_ceremony_decides_three_awards_pays_each_reward_once_and_saves_the_record()
     {
-        OfficeScene office = Office("CerCo");
+        OfficeScene office = Boot.PastTutorial("CerCo");
         Globals.self.cash_increase_during_quarter = 20000;
         int ex = Globals.self.boss_data.EXP;
 
@@ -76,7 +61,7 @@ public class CeremonyTests
     [Fact]
     public void Bribing_the_judges_charges_the_price_and_lifts_the_company_to_first_place()
     {
-        OfficeScene office = Office("BribeCo");
+        OfficeScene office = Boot.PastTutorial("BribeCo");
         // 850,000 falls short of the top rival's 900,000; a tenth more passes it.
         Globals.self.cash_increase_during_quarter = 850000;
         float cash = Globals.self.cash_amount;
@@ -96,7 +81,7 @@ public class CeremonyTests
     [Fact]
     public void The_award_record_shows_each_ceremony_with_its_own_results_newest_first()
     {
-        OfficeScene office = Office("RecordCo");
+        OfficeScene office = Boot.PastTutorial("RecordCo");
         Attend(office, Notice(2), true);
         // Two months later the company earns enough for the income award (the rivals grow each time).
         Globals.self.cash_increase_during_quarter = 2000000;
@@ -116,9 +101,9 @@ public class CeremonyTests
     [Fact]
     public void Winning_all_three_awards_ends_the_game_with_its_summary_and_clear_achievement()
     {
-        OfficeScene office = Office("WinCo");
+        OfficeScene office = Boot.PastTutorial("WinCo");
         Globals.achievements = new SteamStatsAndAchievements();
-        GirlData girl = Hire(office);
+        GirlData girl = Boot.Hire(office);
         Globals.self.cash_increase_during_quarter = 1000000;
         GoCeremonyUI notice = Notice(2);
         girl.fans_data.fans_list[PersonaType.young_staff] = girl.fans_data.fans_count = 100000;

@@ -5,19 +5,12 @@ using Xunit;
 
 public class FansTests
 {
-    static OfficeScene Office()
-    {
-        return Boot.PastTutorial("FanCo");
-    }
-
     // Hires the first résumé through the Recruit window.
     static Girl Hire(OfficeScene office)
     {
-        office.recruit.Open();
-        office.recruit.HireHer(0);
-        Thanks();
+        Girl girl = Boot.Hire(office).girl_ref;
         EngineHost.RunSeconds(1f);
-        return office.girls.First(g => g.girl_data != null && g.girl_data.hired);
+        return girl;
     }
 
     // Clicks her once she sits at her desk: her info window opens.
@@ -60,7 +53,7 @@ public class FansTests
     [Fact]
     public void Signing_a_platform_pays_its_cost_and_replacing_it_asks_first()
     {
-        OfficeScene office = Office();
+        OfficeScene office = Boot.PastTutorial("FanCo");
         float cash = Cash;
         PlatformData first = Sign(office, 0);
         Assert.Same(first, Globals.self.platform_signed);
@@ -82,7 +75,7 @@ public class FansTests
     [Fact]
     public void Looking_for_platforms_pays_and_brings_new_offers_after_the_wait()
     {
-        OfficeScene office = Office();
+        OfficeScene office = Boot.PastTutorial("FanCo");
         PlatformData signed = Sign(office, 2);
         Thanks();
         float cash = Cash;
@@ -100,7 +93,7 @@ public class FansTests
     [Fact]
     public void Enough_fans_raise_the_platform_level_and_the_signed_traffic_survives_a_reload()
     {
-        OfficeScene office = Office();
+        OfficeScene office = Boot.PastTutorial("FanCo");
         Girl girl = Hire(office);
         PlatformData signed = Sign(office, 0);
         Thanks();
@@ -140,7 +133,7 @@ public class FansTests
     [Fact]
     public void A_platform_shows_its_audience_and_its_traffic_decays_until_it_closes()
     {
-        OfficeScene office = Office();
+        OfficeScene office = Boot.PastTutorial("FanCo");
         Girl girl = Hire(office);
         PlatformData signed = Sign(office, 0);
         Thanks();
@@ -185,7 +178,7 @@ public class FansTests
     [Fact]
     public void News_about_a_girl_is_paid_for_and_raises_her_exposure_when_the_window_closes()
     {
-        OfficeScene office = Office();
+        OfficeScene office = Boot.PastTutorial("FanCo");
         Girl girl = Hire(office);
         Choose(girl);
         // Without a signed platform there is nowhere to spread news.
@@ -230,7 +223,7 @@ public class FansTests
     [Fact]
     public void A_fan_letter_is_answered_by_returning_the_money_or_ignored()
     {
-        OfficeScene office = Office();
+        OfficeScene office = Boot.PastTutorial("FanCo");
         Girl girl = Hire(office);
         Sign(office, 0);
         Thanks();
@@ -271,7 +264,7 @@ public class FansTests
     [Fact]
     public void A_fan_meeting_costs_cash_cuts_bad_opinion_and_adds_only_its_own_tiredness()
     {
-        OfficeScene office = Office();
+        OfficeScene office = Boot.PastTutorial("FanCo");
         Girl girl = Hire(office);
         Choose(girl);
         GirlData data = girl.girl_data;
@@ -307,7 +300,7 @@ public class FansTests
     [Fact]
     public void Shooting_bad_comments_lowers_her_bad_opinion_and_shooting_good_ones_raises_it()
     {
-        OfficeScene office = Office();
+        OfficeScene office = Boot.PastTutorial("FanCo");
         Girl girl = Hire(office);
         Choose(girl);
         GirlData.BadPublicOpinionData opinion = girl.girl_data.bad_public_opinion_data;

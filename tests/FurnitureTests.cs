@@ -11,9 +11,7 @@ public class FurnitureTests
         EngineHost.RunSeconds(1f);
         for (int i = 0; i < hires; i++)
         {
-            office.recruit.Open();
-            office.recruit.HireHer(0);
-            Newest<BigCommonWnd>().Confirm();
+            Boot.Hire(office);
             EngineHost.RunSeconds(1f);
         }
         Assert.Equal(hires, Globals.self.GetHiredCount());

@@ -5,21 +5,6 @@ using Xunit;
 
 public class GirlTests
 {
-    static OfficeScene Office(string company)
-    {
-        return Boot.PastTutorial(company);
-    }
-
-    static GirlData Hire(OfficeScene office, int slot)
-    {
-        office.recruit.Open();
-        GirlData data = Globals.self.GetGirlData(int.Parse(office.recruit.resumes[slot].name));
-        office.recruit.HireHer(slot);
-        (Globals.LevelController.wnd_list.Last() as BigCommonWnd)?.Confirm();
-        EngineHost.Frame();
-        return data;
-    }
-
     // A text of that key on screen.
     static bool Shows(string key)
     {
@@ -29,9 +14,9 @@ public class GirlTests
     [Fact]
     public void Hiring_a_girl_from_the_resumes_gives_her_a_room_and_saves_her()
     {
-        OfficeScene office = Office("HireCo");
+        OfficeScene office = Boot.PastTutorial("HireCo");
         int ex = Globals.self.boss_data.EXP;
-        GirlData data = Hire(office, 0);
+        GirlData data = Boot.Hire(office);
         EngineHost.RunSeconds(5f);
 
         Assert.True(data.hired);
@@ -46,10 +31,10 @@ public class GirlTests
     [Fact]
     public void Refreshing_the_resumes_costs_cash_and_brings_new_ones_and_a_full_office_refuses_a_hire()
     {
-        OfficeScene office = Office("ResumeCo");
+        OfficeScene office = Boot.PastTutorial("ResumeCo");
         for (int i = 0; i < 3; i++)
         {
-            Hire(office, 0);
+            Boot.Hire(office);
         }
         office.recruit.Open();
         Assert.True(Shows("all_hired_this_month"));
@@ -75,7 +60,7 @@ public class GirlTests
     // A hired girl who has walked in to her desk.
     static Girl AtDesk(OfficeScene office)
     {
-        Girl girl = Hire(office, 0).girl_ref;
+        Girl girl = Boot.Hire(office).girl_ref;
         EngineHost.RunSeconds(3f);
         Assert.False(girl.work_off);
         return girl;
@@ -84,8 +69,8 @@ public class GirlTests
     [Fact]
     public void Choosing_a_girl_opens_her_info_panel_with_her_stats_and_talk()
     {
-        OfficeScene office = Office("InfoCo");
-        Girl girl = Hire(office, 0).girl_ref;
+        OfficeScene office = Boot.PastTutorial("InfoCo");
+        Girl girl = Boot.Hire(office).girl_ref;
         // On her way in, only a status tip shows.
         girl.Choosen();
         Assert.True(Shows("on_the_way_to_work"));
@@ -123,7 +108,7 @@ public class GirlTests
     [Fact]
     public void The_staff_list_shows_a_row_a_hired_girl_and_jumps_to_her()
     {
-        OfficeScene office = Office("ListCo");
+        OfficeScene office = Boot.PastTutorial("ListCo");
         Girl girl = AtDesk(office);
         GirlList list = Globals.LevelController.mainCanvas.transform.Find("GirlList").GetComponent<GirlList>();
         list.Open();
@@ -167,8 +152,8 @@ public class GirlTests
     [Fact]
     public void Renaming_a_girl_takes_her_new_stage_name_but_not_an_empty_long_banned_or_taken_one()
     {
-        OfficeScene office = Office("NameCo");
-        Girl other = Hire(office, 0).girl_ref;
+        OfficeScene office = Boot.PastTutorial("NameCo");
+        Girl other = Boot.Hire(office).girl_ref;
         Girl girl = AtDesk(office);
         string name = girl.girl_data.stage_name;
         RenameGirlStageName rename = OpenRename(office, other);
@@ -216,7 +201,7 @@ public class GirlTests
     [Fact]
     public void The_boss_sets_a_girl_salary_and_answers_her_raise_request()
     {
-        OfficeScene office = Office("PayCo");
+        OfficeScene office = Boot.PastTutorial("PayCo");
         Girl girl = AtDesk(office);
         girl.Choosen();
         office.girl_info.AdjustSalary();
@@ -269,7 +254,7 @@ public class GirlTests
     [Fact]
     public void An_underpaid_girl_demands_her_lowest_salary_and_the_boss_pays_the_difference()
     {
-        OfficeScene office = Office("LowPayCo");
+        OfficeScene office = Boot.PastTutorial("LowPayCo");
         GirlWantSuitableSalaryUI demand = Underpaid(office, out Girl girl);
         Assert.True(Shows("girl_want_suitable_salary_desc"));
         float cash = Globals.self.cash_amount;
@@ -283,7 +268,7 @@ public class GirlTests
     [Fact]
     public void A_refused_girl_leaves_for_a_rival_with_a_month_of_salary()
     {
-        OfficeScene office = Office("LeaveCo");
+        OfficeScene office = Boot.PastTutorial("LeaveCo");
         GirlWantSuitableSalaryUI demand = Underpaid(office, out Girl girl);
         demand.refuse_btn.onClick.Invoke();
         Assert.InRange(girl.girl_data.days_to_leave, 3, 6);
@@ -302,7 +287,7 @@ public class GirlTests
     [Fact]
     public void A_girl_given_days_off_from_her_tired_icon_leaves_and_comes_back_rested()
     {
-        OfficeScene office = Office("RestCo");
+        OfficeScene office = Boot.PastTutorial("RestCo");
         Girl girl = AtDesk(office);
         office.GetRoom(girl.girl_data.room_idx).tired_icon.GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
         Assert.Same(girl, office.choosen_girl);
@@ -334,7 +319,7 @@ public class GirlTests
     [Fact]
     public void Firing_a_girl_sends_her_out_resets_her_and_saves()
     {
-        OfficeScene office = Office("FireCo");
+        OfficeScene office = Boot.PastTutorial("FireCo");
         Girl girl = AtDesk(office);
         girl.girl_data.live_programs.set_current(LiveProgramData.LiveProgram.sing);
         girl.Choosen();
@@ -359,7 +344,7 @@ public class GirlTests
     [Fact]
     public void A_girl_who_marries_a_client_resigns_after_the_dialogue_and_the_news()
     {
-        OfficeScene office = Office("MarryCo");
+        OfficeScene office = Boot.PastTutorial("MarryCo");
         Girl girl = AtDesk(office);
         BigCommonWnd.open_lost_girl_dialogue_UI(girl);
         LostGirlDialogueUI dialogue = Object.FindObjectOfType<LostGirlDialogueUI>();

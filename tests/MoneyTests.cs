@@ -45,8 +45,8 @@ public class MoneyTests
     [Fact]
     public void Paying_the_monthly_bill_charges_rent_salaries_utilities_and_cleaning()
     {
-        OfficeScene office = Office("BillCo");
-        GirlData girl = Hire(office);
+        OfficeScene office = Boot.PastTutorial("BillCo");
+        GirlData girl = Boot.Hire(office);
         Finance bill = MonthEnd(office);
         Assert.False(bill.close_btn.gameObject.activeSelf);
         Assert.Equal("￥500", bill.cleaning_number.text);
@@ -65,8 +65,8 @@ public class MoneyTests
     [Fact]
     public void The_finances_show_each_cost_and_break_the_salaries_down_by_girl()
     {
-        OfficeScene office = Office("BooksCo");
-        GirlData girl = Hire(office);
+        OfficeScene office = Boot.PastTutorial("BooksCo");
+        GirlData girl = Boot.Hire(office);
         Finance finance = office.finance_note;
         finance.Open();
         Assert.True(finance.close_btn.gameObject.activeSelf);
@@ -88,14 +88,14 @@ public class MoneyTests
     [Fact]
     public void Running_short_of_cash_brings_an_investment_in_easy_mode_and_a_loan_otherwise()
     {
-        OfficeScene office = Office("EasyCo");
+        OfficeScene office = Boot.PastTutorial("EasyCo");
         float cash = Globals.self.cash_amount;
         Borrow(office, 100000);
         Assert.Equal(cash + 50000, (float)Globals.self.cash_amount);
         Assert.Equal(4, Globals.self.investment_rest_times);
         Assert.Equal(0f, Globals.self.debt_cash);
 
-        office = Office("LoanCo", false);
+        office = Boot.PastTutorial("LoanCo", false);
         cash = Globals.self.cash_amount;
         Borrow(office, 100000);
         Assert.Equal(cash + 50000, (float)Globals.self.cash_amount);
@@ -110,7 +110,7 @@ public class MoneyTests
     [Fact]
     public void Spending_past_the_cash_while_in_debt_is_refused_with_a_warning()
     {
-        OfficeScene office = Office("OverCo", false);
+        OfficeScene office = Boot.PastTutorial("OverCo", false);
         Borrow(office, 100000);
         float cash = Globals.self.cash_amount;
 
@@ -126,7 +126,7 @@ public class MoneyTests
     [Fact]
     public void Repaying_the_debt_clears_it_by_choice_or_at_the_fourth_bill()
     {
-        OfficeScene office = Office("RepayCo", false);
+        OfficeScene office = Boot.PastTutorial("RepayCo", false);
         Borrow(office, 100000);
         float cash = Globals.self.cash_amount;
         PayDebt pay = office.mainCanvas.transform.Find("PayDebt").GetComponent<PayDebt>();
@@ -155,7 +155,7 @@ public class MoneyTests
     [Fact]
     public void A_debt_that_cannot_be_collected_ends_the_company()
     {
-        OfficeScene office = Office("BrokeCo", false);
+        OfficeScene office = Boot.PastTutorial("BrokeCo", false);
         Globals.achievements = new SteamStatsAndAchievements();
         Borrow(office, 100000);
         for (int month = 1; month <= Globals.debt_month_have_to_pay; month++)
@@ -184,8 +184,8 @@ public class MoneyTests
     [Fact]
     public void A_punishment_costs_the_base_fine_and_two_salaries_and_resets_her_exposure()
     {
-        OfficeScene office = Office("FineCo");
-        GirlData girl = Hire(office);
+        OfficeScene office = Boot.PastTutorial("FineCo");
+        GirlData girl = Boot.Hire(office);
         float cash = Globals.self.cash_amount;
         office.Punish(girl);
         Punish punish = office.punish;
@@ -203,8 +203,8 @@ public class MoneyTests
     [Fact]
     public void A_jail_sentence_fines_the_boss_skips_days_and_welcomes_him_back_to_a_new_month()
     {
-        OfficeScene office = Office("JailCo");
-        GirlData girl = Hire(office);
+        OfficeScene office = Boot.PastTutorial("JailCo");
+        GirlData girl = Boot.Hire(office);
         girl.fans_data.fans_list[PersonaType.young_staff] = girl.fans_data.fans_count = 20000;
         // New Year's Eve: a first sentence of one day ends in January, with the girls' pay due.
         Globals.self.date = new DateTime(2018, 12, 31, 10, 0, 0);

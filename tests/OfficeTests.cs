@@ -23,11 +23,6 @@ public class OfficeTests
         EngineHost.RunSeconds(2 / 60f);
     }
 
-    static OfficeScene Skipped(string company = "TestCo", bool easy = true)
-    {
-        return Boot.PastTutorial(company, easy);
-    }
-
     // Help wanted, welcome, the goal, the pause button, Space, the recruit tip.
     static void ToRecruitStep(OfficeScene office)
     {
@@ -128,7 +123,7 @@ public class OfficeTests
     [Fact]
     public void Returning_to_the_title_saves_and_the_company_loads_back_as_it_was_left()
     {
-        OfficeScene office = Skipped("TripCo");
+        OfficeScene office = Boot.PastTutorial("TripCo");
         Globals.self.girl_datas[3].girl_ref.Hired();
         office.ChangeCash(-1234.5f);
         EngineHost.RunSeconds(3f);
@@ -154,7 +149,7 @@ public class OfficeTests
     [Fact]
     public void Skipping_the_tutorial_pays_the_starting_cash_unlocks_the_controls_and_saves()
     {
-        OfficeScene office = Skipped("SkipCo");
+        OfficeScene office = Boot.PastTutorial("SkipCo");
 
         Assert.Equal(Step.first_kpi_player_move, Globals.self.assist_idx);
         Assert.Equal(Globals.initial_cash_by_sys + Globals.initial_cash_by_company, (float)Globals.self.cash_amount);
@@ -168,7 +163,7 @@ public class OfficeTests
     [Fact]
     public void Space_and_the_pause_button_stop_and_restart_the_clock()
     {
-        OfficeScene office = Skipped();
+        OfficeScene office = Boot.PastTutorial();
         Key(KeyCode.Space);
         Assert.Equal(TimeSpan.Zero, Elapsed(1f));
         Assert.Equal("go_on", office.pause_and_go_on_icon.image.sprite.name);
@@ -193,7 +188,7 @@ public class OfficeTests
     [Fact]
     public void Keys_1_and_2_and_the_buttons_change_the_game_speed()
     {
-        OfficeScene office = Skipped();
+        OfficeScene office = Boot.PastTutorial();
         Key(KeyCode.Alpha2);
         Assert.Equal("X2", office.time_speed_text.text);
         Key(KeyCode.Alpha2);
@@ -213,7 +208,7 @@ public class OfficeTests
     [Fact]
     public void The_clock_runs_the_days_and_the_hired_girls_data()
     {
-        OfficeScene office = Skipped();
+        OfficeScene office = Boot.PastTutorial();
         GirlData girl = Globals.self.girl_datas[0];
         girl.girl_ref.Hired();
         int menstruation_days = girl.menstruation_days;
@@ -230,7 +225,7 @@ public class OfficeTests
     [Fact]
     public void Targets_head_the_marquee_fill_the_tooltip_and_a_done_one_pauses_time()
     {
-        OfficeScene office = Skipped();
+        OfficeScene office = Boot.PastTutorial();
         Assert.Equal("develop_a_gift", office.scroll_text.texts[0].text);
 
         office.first_target.GetComponent<TooltipMouseTrigger>().OnPointerEnter(null);
@@ -250,7 +245,7 @@ public class OfficeTests
     [Fact]
     public void The_office_HUD_shows_the_clock_cash_boss_level_and_countdowns()
     {
-        OfficeScene office = Skipped();
+        OfficeScene office = Boot.PastTutorial();
         using (new Texts("date", "{0}/{1}/{2} {3}h", "day_to_ceremony", "{0} days", "boss_level", "Lv{0}"))
         {
             office.ChangeCash(0.9f);
@@ -293,7 +288,7 @@ public class OfficeTests
     [Fact]
     public void Saving_from_the_menu_writes_the_ini_files_and_the_archive_zip()
     {
-        OfficeScene office = Skipped("SaveCo");
+        OfficeScene office = Boot.PastTutorial("SaveCo");
         string dir = Path.Combine(Archives, "SaveCo");
         office.menu.Open();
         office.menu.SaveAchives();
@@ -321,7 +316,7 @@ public class OfficeTests
     [Fact]
     public void ChangeCash_refuses_to_go_below_zero_and_offers_a_loan_then_the_over_cost_notice()
     {
-        OfficeScene office = Skipped("LoanCo", easy: false);
+        OfficeScene office = Boot.PastTutorial("LoanCo", easy: false);
         Assert.False(office.ChangeCash(-100000f));
         Assert.Equal(60000f, (float)Globals.self.cash_amount);
 
@@ -347,7 +342,7 @@ public class OfficeTests
     public void Services_texts_delayed_calls_pop_up_queue_and_analytics()
     {
         Countly.Events.Clear();
-        OfficeScene office = Skipped();
+        OfficeScene office = Boot.PastTutorial();
         Assert.Contains(Countly.Events, e => e.Key == "log_in");
 
         Assert.Equal("负面舆论立即减少：30%", MultiLanguageTable.GetText("bad_public_dec", "30"));
@@ -384,7 +379,7 @@ public class OfficeTests
     [Fact]
     public void The_first_KPI_step_of_the_tutorial_stores_targets_that_clear()   // S4
     {
-        OfficeScene office = Skipped();
+        OfficeScene office = Boot.PastTutorial();
         using (new Texts("develop_a_gift", "Develop {0} gift", "first_kpi_target", "Reach {0} cash"))
         {
             // As the tutorial reaches the step after the furniture panel.

@@ -9,10 +9,7 @@ public class TrainTests
     static Girl OpenTrain(out Train train)
     {
         OfficeScene office = Boot.PastTutorial("TrainCo");
-        office.recruit.Open();
-        office.recruit.HireHer(0);
-        Top<BigCommonWnd>().Confirm();
-        Girl girl = office.girls.First(g => g.girl_data != null && g.girl_data.hired);
+        Girl girl = Boot.Hire(office).girl_ref;
         EngineHost.RunSeconds(30f);
         girl.Choosen();
         train = office.train;
