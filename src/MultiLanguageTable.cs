@@ -35,6 +35,7 @@ public partial class MultiLanguageTable
         add_shooter_lines();
         add_fans_letter_words();
         add_furniture_lines();
+        add_value_lines();
     }
 
     public static bool steam_init_error;

@@ -92,7 +92,7 @@ public class CeremonyTests
         AwardRecordUI[] rows = record.layout.GetComponentsInChildren<AwardRecordUI>();
         Assert.Equal(2, rows.Length);
         Assert.Equal(4, rows[0].record_ref.month);
-        Assert.Equal("award_record_winner", rows[0].texts_ui[0].text);
+        Assert.Equal("award_record_winner highest_quarterly_income_company_award_name", rows[0].texts_ui[0].text);
         Assert.Equal(2, rows[1].record_ref.month);
         Assert.Equal("award_record_all_lose", rows[1].texts_ui[0].text);
         Assert.Null(EngineHost.LastException);
@@ -126,7 +126,7 @@ public class CeremonyTests
         Assert.True(Globals.achievements.m_Achievements[(int)SteamStatsAndAchievements.Achievement.easy_mode_clear].m_bAchieved);
 
         ending.click_to_copy();
-        Assert.StartsWith("no_lose_to_win\ncompany_get_three_awards\nduring_hard_work\ntotal_company_income_end\n", GUIUtility.systemCopyBuffer);
+        Assert.StartsWith("no_lose_to_win\ncompany_get_three_awards\nduring_hard_work " + Globals.get_game_days() + "\ntotal_company_income_end\n", GUIUtility.systemCopyBuffer);
         Assert.Contains("this_is_all_u_did\n", GUIUtility.systemCopyBuffer);
         Assert.Null(EngineHost.LastException);
     }

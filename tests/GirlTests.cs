@@ -8,7 +8,7 @@ public class GirlTests
     // A text of that key on screen.
     static bool Shows(string key)
     {
-        return Program.Screen().Any(line => line.Contains(MultiLanguageTable.GetText(key)));
+        return Program.Screen().Any(line => line.Contains(MultiLanguageTable.GetText(key).Split('{')[0]));
     }
 
     [Fact]

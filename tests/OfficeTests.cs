@@ -42,7 +42,7 @@ public class OfficeTests
         return Globals.self.date - from;
     }
 
-    // The office's own strings are not in src's text table; these stand in for the few a test reads.
+    // src's table holds the office's strings only as their keys and values; these give the few a test reads a format.
     sealed class Texts : IDisposable
     {
         readonly string[] key_format;
@@ -142,7 +142,7 @@ public class OfficeTests
         Assert.True(Globals.self.girl_datas[3].hired);
         // The clock goes on from the saved date: a second (an hour) has run since the office opened.
         Assert.InRange((Globals.self.date - date).TotalHours, 0.5, 1.5);
-        Assert.Equal("develop_a_gift", office.first_target.text);
+        Assert.Equal("develop_a_gift 1", office.first_target.text);
         Assert.Null(EngineHost.LastException);
     }
 
@@ -226,16 +226,16 @@ public class OfficeTests
     public void Targets_head_the_marquee_fill_the_tooltip_and_a_done_one_pauses_time()
     {
         OfficeScene office = Boot.PastTutorial();
-        Assert.Equal("develop_a_gift", office.scroll_text.texts[0].text);
+        Assert.Equal("develop_a_gift 1", office.scroll_text.texts[0].text);
 
         office.first_target.GetComponent<TooltipMouseTrigger>().OnPointerEnter(null);
         var lines = office.first_target.GetComponent<TooltipController>().tool_tip.leftSideText.Select(l => l.text);
-        Assert.Equal(new[] { "all_targets：", "1、develop_a_gift", "2、one_girl_has_100_live_score", "3、up_platform_level", "4、first_kpi_target" }, lines);
+        Assert.Equal(new[] { "all_targets：", "1、develop_a_gift 1", "2、one_girl_has_100_live_score", "3、up_platform_level", "4、first_kpi_target 100000" }, lines);
 
-        office.achieve_target_dialog("develop_a_gift");
+        office.achieve_target_dialog("develop_a_gift 1");
         Assert.Equal("one_girl_has_100_live_score", office.first_target.text);
         TargetFeedbackUI done = UnityEngine.Object.FindObjectOfType<TargetFeedbackUI>();
-        Assert.Equal("develop_a_gift", done.target_text.text);
+        Assert.Equal("develop_a_gift 1", done.target_text.text);
         Assert.Equal(TimeSpan.Zero, Elapsed(0.5f));
         done.big_common_wnd.confirm_btn.onClick.Invoke();
         Assert.True(Elapsed(0.5f) > TimeSpan.Zero);
@@ -260,6 +260,29 @@ public class OfficeTests
             Assert.False(office.day_to_pay_debt.transform.parent.gameObject.activeSelf);
             Assert.Null(EngineHost.LastException);
         }
+    }
+
+    [Fact]
+    public void The_clock_a_resume_and_the_archive_list_show_their_values()
+    {
+        OfficeScene office = Boot.PastTutorial("CashCo");
+        DateTime date = Globals.self.date;
+        Assert.Equal(date.Year + "-" + date.Month + "-" + date.Day + " " + date.Hour + ":00", office.clock_time.text);
+
+        office.recruit.Open();
+        ResumeGirl resume = office.recruit.resumes[0];
+        GirlData girl = Globals.self.GetGirlData(int.Parse(resume.name));
+        Assert.Equal("hire_salary " + girl.salary.ToString("F0"), resume.wish_salary.text);
+        Assert.Equal("recruit_age " + girl.age, resume.age.text);
+
+        string cash = ((float)Globals.self.cash_amount).ToString("F0");
+        office.to_title();
+        EngineHost.RunSeconds(2f);
+        Globals.title_scene_controller.load_game_menu_btn();
+        ArchiveItem slot = UnityEngine.Object.FindObjectOfType<MenuArchives>().archive_items[0];
+        Assert.StartsWith("CashCo", slot.company_name.text);
+        Assert.Equal("archive_cashAmount " + cash, slot.cashAmount.text);
+        Assert.Null(EngineHost.LastException);
     }
 
     [Fact]

@@ -74,7 +74,7 @@ public class TrainTests
         EngineHost.RunSeconds(4f);
         Assert.Equal(1, exam.level);
         Assert.Equal(new[] { art + 1, game + 1, talk + 1 }, new[] { ability.art, ability.game, ability.talk });
-        Assert.Equal("exercise_cost", train.programs_options.First(r => r.data_ref == exam).btn_text.text);
+        Assert.Equal("exercise_cost 3000", train.programs_options.First(r => r.data_ref == exam).btn_text.text);
 
         // A program she refuses is paid for and levelled, but adds nothing.
         LiveProgramData refused = programs.options.First(p => p.trend == GirlLiveOptionData.Trend.refuse && p.level == 0);
@@ -100,7 +100,7 @@ public class TrainTests
         EngineHost.RunSeconds(4f);
         Assert.Equal(1, sweet.level);
         Assert.Equal("learn_over", ui.girl_words.text);
-        Assert.Equal("learn_over_lv_up", ui.training_text.text);
+        Assert.Equal("learn_over_lv_up sweet 1", ui.training_text.text);
         Assert.Null(EngineHost.LastException);
     }
 
@@ -228,7 +228,7 @@ public class TrainTests
         Assert.Equal(cash - 300f, (float)Globals.self.cash_amount);
         EngineHost.RunSeconds(4f);
         Assert.Equal(ShoesData.ShoesStyle.barefoot, girl.girl_data.shoes_datas.current);
-        Assert.Equal("height_effect_by_shoes", ui.training_text.text);
+        Assert.Equal("height_effect_by_shoes 10 160", ui.training_text.text);
         Assert.Equal("barefoot", train.shoes_option.name_text.text);
         Assert.Null(EngineHost.LastException);
     }
