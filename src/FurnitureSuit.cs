@@ -223,8 +223,7 @@ public class FurnitureSuit
             }
             else
             {
-                // This key starts lowercase, unlike the other keys here.
-                s += MultiLanguageTable.GetText("beautyDec", new string[] { beauty.ToString() }) + "  ";
+                s += MultiLanguageTable.GetText("BeautyDec", new string[] { beauty.ToString() }) + "  ";
             }
         }
         if (fit != 0)
