@@ -95,7 +95,8 @@ public static class SceneTable
             if (t.IsSubclassOf(typeof(Window)) && !t.IsAbstract && !t.IsSubclassOf(typeof(LevelController))
                 && t != typeof(SmallCommonWnd) && t != typeof(BigCommonWnd))
             {
-                var go = new GameObject(t.Name);
+                // Each window sits on a Canvas of its own, whose sorting order the tutorial raises and lowers.
+                var go = new GameObject(t.Name, typeof(Canvas));
                 go.transform.SetParent(canvas, false);
                 go.SetActive(false);
                 Component wnd = go.AddComponent(t);
@@ -409,7 +410,7 @@ public static class SceneTable
             panel.tab_platform_names[i] = Add<MultiLanguageUIText>("name", panel.tab_btns[i].transform);
             panel.platform_tooltip[i] = Add<Tooltip>("tooltip_" + i, panel.transform);
             Platform platform = Add<Platform>("platform_" + i, panel.transform);
-            platform.new_contract = Add<Window>("new_contract", platform.transform, false);
+            platform.new_contract = Add<Canvas>("new_contract", platform.transform, false).gameObject.AddComponent<Window>();
             panel.platform_uis[i] = platform;
         }
     }

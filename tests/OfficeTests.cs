@@ -94,7 +94,7 @@ public class OfficeTests
     }
 
     [Fact]
-    public void Following_the_tutorial_reaches_the_recruit_goal_which_a_reload_after_a_hire_passes()   // S23
+    public void Following_the_tutorial_reaches_the_recruit_goal_which_a_reload_after_a_hire_passes_on_to_her_info()   // S23
     {
         OfficeScene office = Boot.NewGame("HireCo");
         ToRecruitStep(office);
@@ -117,6 +117,22 @@ public class OfficeTests
         EngineHost.RunSeconds(2f);
         Assert.Equal(Step.check_girl_info_tip, Globals.self.assist_idx);
         Assert.True(office.force_assist[5].activeSelf);
+
+        // Her panel's lines, then a click on her (the finger's handler) opens her info and the next panels.
+        Continue(office.force_assist[5]);
+        Assert.Equal(Step.check_girl_info_player_move, Globals.self.assist_idx);
+        Assert.False(office.force_assist_root.activeSelf);
+        Globals.self.GetHiredGirl().girl_ref.Choosen();
+        Assert.Equal(Step.this_is_girl_info, Globals.self.assist_idx);
+        Assert.True(office.girl_info.IsOpen());
+        Assert.True(office.force_assist_root.activeSelf && office.force_assist[6].activeSelf);
+        foreach (Step next in new[] { Step.this_is_fans_number, Step.try_arrange_program })
+        {
+            Continue(office.force_assist[(int)next - 4]);
+            Assert.Equal(next, Globals.self.assist_idx);
+            Assert.True(office.force_assist[(int)next - 3].activeSelf && !office.force_assist[(int)next - 4].activeSelf);
+        }
+        EngineHost.RunSeconds(0.1f);
         Assert.Null(EngineHost.LastException);
     }
 
