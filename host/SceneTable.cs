@@ -21,6 +21,7 @@ public static class SceneTable
         EngineHost.RegisterPrefab("Prefabs/Rewired Input Manager", () => Prefab<Rewired.InputManager>("Rewired Input Manager"));
         EngineHost.RegisterPrefab("Prefabs/UI/MakeNewsUI", MakeNewsUIPrefab);
         EngineHost.RegisterPrefab("Prefabs/UI/LostGirlDialogueUI", LostGirlDialogueUIPrefab);
+        EngineHost.RegisterPrefab("Prefabs/Furniture/" + FurnitureSubType.桌子_直播用桌, LiveDeskPrefab);
     }
 
     static GameObject Prefab<T>(string name) where T : Component
@@ -61,6 +62,17 @@ public static class SceneTable
             Add<MultiLanguageUIText>("news-main-text", pop.transform);
             go.GetComponent<LostGirlDialogueUI>().news_pops.Add(pop);
         }
+        return go;
+    }
+
+    // The live desk: its bowl and book at children 0/0 and 0/1, and the chair she eats and studies on.
+    static GameObject LiveDeskPrefab()
+    {
+        GameObject go = Prefab<FurnitureGameObj>(FurnitureSubType.桌子_直播用桌.ToString());
+        Transform desk = Add<Transform>("desk", go.transform);
+        Add<Transform>("food", desk);
+        Add<Transform>("book", desk);
+        Add<Transform>("food_chair", go.transform);
         return go;
     }
 
@@ -259,6 +271,15 @@ public static class SceneTable
         AddWindows(canvas);
         AddFansWindows(canvas);
         FurEditWindow fur_edit = Add<FurEditWindow>("FurEditWindow", canvas, false);
+        // The edit mode's panel: the furniture list, an entry a piece, and an entry of the paint list.
+        fur_edit.window_panel = Add<Transform>("window_panel", fur_edit.transform).gameObject;
+        foreach (FurnitureSubType sub_type in Enum.GetValues(typeof(FurnitureSubType)))
+        {
+            Add<Button>(sub_type.ToString(), fur_edit.window_panel.transform).gameObject.AddComponent<FurnitureItemOnUI>().sub_type = sub_type;
+        }
+        Add<PaintMatOnUI>("paint", fur_edit.window_panel.transform);
+        // A placed piece's operate panel, shown at the piece.
+        Add<FurOperatePanel>("FurOperatePanel", fur_edit.transform, false);
         // The edit mode's suit panel, an entry a suit.
         SuitLayoutUI suit_panel = Add<SuitLayoutUI>("SuitLayoutUI", fur_edit.transform);
         suit_panel.suitlayout_list = new List<SuitLayout>();

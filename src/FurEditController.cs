@@ -14,6 +14,57 @@ public class FurEditController : MonoBehaviour
     public PopTipInOffice suits_data_pop_tip;
     // Shows the stock change when a piece goes into or out of a room.
     public PopTipInOffice stock_pop_tip;
+    // Opened on a placed piece that is clicked.
+    public FurOperatePanel operate_panel;
+
+    void Update()
+    {
+        if (!Input.GetMouseButtonDown(0) || Globals.input.GetFingerByID(0).IsPositionOnCanvas(Input.mousePosition))
+        {
+            return;
+        }
+        Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+        RaycastHit hit;
+        List<Room> rooms = Globals.office_scene.office_list[Globals.self.office_level].rooms;
+        // The paint click: a paintable wall hit paints its room's walls.
+        Room wall_room = Physics.Raycast(ray, out hit) ? rooms.Find(r => r.walls_able_to_paint.Contains(hit.collider.GetComponent<MeshRenderer>())) : null;
+        if (wall_room != null)
+        {
+            paint_walls(wall_room);
+        }
+        // The placing click: the room panel's ray (its layer, 2000 units) finds the room and the point on its floor.
+        else if (Physics.Raycast(ray, out hit, 2000f, 1 << LayerMask.NameToLayer("RoomDataPanelCtrl")))
+        {
+            floor_clicked(rooms.Find(r => r.room_in_office == hit.collider.gameObject), hit.point);
+        }
+    }
+
+    /// <summary>
+    /// A left click on the room's floor at point: the held piece is placed with its first block on
+    /// the block clicked; with none held, the placed piece on that block opens its operate panel,
+    /// and a click beside every piece closes it.
+    /// </summary>
+    public void floor_clicked(Room room, Vector3 point)
+    {
+        FurnitureGameObj obj = current_furniture;
+        if (obj != null && obj.room_belong_ref == null)
+        {
+            float size = obj.block_size;
+            Vector3 half = Quaternion.Euler(0, obj.fur_data_ref.rotate_state * 90, 0) * new Vector3((obj.grid_x - 1) * size / 2f, 0f, (obj.grid_z - 1) * size / 2f);
+            Vector3 start = point - half;
+            place_furniture(room, new Vector3(Mathf.Round(start.x / size) * size, point.y, Mathf.Round(start.z / size) * size) + half, obj.fur_data_ref.rotate_state);
+            return;
+        }
+        current_furniture = room.furniture_objs.Find(f => f.Blocks.Exists(b => Mathf.Abs(b.x - point.x) <= f.block_size / 2f && Mathf.Abs(b.z - point.z) <= f.block_size / 2f));
+        if (current_furniture != null)
+        {
+            operate_panel.init_panel();
+        }
+        else
+        {
+            operate_panel.close_panel();
+        }
+    }
 
     /// <summary>
     /// Takes a piece of that kind out of stock, or buys a new one at its price. Null when the
@@ -72,14 +123,15 @@ public class FurEditController : MonoBehaviour
     }
 
     /// <summary>
-    /// Sends a placed piece back into stock and frees its blocks.
+    /// Sends a placed piece back into stock and frees its blocks; moving it instead keeps it held,
+    /// to be placed again.
     /// </summary>
-    public void remove_furniture(FurnitureGameObj obj)
+    public void remove_furniture(FurnitureGameObj obj, bool recycle_into_stock = true)
     {
         Room room = obj.room_belong_ref;
         set_blocks(room, obj, true);
-        room.remove_furniture(obj);
-        if (current_furniture == obj)
+        room.remove_furniture(obj, recycle_into_stock);
+        if (recycle_into_stock && current_furniture == obj)
         {
             current_furniture = null;
         }

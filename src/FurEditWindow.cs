@@ -11,6 +11,14 @@ public class FurEditWindow : MonoBehaviour
     public FurEditPivot pivot;
     public GameObject window_panel;
 
+    /// <summary>
+    /// furniture_btn: enters the edit mode, or leaves it.
+    /// </summary>
+    public void switch_edit_mode()
+    {
+        gameObject.SetActive(!gameObject.activeSelf);
+    }
+
     public void set_window_visible(bool visible)
     {
         window_panel.SetActive(visible);

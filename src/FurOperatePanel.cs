@@ -10,7 +10,16 @@ public class FurOperatePanel : Actor
     public MultiLanguageUIText Fur_Eff; // 家具效果
     public MultiLanguageUIText Fur_Desc; // 家具描述
     public MultiLanguageUIText Fur_Name; // 名字
+    public Button remove_furniture_btn;
+    public Button move_furniture_btn;
 
+    public override void Awake()
+    {
+        base.Awake();
+        // Remove puts the piece into stock; move takes it out of the room, held to be placed again.
+        remove_furniture_btn.onClick.AddListener(() => { edit_window.controller.remove_furniture(edit_window.controller.current_furniture); close_panel(); });
+        move_furniture_btn.onClick.AddListener(() => { edit_window.controller.remove_furniture(edit_window.controller.current_furniture, false); close_panel(); });
+    }
 
     /// <summary>
     /// Adds nothing beyond the base Actor frame logic.

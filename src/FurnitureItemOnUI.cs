@@ -1,5 +1,6 @@
 using System.Text.RegularExpressions;
 using UnityEngine;
+using UnityEngine.UI;
 
 /// <summary>
 /// A piece in the furniture list of the edit mode. Its tooltip shows the piece's name, price,
@@ -13,6 +14,8 @@ public class FurnitureItemOnUI : MonoBehaviour
     public void Awake()
     {
         fur_pop_text_data.sub_type = sub_type;
+        // A click on the entry picks its piece, out of stock or bought.
+        GetComponent<Button>().onClick.AddListener(() => Globals.office_scene.edit_window.controller.pick_furniture(sub_type));
     }
 
     public class FurPopTextData : TooltipData

@@ -164,6 +164,7 @@ public class OfficeScene : LevelController
 		{
 			SmallCommonWnd.open_fans_letter_UI();
 		});
+		furniture_btn.onClick.AddListener(edit_window.switch_edit_mode);
 	}
 
 	public void init_each_girls_random_event_from_save()

@@ -1,5 +1,6 @@
 using System.Linq;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class FurnitureTests
@@ -83,24 +84,35 @@ public class FurnitureTests
         Assert.Null(EngineHost.LastException);
     }
 
+    // A click on the furniture list's entry for that piece; the piece then held.
+    static FurnitureGameObj Pick(OfficeScene office, FurnitureSubType piece)
+    {
+        office.edit_window.window_panel.transform.Find(piece.ToString()).GetComponent<Button>().onClick.Invoke();
+        return office.edit_window.controller.current_furniture;
+    }
+
     [Fact]
-    public void Furnishing_a_room_buys_places_removes_and_paints_and_saves_room_and_stock()
+    public void Furnishing_a_room_from_furniture_btn_buys_places_removes_moves_and_paints_and_saves_room_and_stock()
     {
         OfficeScene office = Office("FurCo", 1);
         Room room = office.GetRoom(0);
-        office.edit_window.gameObject.SetActive(true);     // furniture_btn opens the edit mode
         FurEditController edit = office.edit_window.controller;
+        office.furniture_btn.onClick.Invoke();
+        Assert.True(office.edit_window.gameObject.activeSelf);
         float cash = Globals.self.cash_amount;
-        FurnitureGameObj bed = edit.pick_furniture(FurnitureSubType.床_朴素木质床);
+        FurnitureGameObj bed = Pick(office, FurnitureSubType.床_朴素木质床);
         Assert.Equal(cash - bed.fur_data_ref.Price, (float)Globals.self.cash_amount);
-        Assert.True(edit.place_furniture(room, Vector3.zero, 0));
-        edit.pick_furniture(FurnitureSubType.床头柜_木质床头柜);
-        Assert.False(edit.place_furniture(room, Vector3.zero, 0));            // taken
-        Assert.False(edit.place_furniture(room, new Vector3(9, 0, 9), 0));    // off the floor
-        Assert.True(edit.place_furniture(room, new Vector3(1, 0, 0), 1));
+        // The floor's click (the stand-in's ray hits nothing) at a point, snapped to its block.
+        edit.floor_clicked(room, new Vector3(0.2f, 0, -0.3f));
+        Assert.Same(room, bed.room_belong_ref);
+        Assert.Equal(Vector3.zero, bed.transform.position);
+        FurnitureGameObj stand = Pick(office, FurnitureSubType.床头柜_木质床头柜);
+        edit.floor_clicked(room, Vector3.zero);                                // taken
+        Assert.Null(stand.room_belong_ref);
+        edit.floor_clicked(room, new Vector3(1, 0, 0));
         int comfort = room.room_data_ref.comfort;
-        edit.pick_furniture(FurnitureSubType.立灯_朴素立灯);
-        Assert.True(edit.place_furniture(room, new Vector3(2, 0, 0), 0));
+        FurnitureGameObj lamp = Pick(office, FurnitureSubType.立灯_朴素立灯);
+        edit.floor_clicked(room, new Vector3(2, 0, 0));
 
         // The lamp completes the bedroom suit: its tip, its bonus, its permanent unlock.
         Assert.True(room.room_data_ref.owned_suits[(int)SuitType.Bedroom]);
@@ -108,33 +120,67 @@ public class FurnitureTests
         Assert.Contains(MultiLanguageTable.GetText("Bedroom"), edit.suits_data_pop_tip.tip.text);
         Assert.True(room.room_data_ref.comfort >= comfort + 20);
 
-        edit.remove_furniture(bed);
+        // A click on the bed opens its operate panel; remove puts it into stock.
+        FurOperatePanel panel = edit.operate_panel;
+        edit.floor_clicked(room, new Vector3(-0.2f, 0, 0.1f));
+        Assert.True(panel.gameObject.activeSelf);
+        Assert.False(office.edit_window.window_panel.activeSelf);
+        Assert.Equal(bed.fur_data_ref.provide_name_string(), panel.Fur_Name.text);
+        panel.remove_furniture_btn.onClick.Invoke();
+        Assert.False(panel.gameObject.activeSelf);
+        Assert.True(office.edit_window.window_panel.activeSelf);
         Assert.Equal(1, Globals.self.refresh_furniture_in_stock_count(FurnitureSubType.床_朴素木质床));
         Assert.False(room.room_data_ref.owned_suits[(int)SuitType.Bedroom]);
         cash = Globals.self.cash_amount;
-        edit.pick_furniture(FurnitureSubType.床_朴素木质床);                  // from stock, free
+        Pick(office, FurnitureSubType.床_朴素木质床);                        // from stock, free
         Assert.Equal(cash, (float)Globals.self.cash_amount);
-        Assert.True(edit.place_furniture(room, Vector3.zero, 0));
-        FurnitureGameObj chair = edit.pick_furniture(FurnitureSubType.椅子_普通椅子);
-        Assert.True(edit.place_furniture(room, new Vector3(3, 0, 3), 0));
-        edit.remove_furniture(chair);
+        edit.floor_clicked(room, Vector3.zero);
+        // Move picks the lamp up again, to be placed elsewhere.
+        edit.floor_clicked(room, new Vector3(2, 0, 0));
+        edit.operate_panel.move_furniture_btn.onClick.Invoke();
+        Assert.Null(lamp.room_belong_ref);
+        edit.floor_clicked(room, new Vector3(3, 0, 3));
+        Assert.Same(room, lamp.room_belong_ref);
+        Assert.Equal(new Vector3(3, 0, 3), lamp.transform.position);
 
+        // The wall's click paints with the paint list's material.
         edit.paint_walls(room);
-        Assert.Same(edit.current_choosen_shared_material, room.walls_able_to_paint[0].materials[0]);
+        Assert.Same(office.edit_window.GetComponentInChildren<PaintMatOnUI>().material_to_choose, room.walls_able_to_paint[0].materials[0]);
 
+        // A live desk; then, short of cash, nothing is bought.
+        Pick(office, FurnitureSubType.桌子_直播用桌);
+        edit.floor_clicked(room, new Vector3(2, 0, 2));
+        office.ChangeCash(1 - Globals.self.cash_amount);
+        Assert.Null(Pick(office, FurnitureSubType.桌子_直播用桌));
+        Assert.Equal(1f, (float)Globals.self.cash_amount);
+        CloseDialogs();
+        office.furniture_btn.onClick.Invoke();
+        Assert.False(office.edit_window.gameObject.activeSelf);
         IniFile saved = new IniFile("FurCo/Room_Data_" + room.transform.GetSiblingIndex());
-        Assert.Equal(3, saved.get("Furniture_Count", 0));
-        Assert.Equal(1, new IniFile("FurCo/ini_Furniture_In_Stock").get("in_stock_fur_count", -1));
+        Assert.Equal(4, saved.get("Furniture_Count", 0));
+        Assert.Equal(0, new IniFile("FurCo/ini_Furniture_In_Stock").get("in_stock_fur_count", -1));
+
+        // At the desk her "eat" program runs: the bowl is out.
+        EngineHost.RunSeconds(6f);
+        room.girl.Choosen();
+        ArrangeLiveProgram wnd = LiveTests.OpenArrange(office);
+        LiveTests.Choose(wnd.live_programs_list, d => ((LiveProgramData)d).program == LiveProgramData.LiveProgram.eat);
+        LiveTests.Choose(wnd.voice_list, d => true);
+        LiveTests.Choose(wnd.clothes_list, d => ((ClothStyleData)d).style != ClothStyleData.ClothStyleType.none_cloth_style);
+        wnd.decide_program();
+        EngineHost.RunSeconds(3f);
+        Assert.True(room.food.activeInHierarchy);
         Assert.Null(EngineHost.LastException);
     }
 
-    // Places the pieces in a row through the edit mode's handlers.
-    static void Furnish(FurEditController edit, Room room, params FurnitureSubType[] pieces)
+    // Places the pieces in a row from the edit mode's list and the floor's click.
+    static void Furnish(OfficeScene office, Room room, params FurnitureSubType[] pieces)
     {
         for (int i = 0; i < pieces.Length; i++)
         {
-            edit.pick_furniture(pieces[i]);
-            Assert.True(edit.place_furniture(room, new Vector3(i, 0, 0), 0));
+            FurnitureGameObj piece = Pick(office, pieces[i]);
+            office.edit_window.controller.floor_clicked(room, new Vector3(i, 0, 0));
+            Assert.Same(room, piece.room_belong_ref);
         }
     }
 
@@ -143,9 +189,9 @@ public class FurnitureTests
     {
         OfficeScene office = Office("StatCo", 1);
         Room room = office.GetRoom(0);
-        office.edit_window.gameObject.SetActive(true);
-        Furnish(office.edit_window.controller, room, FurnitureSubType.床_朴素木质床, FurnitureSubType.床头柜_木质床头柜, FurnitureSubType.立灯_朴素立灯);
-        office.edit_window.gameObject.SetActive(false);
+        office.furniture_btn.onClick.Invoke();
+        Furnish(office, room, FurnitureSubType.床_朴素木质床, FurnitureSubType.床头柜_木质床头柜, FurnitureSubType.立灯_朴素立灯);
+        office.furniture_btn.onClick.Invoke();
 
         // A click on the room (the stand-in's raycast hits nothing) opens the panel like this.
         RoomDataPanel panel = office.room_data_panel;
@@ -169,8 +215,8 @@ public class FurnitureTests
     public void A_completed_suit_unlocks_for_good_and_its_panel_and_tooltip_tell_its_bonus()
     {
         OfficeScene office = Office("SuitCo", 1);
-        office.edit_window.gameObject.SetActive(true);
-        Furnish(office.edit_window.controller, office.GetRoom(0), FurnitureSubType.书架_木质书架, FurnitureSubType.健身器材_急速跑步机, FurnitureSubType.玩偶_小狐狸玩偶);
+        office.furniture_btn.onClick.Invoke();
+        Furnish(office, office.GetRoom(0), FurnitureSubType.书架_木质书架, FurnitureSubType.健身器材_急速跑步机, FurnitureSubType.玩偶_小狐狸玩偶);
         FurnitureSuit suit = Globals.self.furniture_suit_list[(int)SuitType.Entertainment];
         Assert.True(Globals.achievements.m_Achievements[(int)SteamStatsAndAchievements.Achievement.first_suit_found].m_bAchieved);
 

@@ -49,7 +49,7 @@ public class LiveTests
         return girl;
     }
 
-    static ArrangeLiveProgram OpenArrange(OfficeScene office)
+    internal static ArrangeLiveProgram OpenArrange(OfficeScene office)
     {
         office.girl_info.ArrangeLiveProgramBtnClicked();
         Assert.True(office.arrange_live_program_wnd.IsOpen());
@@ -57,7 +57,7 @@ public class LiveTests
     }
 
     // Clicks the list's row for the option that matches.
-    static void Choose(ChooseList list, System.Func<GirlLiveOptionData, bool> match)
+    internal static void Choose(ChooseList list, System.Func<GirlLiveOptionData, bool> match)
     {
         list.option_UIs.First(ui => match(ui.data_ref)).GetComponent<Button>().onClick.Invoke();
     }
