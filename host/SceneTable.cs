@@ -21,6 +21,7 @@ public static class SceneTable
         EngineHost.RegisterPrefab("Prefabs/Rewired Input Manager", () => Prefab<Rewired.InputManager>("Rewired Input Manager"));
         EngineHost.RegisterPrefab("Prefabs/UI/MakeNewsUI", MakeNewsUIPrefab);
         EngineHost.RegisterPrefab("Prefabs/UI/LostGirlDialogueUI", LostGirlDialogueUIPrefab);
+        EngineHost.RegisterPrefab("Prefabs/Furniture/" + FurnitureSubType.桌子_直播用桌, LiveDeskPrefab);
     }
 
     static GameObject Prefab<T>(string name) where T : Component
@@ -64,6 +65,17 @@ public static class SceneTable
         return go;
     }
 
+    // The live desk: its bowl and book at children 0/0 and 0/1, and the chair she eats and studies on.
+    static GameObject LiveDeskPrefab()
+    {
+        GameObject go = Prefab<FurnitureGameObj>(FurnitureSubType.桌子_直播用桌.ToString());
+        Transform desk = Add<Transform>("desk", go.transform);
+        Add<Transform>("food", desk);
+        Add<Transform>("book", desk);
+        Add<Transform>("food_chair", go.transform);
+        return go;
+    }
+
     /// <summary>A scene object carrying T, under parent, active or not.</summary>
     public static T Add<T>(string name, Transform parent = null, bool active = true) where T : Component
     {
@@ -95,7 +107,8 @@ public static class SceneTable
             if (t.IsSubclassOf(typeof(Window)) && !t.IsAbstract && !t.IsSubclassOf(typeof(LevelController))
                 && t != typeof(SmallCommonWnd) && t != typeof(BigCommonWnd))
             {
-                var go = new GameObject(t.Name);
+                // Each window sits on a Canvas of its own, whose sorting order the tutorial raises and lowers.
+                var go = new GameObject(t.Name, typeof(Canvas));
                 go.transform.SetParent(canvas, false);
                 go.SetActive(false);
                 Component wnd = go.AddComponent(t);
@@ -258,6 +271,15 @@ public static class SceneTable
         AddWindows(canvas);
         AddFansWindows(canvas);
         FurEditWindow fur_edit = Add<FurEditWindow>("FurEditWindow", canvas, false);
+        // The edit mode's panel: the furniture list, an entry a piece, and an entry of the paint list.
+        fur_edit.window_panel = Add<Transform>("window_panel", fur_edit.transform).gameObject;
+        foreach (FurnitureSubType sub_type in Enum.GetValues(typeof(FurnitureSubType)))
+        {
+            Add<Button>(sub_type.ToString(), fur_edit.window_panel.transform).gameObject.AddComponent<FurnitureItemOnUI>().sub_type = sub_type;
+        }
+        Add<PaintMatOnUI>("paint", fur_edit.window_panel.transform);
+        // A placed piece's operate panel, shown at the piece.
+        Add<FurOperatePanel>("FurOperatePanel", fur_edit.transform, false);
         // The edit mode's suit panel, an entry a suit.
         SuitLayoutUI suit_panel = Add<SuitLayoutUI>("SuitLayoutUI", fur_edit.transform);
         suit_panel.suitlayout_list = new List<SuitLayout>();
@@ -409,7 +431,7 @@ public static class SceneTable
             panel.tab_platform_names[i] = Add<MultiLanguageUIText>("name", panel.tab_btns[i].transform);
             panel.platform_tooltip[i] = Add<Tooltip>("tooltip_" + i, panel.transform);
             Platform platform = Add<Platform>("platform_" + i, panel.transform);
-            platform.new_contract = Add<Window>("new_contract", platform.transform, false);
+            platform.new_contract = Add<Canvas>("new_contract", platform.transform, false).gameObject.AddComponent<Window>();
             panel.platform_uis[i] = platform;
         }
     }
