@@ -134,9 +134,9 @@ public class Actor : MonoBehaviour
         }
     }
 
-    // Real time unless told otherwise: callers wait this way while the game is paused (the ending)
-    // or has no game clock (the title), and pass false for waits in game time.
-    public Sequence SleepThenCallFunction(float delay, UnityAction fn, bool ignore_time_scale = true)
+    // Game time unless told otherwise, as SleepFor's own default: callers pass true for real time
+    // where the game is paused (a window, the ending) or has no game clock (the title).
+    public Sequence SleepThenCallFunction(float delay, UnityAction fn, bool ignore_time_scale = false)
     {
         Sequence sequence = new Sequence(new SleepFor(delay, ignore_time_scale), new FunctionCall(fn));
         AddAction(sequence);

@@ -30,7 +30,7 @@ public class ChatingTip : Actor
         chating_comma_action = SleepThenCallFunction(0.3f, delegate ()
         {
             Chating();
-        });
+        }, true);
     }
 
     public void Chated()

@@ -145,13 +145,13 @@ public class GameEndingWindow : Window
         {
             SleepThenCallFunction(time, delegate () {
                 word.GetComponent<AlphaFadeUI>().FadeFromZeroToOne(fade_duration);
-            });
+            }, true);
         }
         else
         {
             SleepThenCallFunction(time, delegate () {
                 word.GetComponent<AlphaFadeUI>().FadeFromOneToZero(fade_duration);
-            });
+            }, true);
         }
 
         fade_times++;
@@ -164,7 +164,7 @@ public class GameEndingWindow : Window
         clipboard_string += (MultiLanguageTable.GetText(middle_word_key, variable) + "\n");
         SleepThenCallFunction(time, delegate () {
             Globals.languageTable.SetText(middle_text, middle_word_key, variable);
-        });
+        }, true);
         // Fade in, hold one show_mid_duration, then fade out.
         fade_word(middle_text.gameObject, true);
         show_mid_times++;
@@ -239,7 +239,7 @@ public class GameEndingWindow : Window
                 Globals.self.has_seen_game_ending = true;
                 btn_group.SetActive(true);
                 btn_group.GetComponent<AlphaFadeUI>().FadeFromZeroToOne(fade_duration);
-            });
+            }, true);
         }
         else
         {

@@ -1293,7 +1293,7 @@ public class Girl: ActorInOffice
             {
                 Globals.office_scene.we_chat.chat_scroll.verticalNormalizedPosition = 0;
             }
-            );
+            , true);
         }
         
 

@@ -109,7 +109,7 @@ public class GirlReportedUI : CommonWindowUI
                 //让紫色背景刷新一下遮罩层
                 Globals.office_scene.purple_background.gameObject.SetActive(false);
                 Globals.office_scene.purple_background.gameObject.SetActive(true);
-            });
+            }, true);
         }
     }
 

@@ -227,7 +227,7 @@ public class MakeNewsUI : CommonWindowUI
                 // Copied into a local so each delegate keeps its own index and not the loop
                 // variable's final value.
                 int pops_idx_temp = i;
-                SleepThenCallFunction(i * delay, delegate { NewsPop(pops_idx_temp); });
+                SleepThenCallFunction(i * delay, delegate { NewsPop(pops_idx_temp); }, true);
             }
             // Uses i equal to news_pops.Count with the last drawn delay, so the confirm button
             // shows one step after the last pop is scheduled.
@@ -235,7 +235,7 @@ public class MakeNewsUI : CommonWindowUI
             {
                 confirm_btn.gameObject.SetActive(true);
                 small_common_wnd.allow_esc_close = true;
-            });
+            }, true);
 
             options_panel.SetActive(false);
             Globals.languageTable.SetText(small_common_wnd.assist_words, "news-spreading");

@@ -95,7 +95,7 @@ public class PlatformsUIPanel : Window
 				for (int i = 0; i < 3; ++i) {
 					platform_uis [i].UpdateUI ();
 				}
-			});
+			}, true);
 
 	}
 

@@ -101,7 +101,7 @@ public class PopTipInOffice : Actor
 		// latest call.
 		diactive_action = SleepThenCallFunction (floatDuration, () => {
 			this.gameObject.SetActive (false);
-		});
+		}, true);
 
 		if (audioSource != null) {
 			audioSource.Play();

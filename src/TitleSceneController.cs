@@ -88,12 +88,12 @@ public class TitleSceneController : LevelController
             SleepThenCallFunction(0.5f, () =>
             {
                 harmony_lines.GetComponent<AlphaFadeUI>().FadeFromOneToZero(0.5f);
-            });           
+            }, true);           
 
             SleepThenCallFunction(1f, () =>
             {    
                 harmony_background.GetComponent<AlphaFadeUI>().FadeFromOneToZero(0.3f);
-            });
+            }, true);
 
             // At 1.3s the background fade (started at 1s, 0.3s long) has finished, so hiding it
             // and marking it seen is safe here.

@@ -205,6 +205,51 @@ public class OfficeTests
         Assert.Null(EngineHost.LastException);
     }
 
+    // Her fans, her gifts and her random-event counter.
+    static (float, int, int) Streamed(GirlData girl)
+    {
+        return (girl.fans_data.fans_count, girl.gift_gain_list.Sum(g => g.count), girl.next_random_event_time_counter);
+    }
+
+    // In how many frames of these real seconds each of them grew.
+    static (int, int, int) Growth(GirlData girl, float seconds)
+    {
+        (int fans, int gifts, int events) grew = (0, 0, 0);
+        for (int i = 0; i < seconds * 60; i++)
+        {
+            var before = Streamed(girl);
+            EngineHost.Frame();
+            var after = Streamed(girl);
+            grew = (grew.fans + (after.Item1 > before.Item1 ? 1 : 0), grew.gifts + (after.Item2 > before.Item2 ? 1 : 0), grew.events + (after.Item3 > before.Item3 ? 1 : 0));
+        }
+        return grew;
+    }
+
+    [Fact]
+    public void Space_stops_a_streaming_girls_fans_gifts_and_events_and_x4_hastens_them()   // issue 26
+    {
+        OfficeScene office = Boot.PastTutorial();
+        GirlData girl = Boot.Hire(office);
+        EngineHost.RunSeconds(6f);
+        Assert.False(girl.girl_ref.work_off);
+        // Her gifts are drawn at random (the office's music reseeds the draws from the clock).
+        UnityEngine.Random.InitState(26);
+
+        Key(KeyCode.Space);
+        var paused = Streamed(girl);
+        EngineHost.RunSeconds(5f);
+        Assert.Equal(paused, Streamed(girl));
+
+        Key(KeyCode.Space);
+        var x1 = Growth(girl, 5f);
+        Key(KeyCode.Alpha2);
+        Key(KeyCode.Alpha2);
+        var x4 = Growth(girl, 5f);
+        Assert.True(x1.Item1 > 0 && x1.Item2 > 0 && x1.Item3 > 0, x1.ToString());
+        Assert.True(x4.Item1 > x1.Item1 && x4.Item2 > x1.Item2 && x4.Item3 > x1.Item3, x1 + " " + x4);
+        Assert.Null(EngineHost.LastException);
+    }
+
     [Fact]
     public void The_clock_runs_the_days_and_the_hired_girls_data()
     {
@@ -351,8 +396,8 @@ public class OfficeTests
 
         // Game-time calls wait while time is paused; real-time ones do not.
         bool game_call = false, real_call = false;
-        office.SleepThenCallFunction(1f, () => game_call = true, false);
-        office.SleepThenCallFunction(1f, () => real_call = true);
+        office.SleepThenCallFunction(1f, () => game_call = true);
+        office.SleepThenCallFunction(1f, () => real_call = true, true);
         office.PauseTime(true);
         EngineHost.RunSeconds(1.1f);
         Assert.True(real_call && !game_call);
