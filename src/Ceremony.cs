@@ -637,6 +637,7 @@ public class Ceremony : Window
                     }
                     else if (now == ceremony_step.most_attractive_girl)
                     {
+                        data.attractive_ability_data.update_data();
                         d.compare_num = data.attractive_ability_data.attractive_ability * (1.0f + bribe_ratio);
                     }
                     // Only the player's highest-scoring hired streamer is kept as self_data, and

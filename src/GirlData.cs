@@ -2550,7 +2550,7 @@ public class GirlData: ActorData {
         // An eta of 0 means a new wait must be drawn, in seconds of calls. Other difficulty levels
         // leave it at 0, so from then on the counter exceeds it at once.
         if(next_random_event_eta == 0) {
-            if(Globals.self.difficulty == PlayerInfo.Difficulty.Caring) {
+            if(Globals.self.difficulty == PlayerInfo.Difficulty.Easy) {
                 next_random_event_eta = Random.Range(420, 500);
             }
             else if(Globals.self.difficulty == PlayerInfo.Difficulty.Normal) {
@@ -3042,14 +3042,14 @@ public class GirlData: ActorData {
         money_earned_total += money;
 
         int ask_salary_ratio = 5;
-        if(Globals.self.difficulty == PlayerInfo.Difficulty.Caring) {
+        if(Globals.self.difficulty == PlayerInfo.Difficulty.Easy) {
             ask_salary_ratio = 6;
         }
         else if(Globals.self.difficulty == PlayerInfo.Difficulty.Normal) {
             ask_salary_ratio = 5;
         }
         // A raise is requested once the month's earnings reach a multiple of the salary: 6× on
-        // Caring, otherwise 5×. A salary of 3000 on Normal triggers at 15000.
+        // Easy, otherwise 5×. A salary of 3000 on Normal triggers at 15000.
         if(money_earned_during_month_use_to_ask_salary >= salary * ask_salary_ratio) {
             // The month total is captured now, so the delayed callback uses the amount at the
             // moment of the trigger.

@@ -90,7 +90,6 @@ public class GirlWantSuitableSalaryUI : CommonWindowUI
         {
             // Salary becomes the lowest acceptable value.
             girl_ref.girl_data.salary = girl_ref.girl_data.lowest_salary;
-            Globals.office_scene.PauseTime(false);
             small_common_wnd.Close();
         }
     }
@@ -99,8 +98,6 @@ public class GirlWantSuitableSalaryUI : CommonWindowUI
     {
         //如果不加，几天之后会离职
         girl_ref.girl_data.days_to_leave = UnityEngine.Random.Range(3, 7);
-
-        Globals.office_scene.PauseTime(false);
 
         small_common_wnd.Close();
     }

@@ -141,7 +141,6 @@ public partial class PlayerInfo
         Easy,
         Normal,
         Max,
-        Caring,
         Hard,
         Hell,
     }

@@ -79,7 +79,6 @@ public class RenameLiveMgrName : CommonWindowUI
                     return;
                 }
             }
-            Globals.office_scene.PauseTime(false);
             small_common_wnd.Close();
            // Writes into the room_mgr_data reference captured in init_UI, then refreshes the item.
            room_mgr_data.name = msg.text;

@@ -629,12 +629,12 @@ public class Room : Actor
         if (girl.girl_data.rest_days > 0)
         {
             about = "im_resting";
-            right_btn_text = MultiLanguageTable.GetText("in_resting", new string[] { name });
+            right_btn_text = MultiLanguageTable.GetText("in_resting", new string[] { girl_name });
         }
         else if (girl.girl_data.escort_days > 0)
         {
             about = "im_escorting";
-            right_btn_text = MultiLanguageTable.GetText("im_escorting", new string[] { name });
+            right_btn_text = MultiLanguageTable.GetText("im_escorting", new string[] { girl_name });
         }
 
         BigCommonWnd.open_thank_boss_UI(girl_name, about, left_btn_text, right_btn_text, background, girl_image);

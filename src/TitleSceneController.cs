@@ -132,11 +132,6 @@ public class TitleSceneController : LevelController
     public override void FrameFunc()
     {
         base.FrameFunc();
-  
-        if (Globals.AllSettings != null)
-        {
-            Globals.AllSettings.FrameFunc();
-        }
 
         // Escape closes only the topmost window, and only if that window allows it.
         if (Input.GetKeyUp(KeyCode.Escape) && wnd_list.Count > 0 && wnd_list[wnd_list.Count - 1].allow_esc_close)

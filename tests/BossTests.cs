@@ -289,12 +289,16 @@ public class BossTests
     }
 
     [Fact]
-    public void A_random_event_shows_its_picture_and_text_pauses_time_and_ends_after_its_time()
+    public void A_random_event_comes_after_Easy_s_wait_shows_its_picture_and_text_pauses_time_and_ends_after_its_time()
     {
         OfficeScene office = FurnitureTests.Office("EventCo", 1);
         GirlData girl = office.GetRoom(0).girl.girl_data;
         girl.fans_data.fans_list[PersonaType.young_staff] = 40000;      // events come above 30,000 fans,
-        girl.bad_public_opinion_data.index = 60;                        // and at once with so bad a name
+        girl.bad_public_opinion_data.index = 60;                        // and at once with so bad a name,
+        EngineHost.RunSeconds(3f);                                      // once Easy's wait is over
+        Assert.InRange(girl.next_random_event_eta, 420, 499);
+        Assert.Null(FurnitureTests.Newest<RandomEventUI>());
+        girl.next_random_event_time_counter = girl.next_random_event_eta;
         RandomEventUI ui = null;
         for (int i = 0; i < 40 && (ui = FurnitureTests.Newest<RandomEventUI>()) == null; i++)
         {

@@ -107,7 +107,8 @@ public class CeremonyTests
         Globals.self.cash_increase_during_quarter = 1000000;
         GoCeremonyUI notice = Notice(2);
         girl.fans_data.fans_list[PersonaType.young_staff] = girl.fans_data.fans_count = 100000;
-        girl.attractive_ability_data.attractive_ability = 600;
+        // Hired this session: her attractiveness is ranked from her abilities.
+        girl.attractive_ability_data.ability_base_data.art = 600;
         // One normal fan letter came; no special or rich fan ever wrote, so none was left unpaid.
         GameEndingData.fans_letters_count = 1;
 

@@ -209,10 +209,10 @@ public class GirlTests
         Tip().confirm_btn.onClick.Invoke();
         Assert.Equal(8000, girl.girl_data.salary);
 
-        // A month's takings of five salaries make her ask for a raise.
+        // On Easy, a month's takings of six salaries make her ask for a raise.
         int asked = GameEndingData.girl_ask_salary_times;
         int refused = GameEndingData.refuse_raise_girl_salary_times_when_girl_ask_salary;
-        girl.girl_data.ask_salary_when_earn_money(5 * 8000);
+        girl.girl_data.ask_salary_when_earn_money(6 * 8000);
         EngineHost.RunSeconds(3f);
         Assert.Equal(asked + 1, GameEndingData.girl_ask_salary_times);
         Assert.True(girl.girl_data.asked_raise);
@@ -232,10 +232,11 @@ public class GirlTests
         Assert.True(done());
     }
 
-    // Paid below her lowest salary at the month's end, she demands a suitable salary days later.
-    static GirlWantSuitableSalaryUI Underpaid(OfficeScene office, out Girl girl)
+    // Paid below her lowest salary at the month's end, she demands a suitable salary days later
+    // (another girl, when given, on the same day).
+    static GirlWantSuitableSalaryUI Underpaid(OfficeScene office, out Girl girl, GirlData also = null)
     {
-        girl = AtDesk(office);
+        Girl her = girl = AtDesk(office);
         girl.Choosen();
         office.girl_info.AdjustSalary();
         Type(Tip().GetComponentInChildren<UnityEngine.UI.InputField>(), "1000");
@@ -247,21 +248,29 @@ public class GirlTests
         Object.FindObjectOfType<GoCheckUI>().confirm_btn.onClick.Invoke();
         office.finance_note.PayThisMonth();
         Assert.InRange(girl.girl_data.days_to_get_suitable_salary, 2, 6);
+        if (also != null) also.days_to_get_suitable_salary = girl.girl_data.days_to_get_suitable_salary;
         RunUntil(() => Object.FindObjectOfType<GirlWantSuitableSalaryUI>() != null, 60f);
-        return Object.FindObjectOfType<GirlWantSuitableSalaryUI>();
+        return Object.FindObjectsOfType<GirlWantSuitableSalaryUI>().First(d => d.girl_ref == her);
     }
 
     [Fact]
-    public void An_underpaid_girl_demands_her_lowest_salary_and_the_boss_pays_the_difference()
+    public void An_underpaid_girl_demands_her_lowest_salary_and_the_boss_pays_the_difference_while_another_demand_keeps_time_paused()
     {
         OfficeScene office = Boot.PastTutorial("LowPayCo");
-        GirlWantSuitableSalaryUI demand = Underpaid(office, out Girl girl);
+        GirlData other = Boot.Hire(office);
+        GirlWantSuitableSalaryUI demand = Underpaid(office, out Girl girl, other);
         Assert.True(Shows("girl_want_suitable_salary_desc"));
         float cash = Globals.self.cash_amount;
         demand.confirm_btn.onClick.Invoke();
         Assert.Equal(cash - (girl.girl_data.lowest_salary - 1000), (float)Globals.self.cash_amount);
         Assert.Equal(girl.girl_data.lowest_salary, girl.girl_data.salary);
         Assert.Equal(0, girl.girl_data.days_to_leave);
+        System.DateTime paid_at = Globals.self.date;
+        EngineHost.RunSeconds(1f);
+        Assert.Equal(paid_at, Globals.self.date);
+        Object.FindObjectsOfType<GirlWantSuitableSalaryUI>().Single(d => d.girl_ref == other.girl_ref).refuse_btn.onClick.Invoke();
+        EngineHost.RunSeconds(1f);
+        Assert.True(Globals.self.date > paid_at);
         Assert.Null(EngineHost.LastException);
     }
 

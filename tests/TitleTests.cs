@@ -219,11 +219,16 @@ public class TitleTests
     }
 
     [Fact]
-    public void Settings_open_pause_the_office_and_keys_move_through_the_options()
+    public void Settings_open_pause_the_office_and_keys_move_one_row_through_the_options_in_office_and_title()
     {
         Boot.NewDataDir();
         Save("KeyCo");
         Boot.Title();
+        // On the title too, one key moves one row.
+        Globals.title_scene_controller.OptionsButton();
+        Tap(KeyCode.S);
+        Assert.Equal(1, Globals.AllSettings.current_options_panel.current_option_idx);
+        Globals.AllSettings.Close();
         Load("KeyCo");
         Wnd<MenuInOffice>().Audio();
         OptionsUI panel = Globals.AllSettings.current_options_panel;
