@@ -302,6 +302,7 @@ public class BossTests
         RandomEventUI ui = null;
         for (int i = 0; i < 40 && (ui = FurnitureTests.Newest<RandomEventUI>()) == null; i++)
         {
+            FurnitureTests.CloseDialogs();                              // a new target's window pauses the girls' timers
             EngineHost.RunSeconds(0.25f);
         }
         girl.bad_public_opinion_data.index = 0;

@@ -75,7 +75,7 @@ public class FurnitureTests
         girl.girl_data.fans_data.fans_list[PersonaType.young_staff] = 2000000;
         office.TimeSpeedUp();
         office.TimeSpeedUp();
-        for (int i = 0; i < 40 && Newest<BossJailUI>() == null; i++)     // the check comes within 120 s
+        for (int i = 0; i < 120 && Newest<BossJailUI>() == null; i++)    // the check comes within 120 s of game time, the pop-ups pausing it
         {
             CloseDialogs();
             EngineHost.RunSeconds(1f);
