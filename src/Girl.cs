@@ -886,6 +886,15 @@ public class Girl: ActorInOffice
             // call runs even during breaks and holidays.
             if(work_off == false && girl_data.rest_time == null && talk_in_live_with == null)
             {
+                // A new supreme VIP gathers while she streams; once a whole one is there and she has
+                // no client, he writes to her on WeChat.
+                girl_data.supreme_vips_delta_accumulate += girl_data.gifts_increase;
+                if (girl_data.supreme_vips_delta_accumulate >= 1f && girl_data.client == null)
+                {
+                    girl_data.supreme_vips_delta_accumulate -= 1f;
+                    ++girl_data.supreme_vips;
+                    AskGoToWechat();
+                }
                 girl_data.increase_per_seconds();         
             }
             girl_data.increase_per_seconds_ignore_holiday();
@@ -966,6 +975,23 @@ public class Girl: ActorInOffice
         {
             Globals.office_scene.girl_info.Close();
         }
+    }
+
+    /// <summary>
+    /// She goes to the rich client for escort days and the company takes her escort fee. Away as on
+    /// a holiday, she is hidden and does not stream; the daily upkeep counts the days down and
+    /// brings her back to resign.
+    /// </summary>
+    public void EscortClient()
+    {
+        girl_data.escort_days = Globals.escort_days;
+        ++girl_data.escort_count;
+        Globals.office_scene.ChangeCash(girl_data.escort_incoming, null);
+        girl_data.rest_time = new RestTimeData();
+        room.rest_statu_icon.SetActive(true);
+        LeaveOffice(true);
+        // No rest timer runs for her, so no time left is shown.
+        room.leaving_last_time.gameObject.SetActive(false);
     }
 
     void RestDaysOver(GirlData girl_data)
@@ -1391,6 +1417,7 @@ public class Girl: ActorInOffice
         {
             SleepThenCallFunction(2f, delegate ()
             {
+                Globals.office_scene.big_common_wnd = BigCommonWnd.CreateWnd();
                 Globals.languageTable.SetText(Globals.office_scene.big_common_wnd.thank_boss_UI.thank_words, "thank_for_long_term_client_advice");
                 Globals.languageTable.SetText(Globals.office_scene.big_common_wnd.thank_boss_UI.title, "long_term_client_title");
                 Globals.languageTable.SetText(Globals.office_scene.big_common_wnd.thank_boss_UI.boss_respond, "good");

@@ -60,6 +60,7 @@ public partial class Globals
     public static int receive_debt_cash = 50000;          // 每级平台能借到的钱
     public static int punish_fee = 1000;                  // 罚款基数
     public static int live_room_mgr_salary_base = 100;    // 房管工资基数
+    public static int escort_days = 3;                    // 陪富豪客户出去几天
     public static string[] donator_list = new string[0];
 
     public static Material body_dissolve_mat = Resources.Load<Material>("Materials/body_dissolve");

@@ -21,7 +21,9 @@ public class LostGirlDialogueUI : CommonWindowUI {
 	// Use this for initialization
 	public override void Awake () {
 		base.Awake ();
-        add_MutilanguageTable_words();
+        // A second resignation in one session finds the lines already in the table.
+        if (!MultiLanguageTable.table.ContainsKey("resign"))
+            add_MutilanguageTable_words();
 	}
 	
 
@@ -129,8 +131,7 @@ public class LostGirlDialogueUI : CommonWindowUI {
     }
 
     /// <summary>
-    /// Called from Awake; adding a key that already exists throws, so this must run only once per
-    /// table.
+    /// Called from Awake while the table lacks these lines; adding a key that already exists throws.
     /// </summary>
     public void add_MutilanguageTable_words()
     {

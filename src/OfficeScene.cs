@@ -1289,6 +1289,11 @@ public class OfficeScene : LevelController
 							SmallCommonWnd.open_girl_leave_UI(item.girl_ref);
 						}
 					}
+					// Back from escorting the rich client, she comes to resign.
+					if(item.escort_days > 0 && --item.escort_days == 0)
+					{
+						BigCommonWnd.open_lost_girl_dialogue_UI(item.girl_ref);
+					}
 				}
 
 				if(Globals.self.platform_signed != null && Globals.self.platform_signed.over_days > 0)

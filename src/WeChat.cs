@@ -1135,6 +1135,8 @@ public class WeChat : Window{
             girl.RandomMsg(self_talk_prefab, "girl-social-halo-", 3, UnityEngine.Random.Range(1, 3));
         }
         girl.Inputing(self_talk_prefab, "girl-social-halo-end");
+        // She has answered the player's choice, so the chat goes on.
+        girl.girl_data.client.girl_responded = true;
         // Added to msgs_buffer after the queued messages so the chat is marked as ended only once
         // they have been shown.
         girl.msgs_buffer.Add(delegate { girl.chat_end_for_now(); });
@@ -1230,6 +1232,7 @@ public class WeChat : Window{
             words_list.Remove(words);
         }
 
+        temp_girl.girl_data.client.girl_responded = true;
         // The end-of-chat callback is queued through a FunctionCall so it is added to msgs_buffer
         // only after every line and pause in the Sequence has run, not when the Sequence is built.
         seq.actions.Add(new FunctionCall(delegate {
@@ -1306,6 +1309,7 @@ public class WeChat : Window{
             }
         }
 
+        girl.girl_data.client.girl_responded = true;
         // Only a rich client's conversation is left open here, since the rich client's offer is
         // answered later through yes_to_rich_client or no_to_rich_client; every other client type
         // gets chat_end_at_last queued.
@@ -1342,6 +1346,7 @@ public class WeChat : Window{
             SleepThenCallFunction(2.0f, delegate
                 {
                     girl.chating_tip().escort_client();
+                    girl.EscortClient();
                     // Clearing the client here means later client_type checks on this girl must
                     // not run before a new client is set.
                     girl.girl_data.client = null;

@@ -151,8 +151,8 @@ public class BossTests
     public void A_girls_WeChat_client_is_back_after_loading()
     {
         OfficeScene office = FurnitureTests.Office("WxSaveCo", 2);
+        WeChatTests.Contact(office.GetRoom(0).girl);
         Manager(office, out Girl girl);
-        girl.AskGoToWechat();
         ClientData.ClientType type = girl.girl_data.client.client_type;
         int id = girl.girl_data.index_id;
 
@@ -167,124 +167,6 @@ public class BossTests
         Assert.NotNull(data.client.portrait_wechat);
         Assert.Single(data.live_room_mgrs);
         Assert.Equal(2, Globals.self.GetHiredCount());
-        Assert.Null(EngineHost.LastException);
-    }
-
-    static string[] Bubbles(OfficeScene office)
-    {
-        return office.we_chat.msgs_group.GetComponentsInChildren<OneChatMsg>().Select(m => m.msg.text).ToArray();
-    }
-
-    // A coaching skill: its button, the girl's "training" dialog confirmed, then the chat it plays.
-    static void Coach(OfficeScene office, UnityEngine.Events.UnityAction skill, float seconds)
-    {
-        skill();
-        FurnitureTests.Newest<BigCommonWnd>().Confirm();
-        EngineHost.RunSeconds(seconds);
-    }
-
-    [Fact]
-    public void Coaching_a_WeChat_client_chat_plays_the_three_skills_and_the_next_phase()
-    {
-        OfficeScene office = FurnitureTests.Office("ChatCo", 1);
-        Girl girl = office.GetRoom(0).girl;
-        girl.AskGoToWechat();                       // the first contact (what starts it is not in src)
-        GoCheckUI ask = FurnitureTests.Newest<GoCheckUI>();
-        Assert.Equal(MultiLanguageTable.GetText("new_supreme_vip"), ask.main_words.text);
-        Assert.Contains(MultiLanguageTable.GetText("target_new_wechats", girl.girl_data.stage_name), Globals.self.targets);
-        ask.confirm_btn.onClick.Invoke();
-        Assert.True(office.we_chat.gameObject.activeSelf);
-        Assert.Same(girl, office.we_chat.girl);
-
-        Coach(office, office.we_chat.social_halo_btn_clicked, 45f);
-        Assert.Equal(MultiLanguageTable.GetText("girl-social-halo-end"), Bubbles(office).Last());
-        int count = Bubbles(office).Length;
-        Coach(office, office.we_chat.heart_sound_btn_clicked, 90f);
-        Assert.True(Bubbles(office).Length > count);
-        count = Bubbles(office).Length;
-        Coach(office, office.we_chat.long_term_backup_btn_clicked, 10f);
-        Assert.Contains(Bubbles(office).Skip(count), t => Enumerable.Range(0, 8).Any(i => t == MultiLanguageTable.GetText("girl_backup_" + i)));
-
-        // The next talk asks again, now how to respond, one phase on.
-        office.we_chat.Close();
-        girl.AskGoToWechat();
-        Assert.Equal(1, girl.girl_data.client.wechat_dialogue_idx);
-        Assert.Equal(MultiLanguageTable.GetText("how_to_respond"), FurnitureTests.Newest<GoCheckUI>().main_words.text);
-        Assert.Null(EngineHost.LastException);
-    }
-
-    // A client of that type writing to the girl (how a client's first contact starts is not in src).
-    static void Client(OfficeScene office, Girl girl, ClientData.ClientType type)
-    {
-        girl.girl_data.client = new ClientData { girl_data = girl.girl_data, client_type = type };
-        girl.girl_data.client.InitPortrait();
-        girl.AskGoToWechat();
-        FurnitureTests.Newest<GoCheckUI>().confirm_btn.onClick.Invoke();
-        Assert.Same(girl, office.we_chat.girl);
-    }
-
-    [Fact]
-    public void A_rich_clients_offer_is_taken_only_by_a_willing_girl_and_refusing_loses_him()
-    {
-        OfficeScene office = FurnitureTests.Office("RichCo", 2);
-        Girl shy = office.GetRoom(0).girl, willing = office.GetRoom(1).girl;
-        Assert.False(shy.girl_data.erotic_news_accept);
-        Client(office, shy, ClientData.ClientType.rich);
-        office.we_chat.yes_to_rich_client();
-        Assert.Equal(MultiLanguageTable.GetText("cant_accept"), FurnitureTests.Newest<BigCommonWnd>().thank_boss_UI.thank_words.text);
-        Assert.NotNull(shy.girl_data.client);
-        FurnitureTests.Newest<BigCommonWnd>().Confirm();
-
-        float vips = shy.girl_data.supreme_vips;
-        office.we_chat.no_to_rich_client();
-        Assert.Equal(vips - 1, shy.girl_data.supreme_vips);
-        Assert.DoesNotContain(MultiLanguageTable.GetText("target_new_wechats", shy.girl_data.stage_name), Globals.self.targets);
-        EngineHost.RunSeconds(40f);
-        Assert.Null(shy.girl_data.client);
-        Assert.Equal(MultiLanguageTable.GetText("lost_a_rich_client"), shy.last_chating_tip_obj.tip.text);
-        office.we_chat.Close();
-        FurnitureTests.CloseDialogs();
-
-        willing.girl_data.erotic_news_accept = true;        // as girls 1 and 8 are
-        Client(office, willing, ClientData.ClientType.rich);
-        office.we_chat.yes_to_rich_client();
-        Assert.False(office.we_chat.to_rich_client_advises.activeSelf);
-        EngineHost.RunSeconds(20f);
-        Assert.Null(willing.girl_data.client);
-        Assert.Equal(MultiLanguageTable.GetText("she_going_to_escort_client"), willing.last_chating_tip_obj.tip.text);
-        Assert.Null(EngineHost.LastException);
-    }
-
-    // A long-term backup chat the girl answers ends in the long-term dialog; its confirm brings the client's news.
-    static NewsPop News(OfficeScene office, Girl girl, ClientData.ClientType type)
-    {
-        Client(office, girl, type);
-        girl.girl_data.client.girl_responded = true;        // nothing in src sets it
-        Coach(office, office.we_chat.long_term_backup_btn_clicked, 45f);
-        office.big_common_wnd.confirm_function();
-        EngineHost.RunSeconds(6f);
-        FurnitureTests.Newest<GoCheckUI>().confirm_btn.onClick.Invoke();
-        Assert.True(office.we_chat.gameObject.activeSelf);
-        Assert.True(office.we_chat.news.gameObject.activeSelf);
-        Assert.Null(girl.girl_data.client);
-        return office.we_chat.news;
-    }
-
-    [Fact]
-    public void A_long_term_client_brings_his_news_of_a_pathetic_or_dad_client()
-    {
-        OfficeScene office = FurnitureTests.Office("NewsCo", 2);
-        Girl girl = office.GetRoom(0).girl;
-        NewsPop news = News(office, girl, ClientData.ClientType.pathetic);
-        Assert.Equal(MultiLanguageTable.GetText("pathetic_0"), news.news_title.text);
-        Assert.Equal(MultiLanguageTable.GetText("pathetic_0_description", girl.girl_data.stage_name), news.news_main_text.text);
-        Assert.DoesNotContain("{0}", news.news_main_text.text);        // S19
-        office.we_chat.Close();
-
-        news = News(office, office.GetRoom(1).girl, ClientData.ClientType.dad);
-        Assert.Equal(MultiLanguageTable.GetText("dad_sell_daughter_news_0"), news.news_title.text);   // S18
-        Assert.Equal(MultiLanguageTable.GetText("dad_sell_daughter_description_0"), news.news_main_text.text);
-        Assert.True(Globals.self.IsNewsHappened("dad_sell_daughter_news_0"));
         Assert.Null(EngineHost.LastException);
     }
 

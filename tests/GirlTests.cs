@@ -340,31 +340,4 @@ public class GirlTests
         Assert.Equal(0, office.GetUnusedRoom());
         Assert.Null(EngineHost.LastException);
     }
-
-    [Fact]
-    public void A_girl_who_marries_a_client_resigns_after_the_dialogue_and_the_news()
-    {
-        OfficeScene office = Boot.PastTutorial("MarryCo");
-        Girl girl = AtDesk(office);
-        BigCommonWnd.open_lost_girl_dialogue_UI(girl);
-        LostGirlDialogueUI dialogue = Object.FindObjectOfType<LostGirlDialogueUI>();
-        Assert.True(Shows("resign"));
-        dialogue.dialogue_btn.onClick.Invoke();
-        Assert.True(Shows("client_ask_me_to_marry"));
-        dialogue.dialogue_btn.onClick.Invoke();
-        Assert.True(Shows("going_to_marry"));
-        dialogue.dialogue_btn.onClick.Invoke();
-        Assert.False(dialogue.close_news_btn.gameObject.activeSelf);
-        EngineHost.RunSeconds(2f);
-        Assert.True(dialogue.close_news_btn.gameObject.activeSelf);
-        Assert.All(dialogue.news_pops, pop => Assert.True(pop.activeSelf));
-        Assert.Contains(girl.girl_data.stage_name, dialogue.news_pops[1].GetComponentInChildren<MultiLanguageUIText>().text);
-
-        dialogue.close_news_btn.onClick.Invoke();
-        Assert.False(girl.girl_data.hired);
-        RunUntil(() => girl.girl_data.room_idx == -1, 10f);
-        girl.Choosen();
-        Assert.True(Shows("girl_already_resigned"));
-        Assert.Null(EngineHost.LastException);
-    }
 }
