@@ -18,7 +18,7 @@ public class CeremonyTests
 
     // The boss sits through the ceremony: clicks on the host's lines, skips the drumroll if asked, and
     // ends each award with its button (its editor call, then the listeners the ceremony added).
-    static void Attend(OfficeScene office, GoCeremonyUI notice, bool skip)
+    internal static void Attend(OfficeScene office, GoCeremonyUI notice, bool skip)
     {
         notice.go_ceremoney();
         Ceremony c = office.ceremony;

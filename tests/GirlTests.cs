@@ -244,8 +244,16 @@ public class GirlTests
         office.girl_info.Close();
         office.TimeSpeedUp();
         office.TimeSpeedUp();
-        RunUntil(() => Object.FindObjectOfType<GoCheckUI>() != null, 200f);
-        Object.FindObjectOfType<GoCheckUI>().confirm_btn.onClick.Invoke();
+        // The pop-ups that pause the clock (a WeChat client's first ask, new targets) are closed on the way to the bill.
+        RunUntil(() =>
+        {
+            if (LiveTests.Ask("time-to-pay") == null)
+            {
+                FurnitureTests.CloseDialogs();
+            }
+            return LiveTests.Ask("time-to-pay") != null;
+        }, 200f);
+        LiveTests.Ask("time-to-pay").confirm_btn.onClick.Invoke();
         office.finance_note.PayThisMonth();
         Assert.InRange(girl.girl_data.days_to_get_suitable_salary, 2, 6);
         if (also != null) also.days_to_get_suitable_salary = girl.girl_data.days_to_get_suitable_salary;

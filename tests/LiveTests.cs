@@ -12,12 +12,18 @@ public class LiveTests
         for (int i = 0; i < max_seconds * 60 && !done(); i++)
         {
             EngineHost.Frame();
-            foreach (BigCommonWnd wnd in close_pop_ups ? Globals.office_scene.wnd_list.OfType<BigCommonWnd>().ToArray() : new BigCommonWnd[0])
+            if (close_pop_ups && !done())
             {
-                wnd.Close();
+                FurnitureTests.CloseDialogs();      // new targets, and a WeChat client's first ask
             }
         }
         return done();
+    }
+
+    // The open "go and check" request whose words are those of that key.
+    internal static GoCheckUI Ask(string key, params string[] values)
+    {
+        return Object.FindObjectsOfType<GoCheckUI>().FirstOrDefault(u => u.main_words.text == MultiLanguageTable.GetText(key, values));
     }
 
     static OfficeScene NewCompany()
@@ -204,13 +210,13 @@ public class LiveTests
         GirlData[] girls = { Hire(office, 2).girl_data, Hire(office, 7).girl_data };
         office.TimeSpeedUp();
         office.TimeSpeedUp();
-        Assert.True(RunUntil(() => Object.FindObjectOfType<GoCheckUI>() != null, 300f, true));
+        Assert.True(RunUntil(() => Ask("time-to-pay") != null, 300f, true));
         Assert.Equal(2, Globals.self.date.Month);
         float total = girls.Sum(g => g.get_gifts_gain_total_value(g.gift_gain_list));
         Assert.True(total > 0);
         float cash = Globals.self.cash_amount;
 
-        Object.FindObjectOfType<GoCheckUI>().confirm_btn.onClick.Invoke();
+        Ask("time-to-pay").confirm_btn.onClick.Invoke();
         Assert.True(office.finance_note.IsOpen());
         Assert.Equal(cash + total, (float)Globals.self.cash_amount);
         Assert.Equal(0f, girls.Sum(g => g.get_gifts_gain_total_value(g.gift_gain_list)));
@@ -246,8 +252,8 @@ public class LiveTests
         office.TimeSpeedUp();
         office.TimeSpeedUp();
         // Her birthday, January 17th, at 08:00.
-        Assert.True(RunUntil(() => Object.FindObjectOfType<GoCheckUI>() != null, 150f, true));
-        GoCheckUI check = Object.FindObjectOfType<GoCheckUI>();
+        Assert.True(RunUntil(() => Ask("check_girl_birthday", host.girl_data.stage_name) != null, 150f, true));
+        GoCheckUI check = Ask("check_girl_birthday", host.girl_data.stage_name);
         Assert.Equal((1, 17, 9), (Globals.self.date.Month, Globals.self.date.Day, Globals.self.date.Hour));
         Assert.Same(host, check.girl_ref);
         check.confirm_btn.onClick.Invoke();

@@ -10,10 +10,22 @@ public class WeChatTests
     {
         for (float t = 0; !done() && t < max_seconds; t += 1f)
         {
-            FurnitureTests.CloseDialogs();
+            PopUps();
             EngineHost.RunSeconds(1f);
         }
         Assert.True(done());
+    }
+
+    // The boss attends the even months' ceremony when its notice is up (it keeps time paused till
+    // then) and closes the other pop-ups, as the player would.
+    static void PopUps()
+    {
+        GoCeremonyUI notice = UnityEngine.Object.FindObjectOfType<GoCeremonyUI>();
+        if (notice != null)
+        {
+            CeremonyTests.Attend(Globals.office_scene, notice, true);
+        }
+        FurnitureTests.CloseDialogs();
     }
 
     // A seed whose first eight draws fall well inside [lo, hi).
@@ -38,9 +50,9 @@ public class WeChatTests
     {
         int seed = Seed(lo, hi);
         GirlData data = girl.girl_data;
-        for (int i = 0; i < 3000 && data.client == null; i++)
+        for (int i = 0; i < 6000 && data.client == null; i++)
         {
-            FurnitureTests.CloseDialogs();
+            PopUps();
             if (data.supreme_vips_delta_accumulate + 2 * data.gifts_increase >= 1f)
             {
                 UnityEngine.Random.InitState(seed);
