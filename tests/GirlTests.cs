@@ -245,14 +245,7 @@ public class GirlTests
         office.TimeSpeedUp();
         office.TimeSpeedUp();
         // The pop-ups that pause the clock (a WeChat client's first ask, new targets) are closed on the way to the bill.
-        RunUntil(() =>
-        {
-            if (LiveTests.Ask("time-to-pay") == null)
-            {
-                FurnitureTests.CloseDialogs();
-            }
-            return LiveTests.Ask("time-to-pay") != null;
-        }, 200f);
+        Assert.True(LiveTests.RunUntil(() => LiveTests.Ask("time-to-pay") != null, 200f, true));
         LiveTests.Ask("time-to-pay").confirm_btn.onClick.Invoke();
         office.finance_note.PayThisMonth();
         Assert.InRange(girl.girl_data.days_to_get_suitable_salary, 2, 6);

@@ -7,7 +7,7 @@ public class LiveTests
 {
     // Runs frames until done() holds, for at most max_seconds; big windows that pop up meanwhile
     // (targets, reports) are closed when asked, as a player would.
-    static bool RunUntil(System.Func<bool> done, float max_seconds, bool close_pop_ups = false)
+    internal static bool RunUntil(System.Func<bool> done, float max_seconds, bool close_pop_ups = false)
     {
         for (int i = 0; i < max_seconds * 60 && !done(); i++)
         {
