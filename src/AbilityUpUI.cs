@@ -60,9 +60,8 @@ public class AbilityUpUI : CommonWindowUI
                 ability_add_text.text += MultiLanguageTable.GetText("talk_base_ability") + (live_program_data.talk_base_ability_add * 2).ToString("+#;-#;0");
                 ability_add_text.text += "（" + girl_ref.girl_data.attractive_ability_data.ability_base_data.talk.ToString() + "）\n\n";
             }
-            // Drops the last "\n\n". Needs at least one non-zero add, otherwise the text is
-            // shorter than two characters.
-            ability_add_text.text = ability_add_text.text.Substring(0, ability_add_text.text.Length - 2);
+            // Drops the last "\n\n".
+            ability_add_text.text = ability_add_text.text.TrimEnd();
 
             Globals.languageTable.SetText(confirm_text, "very_good");
         }
@@ -83,7 +82,7 @@ public class AbilityUpUI : CommonWindowUI
                 ability_add_text.text += MultiLanguageTable.GetText("talk_base_ability") + live_program_data.talk_base_ability_add.ToString("+#;-#;0");
                 ability_add_text.text += "（" + girl_ref.girl_data.attractive_ability_data.ability_base_data.talk.ToString() + "）\n\n";
             }
-            ability_add_text.text = ability_add_text.text.Substring(0, ability_add_text.text.Length - 2);
+            ability_add_text.text = ability_add_text.text.TrimEnd();
 
             Globals.languageTable.SetText(confirm_text, "good");
         }

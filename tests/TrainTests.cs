@@ -86,6 +86,20 @@ public class TrainTests
         EngineHost.RunSeconds(4f);
         Assert.Equal(1, refused.level);
         Assert.Equal(new[] { art + 1, game + 1, talk + 1 }, new[] { ability.art, ability.game, ability.talk });
+
+        // "outside" adds no ability: the window shows no gain line, and its confirm lets time run again.
+        LiveProgramData outside = programs.get_option_data_by_style(LiveProgramData.LiveProgram.outside);
+        Top<BigCommonWnd>().Confirm();
+        TrainRow(train.programs_options, outside);
+        up = Top<BigCommonWnd>().GetComponentInChildren<AbilityUpUI>();
+        Assert.Equal("", up.ability_add_text.text);
+        up.big_common_wnd.Confirm();
+        EngineHost.RunSeconds(4f);
+        Top<BigCommonWnd>().Confirm();
+        train.Close();
+        System.DateTime from = Globals.self.date;
+        EngineHost.RunSeconds(1f);
+        Assert.True(Globals.self.date > from);
         Assert.Null(EngineHost.LastException);
     }
 
