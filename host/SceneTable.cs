@@ -225,6 +225,13 @@ public static class SceneTable
                         }
                     }
                 }
+                if (wnd is WeChat chat)
+                {
+                    // The advice panel for a rich client's offer, hidden till he makes it.
+                    chat.to_rich_client_advises = Hidden("to_rich_client_advises", go.transform);
+                    Add<Button>("yes_btn", chat.to_rich_client_advises.transform).onClick.AddListener(chat.yes_to_rich_client);
+                    Add<Button>("no_btn", chat.to_rich_client_advises.transform).onClick.AddListener(chat.no_to_rich_client);
+                }
                 if (wnd is Train train)
                 {
                     // A leftover link to the training body (opened by BigCommonWnd): it sleeps.

@@ -1310,12 +1310,18 @@ public class WeChat : Window{
         }
 
         girl.girl_data.client.girl_responded = true;
-        // Only a rich client's conversation is left open here, since the rich client's offer is
-        // answered later through yes_to_rich_client or no_to_rich_client; every other client type
-        // gets chat_end_at_last queued.
+        // Only a rich client's conversation is left open here: he sends his offer (3 covers
+        // man_rich_ask_0..2, none dropped), and once it has shown the advice panel lets the player
+        // answer it through yes_to_rich_client or no_to_rich_client; every other client type gets
+        // chat_end_at_last queued.
         if (girl.girl_data.client.client_type != ClientData.ClientType.rich)
         {
             girl.msgs_buffer.Add(delegate { girl.chat_end_at_last(); });
+        }
+        else
+        {
+            girl.RandomMsg(other_msg_prefab, "man_rich_ask_", 3, 0);
+            girl.msgs_buffer.Add(delegate { to_rich_client_advises.SetActive(true); });
         }
     }
 
@@ -1338,6 +1344,8 @@ public class WeChat : Window{
 
     public void yes_to_rich_client_dialog()
     {
+        // The queued steps act on the girl who accepted, even if the window shows another by then.
+        Girl temp_girl = girl;
         girl.Inputing(self_talk_prefab, "yes_to_rich_client_0");
         girl.InputEmotion("icon_emo_shy");
         // The escort and the clearing of the client are queued behind the acceptance lines, then
@@ -1345,11 +1353,11 @@ public class WeChat : Window{
         girl.msgs_buffer.Add(delegate {
             SleepThenCallFunction(2.0f, delegate
                 {
-                    girl.chating_tip().escort_client();
-                    girl.EscortClient();
+                    temp_girl.chating_tip().escort_client();
+                    temp_girl.EscortClient();
                     // Clearing the client here means later client_type checks on this girl must
                     // not run before a new client is set.
-                    girl.girl_data.client = null;
+                    temp_girl.girl_data.client = null;
                 }
                 , true);
         });

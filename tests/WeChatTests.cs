@@ -144,23 +144,46 @@ public class WeChatTests
         office.girl_info.Close();
     }
 
+    // Her rich client's long-term chat ends in his invitation, and only then is the yes/no panel shown.
+    static GameObject Offer(OfficeScene office, Girl girl)
+    {
+        Contact(girl, 0.4, 0.6);
+        Assert.Equal(ClientData.ClientType.rich, girl.girl_data.client.client_type);
+        GoCheck(office, girl, "new_supreme_vip");
+        Coach(office, office.we_chat.long_term_backup_btn_clicked, 0f);
+        GameObject panel = office.we_chat.to_rich_client_advises;
+        Until(() => Bubbles(office).Contains(MultiLanguageTable.GetText("man_rich_ask_0")), 90f);
+        Assert.False(panel.activeSelf);
+        Until(() => panel.activeSelf, 20f);
+        Assert.Equal(MultiLanguageTable.GetText("man_rich_ask_2"), Bubbles(office).Last());
+        return panel;
+    }
+
+    static void Answer(GameObject panel, string btn)
+    {
+        panel.transform.Find(btn).GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
+    }
+
     [Fact]
     public void A_rich_clients_offer_accepted_she_escorts_him_and_resigns_to_marry_and_refused_he_is_lost()
     {
-        OfficeScene office = FurnitureTests.Office("RichCo", 0);
+        OfficeScene office = FurnitureTests.Office("RichCo", 1);
+        Girl other = office.GetRoom(0).girl;
         // Two in turn, the second resigning in the same session.
         for (int i = 0; i < 2; i++)
         {
             Girl girl = Hire(office, true);
             GirlData data = girl.girl_data;
-            Contact(girl, 0.4, 0.6);
-            Assert.Equal(ClientData.ClientType.rich, data.client.client_type);
+            GameObject panel = Offer(office, girl);
+            Until(() => !other.work_off, 60f);
             float cash = Globals.self.cash_amount;
-            OpenWechat(office, girl);
-            office.we_chat.yes_to_rich_client();
+            // She accepts, and right after the player opens another girl's WeChat from her info.
+            Answer(panel, "yes_btn");
+            OpenWechat(office, other);
             EngineHost.RunSeconds(20f);
             Assert.Null(data.client);
             Assert.Equal(MultiLanguageTable.GetText("she_going_to_escort_client"), girl.last_chating_tip_obj.tip.text);
+            Assert.Equal(0, other.girl_data.escort_count);
             CloseWechat(office);
 
             // She goes to him for some days and the company takes her escort fee.
@@ -196,13 +219,12 @@ public class WeChatTests
 
         // A girl who would not meet him can only refuse, and the supreme VIP is lost.
         Girl shy = Hire(office, false);
-        Contact(shy, 0.4, 0.6);
-        OpenWechat(office, shy);
-        office.we_chat.yes_to_rich_client();
+        GameObject offer = Offer(office, shy);
+        Answer(offer, "yes_btn");
         Assert.Equal(MultiLanguageTable.GetText("cant_accept"), FurnitureTests.Newest<BigCommonWnd>().thank_boss_UI.thank_words.text);
         Assert.NotNull(shy.girl_data.client);
         FurnitureTests.Newest<BigCommonWnd>().confirm_btn.onClick.Invoke();
-        office.we_chat.no_to_rich_client();
+        Answer(offer, "no_btn");
         Assert.Equal(0, shy.girl_data.supreme_vips);
         Assert.DoesNotContain(MultiLanguageTable.GetText("target_new_wechats", shy.girl_data.stage_name), Globals.self.targets);
         EngineHost.RunSeconds(40f);
