@@ -12,7 +12,7 @@ public class FurEditController : MonoBehaviour
     public Material current_choosen_shared_material;
     // Shows the bonuses of a suit completed by the piece just placed.
     public PopTipInOffice suits_data_pop_tip;
-    // Shows the stock change when a piece goes into or out of a room.
+    // Shows the stock change when a piece goes into or out of a room, or why it can't.
     public PopTipInOffice stock_pop_tip;
     // Opened on a placed piece that is clicked.
     public FurOperatePanel operate_panel;
@@ -93,12 +93,18 @@ public class FurEditController : MonoBehaviour
 
     /// <summary>
     /// Puts the held piece into the room at pos, turned rotate_state quarter turns, if all the
-    /// blocks it covers there are editable and free; false leaves it held.
+    /// blocks it covers there are editable and free and it is no second live desk there; false
+    /// leaves it held.
     /// </summary>
     public bool place_furniture(Room room, Vector3 pos, int rotate_state)
     {
         FurnitureGameObj obj = current_furniture;
         obj.transform.position = pos;
+        if (obj.fur_data_ref.type == FurnitureType.直播用桌 && room.find_live_table())
+        {
+            stock_pop_tip.world_space_tip(MultiLanguageTable.GetText("current_room_has_this_unique_furniture", MultiLanguageTable.GetText(obj.fur_data_ref.type + "_with_classifier")), Color.white, Color.black, obj.transform);
+            return false;
+        }
         obj.transform.rotation = Quaternion.Euler(new Vector3(0, rotate_state * 90, 0));
         obj.fur_data_ref.rotate_state = rotate_state;
         obj.fur_data_ref.StartPoint = obj.recalculate_search_start_point();
@@ -124,11 +130,16 @@ public class FurEditController : MonoBehaviour
 
     /// <summary>
     /// Sends a placed piece back into stock and frees its blocks; moving it instead keeps it held,
-    /// to be placed again.
+    /// to be placed again. The live desk stays while its bowl or book is out (she eats or studies).
     /// </summary>
     public void remove_furniture(FurnitureGameObj obj, bool recycle_into_stock = true)
     {
         Room room = obj.room_belong_ref;
+        if (obj.fur_data_ref.type == FurnitureType.直播用桌 && (room.food.activeSelf || room.book.activeSelf))
+        {
+            stock_pop_tip.world_space_tip(MultiLanguageTable.GetText("current_furniture_occupied"), Color.white, Color.black, obj.transform);
+            return;
+        }
         set_blocks(room, obj, true);
         room.remove_furniture(obj, recycle_into_stock);
         if (recycle_into_stock && current_furniture == obj)

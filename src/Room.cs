@@ -111,6 +111,14 @@ public class Room : Actor
 
         room_data_ref.init_editable_blocks_for_wall_deco(EditableBlocksByWallInInspector);
         room_data_ref.init_editable_blocks_able(EditableBlocksInInspector);
+        // A room without its live desk (a new game's) gets one where an upgrade would carry it:
+        // on the first 2x2 square of its editable blocks.
+        if (!room_data_ref.fur_datas.Exists(f => f.type == FurnitureType.直播用桌))
+        {
+            room_data_ref.fur_datas.Insert(0, RoomData.create_new_furniture(FurnitureSubType.桌子_直播用桌, 0, Vector3.zero, Vector3.zero, false));
+            room_data_ref.auto_place_live_table_bgboard(EditableBlocksInInspector);
+            room_data_ref.save_furniture_datas();
+        }
 
         // Rebuilds every saved furniture piece as a scene object; inStock is cleared because these
         // pieces are placed, not held in stock.

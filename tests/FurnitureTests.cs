@@ -147,12 +147,7 @@ public class FurnitureTests
         edit.paint_walls(room);
         Assert.Same(office.edit_window.GetComponentInChildren<PaintMatOnUI>().material_to_choose, room.walls_able_to_paint[0].materials[0]);
 
-        // A live desk; then, short of cash, nothing is bought.
-        Pick(office, FurnitureSubType.桌子_直播用桌);
-        edit.floor_clicked(room, new Vector3(2, 0, 2));
-        office.ChangeCash(1 - Globals.self.cash_amount);
-        Assert.Null(Pick(office, FurnitureSubType.桌子_直播用桌));
-        Assert.Equal(1f, (float)Globals.self.cash_amount);
+        // Leaving saves the room, with the live desk it has had from the start.
         CloseDialogs();
         office.furniture_btn.onClick.Invoke();
         Assert.False(office.edit_window.gameObject.activeSelf);
@@ -160,7 +155,7 @@ public class FurnitureTests
         Assert.Equal(4, saved.get("Furniture_Count", 0));
         Assert.Equal(0, new IniFile("FurCo/ini_Furniture_In_Stock").get("in_stock_fur_count", -1));
 
-        // At the desk her "eat" program runs: the bowl is out.
+        // At that desk her "eat" program runs: the bowl is out.
         EngineHost.RunSeconds(6f);
         room.girl.Choosen();
         ArrangeLiveProgram wnd = LiveTests.OpenArrange(office);
@@ -168,8 +163,25 @@ public class FurnitureTests
         LiveTests.Choose(wnd.voice_list, d => true);
         LiveTests.Choose(wnd.clothes_list, d => ((ClothStyleData)d).style != ClothStyleData.ClothStyleType.none_cloth_style);
         wnd.decide_program();
+        Assert.False(wnd.IsOpen());
         EngineHost.RunSeconds(3f);
         Assert.True(room.food.activeInHierarchy);
+
+        // While she eats, her desk is not moved; a second desk is refused; short of cash, nothing is bought.
+        CloseDialogs();
+        office.furniture_btn.onClick.Invoke();
+        FurnitureGameObj desk = room.furniture_objs.Single(f => f.fur_data_ref.type == FurnitureType.直播用桌);
+        edit.floor_clicked(room, desk.transform.position);
+        edit.operate_panel.move_furniture_btn.onClick.Invoke();
+        Assert.Same(room, desk.room_belong_ref);
+        Assert.Equal(MultiLanguageTable.GetText("current_furniture_occupied"), edit.stock_pop_tip.tip.text);
+        FurnitureGameObj second = Pick(office, FurnitureSubType.桌子_直播用桌);
+        edit.floor_clicked(room, new Vector3(2, 0, 2));
+        Assert.Null(second.room_belong_ref);
+        Assert.Equal(MultiLanguageTable.GetText("current_room_has_this_unique_furniture", MultiLanguageTable.GetText("直播用桌_with_classifier")), edit.stock_pop_tip.tip.text);
+        office.ChangeCash(1 - Globals.self.cash_amount);
+        Assert.Same(second, Pick(office, FurnitureSubType.桌子_直播用桌));      // still the one held
+        Assert.Equal(1f, (float)Globals.self.cash_amount);
         Assert.Null(EngineHost.LastException);
     }
 
