@@ -65,10 +65,11 @@ public static class SceneTable
         return go;
     }
 
-    // The live desk: its bowl and book at children 0/0 and 0/1, and the chair she eats and studies on.
+    // The live desk (2x2 blocks): its bowl and book at children 0/0 and 0/1, and the chair she eats and studies on.
     static GameObject LiveDeskPrefab()
     {
         GameObject go = Prefab<FurnitureGameObj>(FurnitureSubType.桌子_直播用桌.ToString());
+        go.GetComponent<FurnitureGameObj>().grid_x = go.GetComponent<FurnitureGameObj>().grid_z = 2;
         Transform desk = Add<Transform>("desk", go.transform);
         Add<Transform>("food", desk);
         Add<Transform>("book", desk);

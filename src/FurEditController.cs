@@ -55,7 +55,7 @@ public class FurEditController : MonoBehaviour
             place_furniture(room, new Vector3(Mathf.Round(start.x / size) * size, point.y, Mathf.Round(start.z / size) * size) + half, obj.fur_data_ref.rotate_state);
             return;
         }
-        current_furniture = room.furniture_objs.Find(f => f.Blocks.Exists(b => Mathf.Abs(b.x - point.x) <= f.block_size / 2f && Mathf.Abs(b.z - point.z) <= f.block_size / 2f));
+        current_furniture = room.furniture_objs.Find(f => f.Blocks.Exists(b => Mathf.Abs(b.x * f.block_size - point.x) <= f.block_size / 2f && Mathf.Abs(b.z * f.block_size - point.z) <= f.block_size / 2f));
         if (current_furniture != null)
         {
             operate_panel.init_panel();

@@ -16,7 +16,8 @@ public class FurnitureGameObj : MonoBehaviour
 
     public int grid_x = 1;
     public int grid_z = 1;
-    public float block_size = 1f;
+    // World units a block spans: RoomData places by cell * 10.
+    public float block_size = 10f;
 
     // Offsets of the covered blocks from the start point, turned with the piece.
     [HideInInspector]
@@ -25,12 +26,12 @@ public class FurnitureGameObj : MonoBehaviour
     public List<Vector3> Blocks = new List<Vector3>();
 
     /// <summary>
-    /// The first covered block: the piece's position is the middle of its blocks.
+    /// The first covered block (a cell): the piece's position is the middle of its blocks.
     /// </summary>
     public Vector3 recalculate_search_start_point()
     {
         Vector3 half = new Vector3((grid_x - 1) * block_size / 2f, 0f, (grid_z - 1) * block_size / 2f);
-        return round(transform.position - transform.rotation * half);
+        return round((transform.position - transform.rotation * half) / block_size);
     }
 
     public void calculate_item_grids()
@@ -40,7 +41,7 @@ public class FurnitureGameObj : MonoBehaviour
         {
             for (int z = 0; z < grid_z; z++)
             {
-                item_grids.Add(transform.rotation * new Vector3(x * block_size, 0f, z * block_size));
+                item_grids.Add(transform.rotation * new Vector3(x, 0f, z));
             }
         }
     }

@@ -103,16 +103,17 @@ public class FurnitureTests
         FurnitureGameObj bed = Pick(office, FurnitureSubType.床_朴素木质床);
         Assert.Equal(cash - bed.fur_data_ref.Price, (float)Globals.self.cash_amount);
         // The floor's click (the stand-in's ray hits nothing) at a point, snapped to its block.
-        edit.floor_clicked(room, new Vector3(0.2f, 0, -0.3f));
+        edit.floor_clicked(room, new Vector3(2, 0, 27));
         Assert.Same(room, bed.room_belong_ref);
-        Assert.Equal(Vector3.zero, bed.transform.position);
+        Assert.Equal(new Vector3(0, 0, 30), bed.transform.position);
         FurnitureGameObj stand = Pick(office, FurnitureSubType.床头柜_木质床头柜);
-        edit.floor_clicked(room, Vector3.zero);                                // taken
+        edit.floor_clicked(room, new Vector3(0, 0, 30));                       // taken
+        edit.floor_clicked(room, new Vector3(10, 0, 10));                      // the live desk's
         Assert.Null(stand.room_belong_ref);
-        edit.floor_clicked(room, new Vector3(1, 0, 0));
+        edit.floor_clicked(room, new Vector3(10, 0, 30));
         int comfort = room.room_data_ref.comfort;
         FurnitureGameObj lamp = Pick(office, FurnitureSubType.立灯_朴素立灯);
-        edit.floor_clicked(room, new Vector3(2, 0, 0));
+        edit.floor_clicked(room, new Vector3(20, 0, 30));
 
         // The lamp completes the bedroom suit: its tip, its bonus, its permanent unlock.
         Assert.True(room.room_data_ref.owned_suits[(int)SuitType.Bedroom]);
@@ -122,7 +123,7 @@ public class FurnitureTests
 
         // A click on the bed opens its operate panel; remove puts it into stock.
         FurOperatePanel panel = edit.operate_panel;
-        edit.floor_clicked(room, new Vector3(-0.2f, 0, 0.1f));
+        edit.floor_clicked(room, new Vector3(-2, 0, 31));
         Assert.True(panel.gameObject.activeSelf);
         Assert.False(office.edit_window.window_panel.activeSelf);
         Assert.Equal(bed.fur_data_ref.provide_name_string(), panel.Fur_Name.text);
@@ -134,14 +135,14 @@ public class FurnitureTests
         cash = Globals.self.cash_amount;
         Pick(office, FurnitureSubType.床_朴素木质床);                        // from stock, free
         Assert.Equal(cash, (float)Globals.self.cash_amount);
-        edit.floor_clicked(room, Vector3.zero);
+        edit.floor_clicked(room, new Vector3(0, 0, 30));
         // Move picks the lamp up again, to be placed elsewhere.
-        edit.floor_clicked(room, new Vector3(2, 0, 0));
+        edit.floor_clicked(room, new Vector3(20, 0, 30));
         edit.operate_panel.move_furniture_btn.onClick.Invoke();
         Assert.Null(lamp.room_belong_ref);
-        edit.floor_clicked(room, new Vector3(3, 0, 3));
+        edit.floor_clicked(room, new Vector3(30, 0, 20));
         Assert.Same(room, lamp.room_belong_ref);
-        Assert.Equal(new Vector3(3, 0, 3), lamp.transform.position);
+        Assert.Equal(new Vector3(30, 0, 20), lamp.transform.position);
 
         // The wall's click paints with the paint list's material.
         edit.paint_walls(room);
@@ -176,7 +177,7 @@ public class FurnitureTests
         Assert.Same(room, desk.room_belong_ref);
         Assert.Equal(MultiLanguageTable.GetText("current_furniture_occupied"), edit.stock_pop_tip.tip.text);
         FurnitureGameObj second = Pick(office, FurnitureSubType.桌子_直播用桌);
-        edit.floor_clicked(room, new Vector3(2, 0, 2));
+        edit.floor_clicked(room, new Vector3(20, 0, 20));
         Assert.Null(second.room_belong_ref);
         Assert.Equal(MultiLanguageTable.GetText("current_room_has_this_unique_furniture", MultiLanguageTable.GetText("直播用桌_with_classifier")), edit.stock_pop_tip.tip.text);
         office.ChangeCash(1 - Globals.self.cash_amount);
@@ -191,7 +192,7 @@ public class FurnitureTests
         for (int i = 0; i < pieces.Length; i++)
         {
             FurnitureGameObj piece = Pick(office, pieces[i]);
-            office.edit_window.controller.floor_clicked(room, new Vector3(i, 0, 0));
+            office.edit_window.controller.floor_clicked(room, new Vector3(i * 10, 0, 30));
             Assert.Same(room, piece.room_belong_ref);
         }
     }
