@@ -8,7 +8,7 @@ using UnityEngine;
 /// </summary>
 public class FurEditController : MonoBehaviour
 {
-    public FurnitureGameObj current_furniture;
+    [HideInInspector] public FurnitureGameObj current_furniture;
     public Material current_choosen_shared_material;
     // Shows the bonuses of a suit completed by the piece just placed.
     public PopTipInOffice suits_data_pop_tip;

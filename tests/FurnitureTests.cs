@@ -99,6 +99,13 @@ public class FurnitureTests
         FurEditController edit = office.edit_window.controller;
         office.furniture_btn.onClick.Invoke();
         Assert.True(office.edit_window.gameObject.activeSelf);
+        // Before anything is picked, a click on the live desk opens its panel; one beside every piece closes it.
+        FurnitureGameObj desk = room.furniture_objs.Single(f => f.fur_data_ref.type == FurnitureType.直播用桌);
+        edit.floor_clicked(room, new Vector3(10, 0, 10));
+        Assert.True(edit.operate_panel.gameObject.activeSelf);
+        Assert.Equal(desk.fur_data_ref.provide_name_string(), edit.operate_panel.Fur_Name.text);
+        edit.floor_clicked(room, new Vector3(30, 0, 30));
+        Assert.False(edit.operate_panel.gameObject.activeSelf);
         float cash = Globals.self.cash_amount;
         FurnitureGameObj bed = Pick(office, FurnitureSubType.床_朴素木质床);
         Assert.Equal(cash - bed.fur_data_ref.Price, (float)Globals.self.cash_amount);
@@ -171,7 +178,6 @@ public class FurnitureTests
         // While she eats, her desk is not moved; a second desk is refused; short of cash, nothing is bought.
         CloseDialogs();
         office.furniture_btn.onClick.Invoke();
-        FurnitureGameObj desk = room.furniture_objs.Single(f => f.fur_data_ref.type == FurnitureType.直播用桌);
         edit.floor_clicked(room, desk.transform.position);
         edit.operate_panel.move_furniture_btn.onClick.Invoke();
         Assert.Same(room, desk.room_belong_ref);
