@@ -33,6 +33,17 @@ public class TrainTests
         return wnd.GetComponentInChildren<WaitForTrainingUI>();
     }
 
+    // Learns the program from its row: the gain line its ability window shows, read before that window's confirm lets the training run on.
+    static string Learn(Train train, LiveProgramData program)
+    {
+        TrainRow(train.programs_options, program);
+        AbilityUpUI up = Top<BigCommonWnd>().GetComponentInChildren<AbilityUpUI>();
+        string gain = up.ability_add_text.text;
+        up.big_common_wnd.Confirm();
+        EngineHost.RunSeconds(4f);
+        return gain;
+    }
+
     [Fact]
     public void Buying_a_facility_pays_waits_and_the_courier_brings_it_to_her_room()
     {
@@ -67,11 +78,7 @@ public class TrainTests
         Assert.Equal(GirlLiveOptionData.Trend.accept, exam.trend);
         int art = ability.art, game = ability.game, talk = ability.talk;
 
-        TrainRow(train.programs_options, exam);
-        AbilityUpUI up = Top<BigCommonWnd>().GetComponentInChildren<AbilityUpUI>();
-        Assert.Contains("+1", up.ability_add_text.text);
-        up.big_common_wnd.Confirm();
-        EngineHost.RunSeconds(4f);
+        Assert.Contains("+1", Learn(train, exam));
         Assert.Equal(1, exam.level);
         Assert.Equal(new[] { art + 1, game + 1, talk + 1 }, new[] { ability.art, ability.game, ability.talk });
         Assert.Equal("exercise_cost 3000", train.programs_options.First(r => r.data_ref == exam).btn_text.text);
@@ -79,22 +86,14 @@ public class TrainTests
         // A program she refuses is paid for and levelled, but adds nothing.
         LiveProgramData refused = programs.options.First(p => p.trend == GirlLiveOptionData.Trend.refuse && p.level == 0);
         Top<BigCommonWnd>().Confirm();
-        TrainRow(train.programs_options, refused);
-        up = Top<BigCommonWnd>().GetComponentInChildren<AbilityUpUI>();
-        Assert.Equal("girl_refuse_program_so_no_add", up.ability_add_text.text);
-        up.big_common_wnd.Confirm();
-        EngineHost.RunSeconds(4f);
+        Assert.Equal("girl_refuse_program_so_no_add", Learn(train, refused));
         Assert.Equal(1, refused.level);
         Assert.Equal(new[] { art + 1, game + 1, talk + 1 }, new[] { ability.art, ability.game, ability.talk });
 
         // "outside" adds no ability: the window shows no gain line, and its confirm lets time run again.
         LiveProgramData outside = programs.get_option_data_by_style(LiveProgramData.LiveProgram.outside);
         Top<BigCommonWnd>().Confirm();
-        TrainRow(train.programs_options, outside);
-        up = Top<BigCommonWnd>().GetComponentInChildren<AbilityUpUI>();
-        Assert.Equal("", up.ability_add_text.text);
-        up.big_common_wnd.Confirm();
-        EngineHost.RunSeconds(4f);
+        Assert.Equal("", Learn(train, outside));
         Top<BigCommonWnd>().Confirm();
         train.Close();
         System.DateTime from = Globals.self.date;
