@@ -147,6 +147,10 @@ public class Ceremony : Window
 
     public void init_steps_list()
     {
+        foreach (CeremonyStep s in steps_list)
+        {
+            Globals.input.Evt_MouseLeftDown -= s.type_writer.clicked_when_lines_end;
+        }
         steps_list.Clear();
         CeremonyStep begin = new CeremonyStep(begin_lines);
         begin.award_name = "ceremony_begin_award_name";
@@ -157,7 +161,7 @@ public class Ceremony : Window
         {
             begin_lines_over();
         };
-        // A click handler is added for each step on every Open, and none is removed in this class.
+        // A click handler is added for each step on every Open; the previous Open's handlers are removed first.
         Globals.input.Evt_MouseLeftDown += begin.type_writer.clicked_when_lines_end;
         steps_list.Add(begin);
 
