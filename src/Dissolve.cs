@@ -90,6 +90,7 @@ public class Dissolve : MonoBehaviour
 
         if (recover)
         {
+            actions.Add(new SleepFor(dissolve_range_y));
             actions.Add(new FunctionCall(() =>
             {
                 DissolveRecover(dissolve_range_x, dissolve_range_y);
@@ -176,8 +177,8 @@ public class Dissolve : MonoBehaviour
             {
                 for (int i = 0; i < mr.materials.Length; i++)
                 {
-                    // This runs inside DissolveBegin's FunctionCall and is not chained after it,
-                    // so the fade back from 0 to 1.1 starts at the same time as the fade out.
+                    // Affect waits out the longest possible fade out before calling this,
+                    // so the fade back from 0 to 1.1 starts after the fade out ends.
                     actions_used.Add(Globals.LevelController.AddAction(new Sequence(
                         new MaterialFloat(mr.materials[i], "_BlendAmount", 0, 1.1f, UnityEngine.Random.Range(range_x, range_y)),
                         new FunctionCall(() => { RecoverMats(); })
