@@ -476,6 +476,7 @@ public class Finance : Window
     public Image det_img;
     private Sprite[] icon_sprites;
     private GameObject tip;
+    private bool month_reset_done;
     
     public override void Awake()
     {
@@ -668,24 +669,29 @@ public class Finance : Window
     public void PayThisMonth()
     {
         int allFeeMonthly = Globals.self.GetAllFeeMonthly();
-        // These monthly resets and salary records run before the payment is tried, so they also
-        // happen when ChangeCash fails and the player pays again.
-        Globals.self.cash_increase_previous_month = Globals.self.cash_increase_during_month;
-        Globals.self.cash_increase_during_month = (ObscuredFloat) 0.0f;
-        foreach (GirlData girlData in Globals.self.girl_datas)
+        // These monthly resets and salary records run once, before the first payment attempt of
+        // the month; retries after a failed ChangeCash do not repeat them.
+        if (!this.month_reset_done)
         {
-            girlData.money_earned_during_month = 0.0f;
-            GameEndingData.total_girl_income += girlData.salary;
-            girlData.last_month_salary = girlData.salary;
-            // A performer paid below her lowest acceptable salary gets a countdown of 2 to 6 days.
-            // Random.Range with ints leaves out the upper bound.
-            if ((double) girlData.last_month_salary < (double) girlData.lowest_salary)
-                girlData.days_to_get_suitable_salary = UnityEngine.Random.Range(2, 7);
+            this.month_reset_done = true;
+            Globals.self.cash_increase_previous_month = Globals.self.cash_increase_during_month;
+            Globals.self.cash_increase_during_month = (ObscuredFloat) 0.0f;
+            foreach (GirlData girlData in Globals.self.girl_datas)
+            {
+                girlData.money_earned_during_month = 0.0f;
+                GameEndingData.total_girl_income += girlData.salary;
+                girlData.last_month_salary = girlData.salary;
+                // A performer paid below her lowest acceptable salary gets a countdown of 2 to 6 days.
+                // Random.Range with ints leaves out the upper bound.
+                if ((double) girlData.last_month_salary < (double) girlData.lowest_salary)
+                    girlData.days_to_get_suitable_salary = UnityEngine.Random.Range(2, 7);
+            }
         }
         // A negative amount charges the bill. A true result means the cash was taken, and only
         // then does the window unlock and close.
         if (Globals.office_scene.ChangeCash(-allFeeMonthly, this.pay_btn, true))
         {
+            this.month_reset_done = false;
             this.Close();
             this.close_btn.gameObject.SetActive(true);
             this.pay_btn.gameObject.SetActive(false);
