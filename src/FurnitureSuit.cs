@@ -153,9 +153,12 @@ public class FurnitureSuit
                 layout_view.update_layout();
             }
         }
-        // Written on every successful check, so the flag follows whether the desk was part of this
-        // match.
-        room_data.table_desk_suit_unlocked_with_livetable = has_desk;
+        // Written on every successful TableChair check, so the flag follows whether the desk was
+        // part of this match.
+        if (type == SuitType.TableChair)
+        {
+            room_data.table_desk_suit_unlocked_with_livetable = has_desk;
+        }
 
         // Achievements are only attempted when launched through Steam. They are re-sent on every
         // successful check, not just the first.
