@@ -75,6 +75,7 @@ public class GameEndingWindow : Window
             Globals.office_scene.top_label.SetActive(false);
             Globals.office_scene.mainCanvas.gameObject.SetActive(false);
             allow_esc_close = true;
+            scorll_bar.transform.parent.GetComponent<ScrollRect>().enabled = true;
             scorll_bar.value = 1f;
             // Duration 0 makes the repeat viewing appear instantly.
             GetComponent<AlphaFadeUI>().FadeFromZeroToOne(0);
@@ -237,6 +238,7 @@ public class GameEndingWindow : Window
                 // has_seen_game_ending is set only after the animation ends. Closing earlier keeps
                 // the first-viewing path for next time.
                 Globals.self.has_seen_game_ending = true;
+                scorll_bar.transform.parent.GetComponent<ScrollRect>().enabled = true;
                 btn_group.SetActive(true);
                 btn_group.GetComponent<AlphaFadeUI>().FadeFromZeroToOne(fade_duration);
             }, true);
