@@ -77,8 +77,10 @@ public class GirlWantSuitableSalaryUI : CommonWindowUI
         Globals.languageTable.SetText(confirm_btn_text, "i_know");
         Globals.languageTable.SetText(refuse_btn_text, "say_it_next_time");
 
-        // Listeners are only added, never cleared; opening this object again would fire both
-        // handlers more than once.
+        // Earlier listeners are cleared first, so reopening this object fires each handler
+        // once.
+        confirm_btn.onClick.RemoveAllListeners();
+        refuse_btn.onClick.RemoveAllListeners();
         confirm_btn.onClick.AddListener(() => { increase_girl_salary_and_pay_to_girl(); });
         refuse_btn.onClick.AddListener(() => { refuse(); });
     }
