@@ -112,6 +112,9 @@ public class GoCeremonyUI : CommonWindowUI
 		Globals.languageTable.SetText(give_red_money_btn_text, "give_red_money", cash_need[2].ToString("F0"));
 
 		// 加入奖项监听
+		have_dinner_together_btn.onClick.RemoveAllListeners();
+		send_gift_btn.onClick.RemoveAllListeners();
+		give_red_money_btn.onClick.RemoveAllListeners();
 		have_dinner_together_btn.onClick.AddListener(() => have_dinner_together());
 		send_gift_btn.onClick.AddListener(() => send_gift());
 		give_red_money_btn.onClick.AddListener(() => give_red_money());
