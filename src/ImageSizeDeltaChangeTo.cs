@@ -42,12 +42,12 @@ public class ImageSizeDeltaChangeTo : Cocos2dAction
 		{
 			Vector2 v = new Vector2(0f, 0f);
 
-			v = Vector2.Lerp(_start, _end,
-				((_ignore_time_scale ? Time.realtimeSinceStartup : Globals.in_game_time_since_start) - _start_time) / _duration);
+			float t = ((_ignore_time_scale ? Time.realtimeSinceStartup : Globals.in_game_time_since_start) - _start_time) / _duration;
+			v = t >= 1f ? _end : Vector2.Lerp(_start, _end, t);
 
 			_image.rectTransform.sizeDelta = v;
 
-			// Lerp clamps progress to 1. Once the duration has passed, v equals _end exactly and
+			// Once the duration has passed, v is set to _end exactly and
 			// the zero tolerance ends the action.
 			if (Globals.Vector2AlmostEqual(v, _end, 0f))
 			{
