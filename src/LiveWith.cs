@@ -393,6 +393,15 @@ public class LiveWith : Window {
         // show them.
         host_girl_ref.talk_in_live_with = null;
         host_girl_ref.another_girl_live_with.talk_in_live_with = null;
+
+        // With no gifts there is nothing to collect, so the pairing ends here.
+        if (l_total_gifts_value + r_total_gifts_value <= 0)
+        {
+            host_girl_ref.EndLiveWith();
+            host_girl_ref.another_girl_live_with.EndLiveWith();
+            host_girl_ref.another_girl_live_with.another_girl_live_with = null;
+            host_girl_ref.another_girl_live_with = null;
+        }
     }
 
     public void CollectAll()
