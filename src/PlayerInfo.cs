@@ -2601,7 +2601,7 @@ public partial class PlayerInfo
 
     public GiftData GetRandomDevelopedLowGift()
     {
-        return GetRandomGift(gifts_list);
+        return GetRandomGift(small_gifts_list);
     }
 
     public GiftData GetRandomGift(List<GiftData> gifts)
@@ -2632,7 +2632,8 @@ public partial class PlayerInfo
         int count = 0;
         for (int i = 0; i < girl_datas.Count; i++)
         {
-            count++;
+            if (girl_datas[i].hired && girl_datas[i].live_programs.options[(int)LiveProgramData.LiveProgram.makeup].level > 0)
+                count++;
         }
         return count;
     }
