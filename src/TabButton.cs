@@ -100,9 +100,11 @@ public class TabButton : CustomEventTriggerButton
                     {
                         tab_btn.rectTransform.anchoredPosition = tab_btn.nomal_position;
                         tab_btn.self_image.sprite = normal_sprite;
+                        tab_btn.self_btn.interactable = true;
                     }
                 }
                 is_clicked = false;
+                self_btn.interactable = false;
             }
     }
 }
