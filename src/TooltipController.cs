@@ -95,7 +95,7 @@ public class TooltipController : MonoBehaviour
     {
         GirlData girl_data = null;
         // Every type except Str may read the chosen girl; girl_data stays null when no girl is
-        // chosen, so girl-based types then fail on dereference.
+        // chosen, and update_tool_tip then skips girl-based types.
         if (pop_data_type != PopDataType.Str)   //只要可能需要用得到girl的数据，就得用girl的数据
         {
             
@@ -163,12 +163,23 @@ public class TooltipController : MonoBehaviour
     /// </summary>
     public void update_tool_tip()
     {
+        if (needs_girl() && Globals.office_scene.choosen_girl == null)
+        {
+            return;
+        }
        
         init_tool_tip();
 
         pop_texts_data.update_data();
         pop_texts_data.create_data_text();
         change_text();
+    }
+
+    private bool needs_girl()
+    {
+        return pop_data_type == PopDataType.Traffic || pop_data_type == PopDataType.Fans
+            || pop_data_type == PopDataType.Live || pop_data_type == PopDataType.AttractiveAbility
+            || pop_data_type == PopDataType.BadNews || pop_data_type == PopDataType.Facilities;
     }
 
 
