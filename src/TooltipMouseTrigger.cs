@@ -13,6 +13,8 @@ public class TooltipMouseTrigger : MonoBehaviour,IPointerEnterHandler,IPointerEx
 
     public bool Str_textNeedsUpdate = false;    //动态标记，每次显示之前更新一次语言库数据
 
+    private string left_key, right_key, left_shown, right_shown;
+
 
 
 
@@ -30,12 +32,14 @@ public class TooltipMouseTrigger : MonoBehaviour,IPointerEnterHandler,IPointerEx
             Globals.tooltip_mouse_on_object = mouse_on_object;
             mouse_on_object.mouseOnObject = true;
 
-            // Only Str tooltips are re-translated; this replaces the stored strings with their
-            // translation, so the next hover translates the already translated text.
+            // Only Str tooltips are re-translated; the original keys are kept so every hover
+            // translates from the key rather than from the already translated text.
             if(Str_textNeedsUpdate && controller.pop_data_type == TooltipController.PopDataType.Str)
             {
-                controller.left_str = MultiLanguageTable.GetText(controller.left_str);
-                controller.right_str = MultiLanguageTable.GetText(controller.right_str);
+                if(controller.left_str != left_shown) left_key = controller.left_str;
+                if(controller.right_str != right_shown) right_key = controller.right_str;
+                left_shown = controller.left_str = MultiLanguageTable.GetText(left_key);
+                right_shown = controller.right_str = MultiLanguageTable.GetText(right_key);
             }
             
             controller.update_tool_tip();
