@@ -79,12 +79,12 @@ public class WaitForSnack : CommonWindowUI
 
     public void confirm()
     {
-        Globals.office_scene.PauseTime(false);
-        girl_words.gameObject.SetActive(false);
-        desc.gameObject.SetActive(false);
-        cost_expection.gameObject.SetActive(false);
         if (SnackAmount == 0)
         {
+            Globals.office_scene.PauseTime(false);
+            girl_words.gameObject.SetActive(false);
+            desc.gameObject.SetActive(false);
+            cost_expection.gameObject.SetActive(false);
             big_common_wnd.Close();
         }
         else
@@ -93,6 +93,10 @@ public class WaitForSnack : CommonWindowUI
             // with the amount.
             if (Globals.office_scene.ChangeCash(-price_total, big_common_wnd.confirm_btn))
             {
+                Globals.office_scene.PauseTime(false);
+                girl_words.gameObject.SetActive(false);
+                desc.gameObject.SetActive(false);
+                cost_expection.gameObject.SetActive(false);
                 Globals.office_scene.ChangeEX(BossExIncreaseDatas.eat_snack * SnackAmount, big_common_wnd.confirm_btn.transform.position + new Vector3(0, 60f, 0), true);
                 wait_time_begin();
                 Globals.languageTable.SetText(text, "wait_for_snack");
