@@ -27,6 +27,7 @@ public class WaitRefreshResumesUI : CommonWindowUI
         // The shared window's confirm button is hidden, while refresh shows this class's own
         // confirm_btn.
         big_common_wnd.confirm_btn.gameObject.SetActive(false);
+        confirm_btn.gameObject.SetActive(false);
         
         Globals.languageTable.SetText(big_common_wnd.title, "Recruit");
         big_common_wnd.allow_esc_close = false;
