@@ -69,6 +69,7 @@ public class bl_AllSettingsPro : Window
     public override void Open()
     {
         base.Open();
+        Show = true;
         InitOptionsPanel();
         // Time is paused only when Globals.self exists; Close unpauses under the same check so the
         // two stay paired.
@@ -81,6 +82,7 @@ public class bl_AllSettingsPro : Window
     public override void Close()
     {
         base.Close();
+        Show = false;
         if (Globals.self != null)
         {
             Globals.office_scene.PauseTime(false);
