@@ -171,6 +171,7 @@ public class BackgroundBoardOptionUI : MonoBehaviour
             // buy calls.
             buy_btn.onClick.RemoveAllListeners();
             buy_btn.onClick.AddListener(()=>buy());
+            buy_btn.interactable = true;
         }
         else
         {
@@ -595,7 +596,7 @@ public class BGMPlayer: MonoBehaviour
         {
             int idx = Globals.GetNoRepeatRandomNumber(ref prevRandNum, BGM.Length);
             r = BGM[idx];
-        } while (r==Globals.previous_safehouse_bgm);
+        } while (r==Globals.previous_safehouse_bgm && BGM.Length > 1);
         Globals.previous_safehouse_bgm = r;
         audioSource.clip = r;
         audioSource.Play();
