@@ -33,6 +33,11 @@ public class MoneyTests
     static void Borrow(OfficeScene office, float spend)
     {
         Assert.False(office.ChangeCash(-spend));
+        TakeOffer();
+    }
+
+    static void TakeOffer()
+    {
         ReceiveDebtUI offer = Body<ReceiveDebtUI>();
         offer.confirm_btn.onClick.Invoke();
         offer.confirm_btn.onClick.Invoke();
@@ -59,6 +64,18 @@ public class MoneyTests
         Assert.Equal(cash - fee, (float)Globals.self.cash_amount);
         Assert.False(bill.IsOpen());
         Assert.Equal(girl.salary, girl.last_month_salary);
+
+        // A bill the cash can't cover is paid again after the offer: the month is closed once.
+        Assert.True(office.ChangeCash(3000));
+        Assert.True(office.ChangeCash(-(Globals.self.cash_amount - 100)));
+        float girls_income = GameEndingData.total_girl_income;
+        bill = MonthEnd(office);
+        bill.PayThisMonth();
+        TakeOffer();
+        bill.PayThisMonth();
+        Assert.False(bill.IsOpen());
+        Assert.Equal(3000f, (float)Globals.self.cash_increase_previous_month);
+        Assert.Equal(girls_income + Globals.self.girl_datas.Sum(g => g.salary), GameEndingData.total_girl_income);
         Assert.Null(EngineHost.LastException);
     }
 
