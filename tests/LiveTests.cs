@@ -244,16 +244,18 @@ public class LiveTests
         Assert.Null(EngineHost.LastException);
     }
 
-    [Fact]
-    public void A_birthday_joint_live_names_the_winner_and_counts_both_girls_gifts()
+    // Girl 3's birthday request is taken, and girl 2 is picked from the joint live's list.
+    static LiveWith JointLive(out Girl host, out Girl partner)
     {
         OfficeScene office = NewCompany();
-        Girl host = Hire(office, 3), partner = Hire(office, 2);
+        host = Hire(office, 3);
+        partner = Hire(office, 2);
         office.TimeSpeedUp();
         office.TimeSpeedUp();
         // Her birthday, January 17th, at 08:00.
-        Assert.True(RunUntil(() => Ask("check_girl_birthday", host.girl_data.stage_name) != null, 150f, true));
-        GoCheckUI check = Ask("check_girl_birthday", host.girl_data.stage_name);
+        string name = host.girl_data.stage_name;
+        Assert.True(RunUntil(() => Ask("check_girl_birthday", name) != null, 150f, true));
+        GoCheckUI check = Ask("check_girl_birthday", name);
         Assert.Equal((1, 17, 9), (Globals.self.date.Month, Globals.self.date.Day, Globals.self.date.Hour));
         Assert.Same(host, check.girl_ref);
         check.confirm_btn.onClick.Invoke();
@@ -261,7 +263,13 @@ public class LiveTests
         Assert.True(live.IsOpen());
         live.girls_layout.transform.GetChild(0).Find("choose-btn").GetComponent<Button>().onClick.Invoke();
         Assert.Same(partner, host.another_girl_live_with);
+        return live;
+    }
 
+    [Fact]
+    public void A_birthday_joint_live_names_the_winner_and_counts_both_girls_gifts()
+    {
+        LiveWith live = JointLive(out Girl host, out Girl partner);
         EngineHost.RunSeconds(61f);
         float host_total = host.girl_data.get_gifts_gain_total_value(host.girl_data.gift_gain_list_in_live_with);
         float partner_total = partner.girl_data.get_gifts_gain_total_value(partner.girl_data.gift_gain_list_in_live_with);
@@ -275,6 +283,27 @@ public class LiveTests
         Assert.Equal(cash + host_total + partner_total, (float)Globals.self.cash_amount);
         Assert.Equal((host_total, partner_total), (host.girl_data.money_earned_during_month, partner.girl_data.money_earned_during_month));
         Assert.Null(host.another_girl_live_with);
+        Assert.Null(EngineHost.LastException);
+    }
+
+    [Fact]
+    public void A_joint_live_without_gifts_ends_the_pairing_when_it_ends()
+    {
+        LiveWith live = JointLive(out Girl host, out Girl partner);
+        // With no fans, no gifts come once those already on their way are in, which are taken back.
+        host.girl_data.fans_data.fans_count = 0;
+        partner.girl_data.fans_data.fans_count = 0;
+        EngineHost.RunSeconds(2f);
+        foreach (GiftGain gain in host.girl_data.gift_gain_list_in_live_with.Concat(partner.girl_data.gift_gain_list_in_live_with))
+        {
+            gain.count = 0;
+        }
+        EngineHost.RunSeconds(59f);
+        Assert.Equal(MultiLanguageTable.GetText("LiveWith-bad-end", host.girl_data.stage_name), live.assistant_text.text);
+        Assert.Null(host.another_girl_live_with);
+        Assert.Null(partner.another_girl_live_with);
+        live.collect_gifts_btn.onClick.Invoke();
+        Assert.False(live.IsOpen());
         Assert.Null(EngineHost.LastException);
     }
 
