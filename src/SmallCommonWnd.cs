@@ -323,7 +323,7 @@ public class SmallCommonWnd : Window
 
     /// <summary>
     /// The news story about an ignored special fan: texts "type_title" and "type_news", whose
-    /// placeholders differ per story (see MultiLanguageTable.6). Closing it ends the pending news.
+    /// placeholders differ per story (see MultiLanguageTable_FansLetters). Closing it ends the pending news.
     /// </summary>
     public static void open_special_fans_news_UI(SpecialFansNewsData data)
     {
