@@ -1,669 +1,215 @@
-using System.Collections.Generic;
-using System.Linq;
 using UnityEngine;
-using System;
 using UnityEngine.UI;
+using System;
+using System.Collections.Generic;
+using ChartAndGraph;
 
-/// <summary>
-/// Per-level platform settings: girls needed, refresh costs, and names already used at this level.
-/// </summary>
-public class PlatformLevelData
+public class Platform : Actor
 {
-    public int girl_need_count;
-    public List<string> platform_names = new List<string>();
-    public int level;
-    public CodeStage.AntiCheat.ObscuredTypes.ObscuredInt refresh_girl_cost;
-    public CodeStage.AntiCheat.ObscuredTypes.ObscuredInt refresh_platform_cost;
+	public Button sign_btn;
+	public MultiLanguageUIText sign_cost;
+	public MultiLanguageUIText traffic;
+	public PlatformData platform_data;
+	public GameObject signed;
+	public MultiLanguageUIText pupils_color_label;
+	public MultiLanguageUIText juniors_color_label;
+	public MultiLanguageUIText seniors_color_label;
+	public MultiLanguageUIText colleges_color_label;
+	public MultiLanguageUIText young_staff_color_label;
+	public MultiLanguageUIText mid_ages_color_label;
 
-    public PlatformLevelData(int level)
-    {
-        this.level = level;
-        set_need_girl_count(level);
-        set_refresh_girl_cost(level);
-        set_refresh_platform_cost(level);
-    }
+	private Dictionary<PersonaType, MultiLanguageUIText> color_label_dictionary = new Dictionary<PersonaType, MultiLanguageUIText>();
 
-    /// <summary>
-    /// Levels 1 to 5 need 3, 5, 8, 11 and 15 girls; any other level gives 0.
-    /// </summary>
-    public void set_need_girl_count(int level)
-    {
-        int count = 0;
-        if (level == 1)
-        {
-            count = 3;
-        }
-        else if (level == 2)
-        {
-            count = 5;
-        }
-        else if (level == 3)
-        {
-            count = 8;
-        }
-        else if (level == 4)
-        {
-            count = 11;
-        }
-        else if (level == 5)
-        {
-            count = 15;
-        }
-        this.girl_need_count = count;
-    }
+	public CanvasPieChart pie_chart;
 
-    /// <summary>
-    /// Levels 1 to 5 cost 200, 500, 2000, 4000 and 8000; any other level costs 0.
-    /// </summary>
-    public void set_refresh_girl_cost(int level)
-    {
-        int cost = 0;
-        if (level == 1)
-        {
-            cost = 200;
-        }
-        else if (level == 2)
-        {
-            cost = 500;
-        }
-        else if (level == 3)
-        {
-            cost = 2000;
-        }
-        else if (level == 4)
-        {
-            cost = 4000;
-        }
-        else if (level == 5)
-        {
-            cost = 8000;
-        }
-        this.refresh_girl_cost = cost;
-    }
+	public Window new_contract;
+	public MultiLanguageUIText cancel_contract_text;
+	public Button cancel_confirm_btn;
 
-    /// <summary>
-    /// Uses the same level table as the girl refresh cost; any other level costs 0.
-    /// </summary>
-    public void set_refresh_platform_cost(int level)
-    {
-        int cost = 0;
-        if (level == 1)
-        {
-            cost = 200;
-        }
-        else if (level == 2)
-        {
-            cost = 500;
-        }
-        else if (level == 3)
-        {
-            cost = 2000;
-        }
-        else if (level == 4)
-        {
-            cost = 4000;
-        }
-        else if (level == 5)
-        {
-            cost = 8000;
-        }
-        this.refresh_platform_cost = cost;
-    }
+	public override void Awake()
+	{
+		base.Awake ();
 
-    /// <summary>
-    /// Redraws until the name is unused at this level and not among ended platforms, so this loops
-    /// forever if every name is taken.
-    /// </summary>
-    public string get_platform_name()
-    {
-        string name = "";
-        do
-        {
-            name = Globals.random_platform_name();
-        } while (platform_names.Contains(name) || Globals.self.over_platform_names.Contains(name));
-        platform_names.Add(name);
-        return name;
-    }
+		// need_color_label indexes this table by persona type, so a persona type missing here
+		// throws.
+		color_label_dictionary.Add (PersonaType.pupils, pupils_color_label);
+		color_label_dictionary.Add (PersonaType.juniors, juniors_color_label);
+		color_label_dictionary.Add (PersonaType.seniors, seniors_color_label);
+		color_label_dictionary.Add (PersonaType.college_students, colleges_color_label);
+		color_label_dictionary.Add (PersonaType.young_staff, young_staff_color_label);
+		color_label_dictionary.Add (PersonaType.mid_ages, mid_ages_color_label);
+	}
 
-    /// <summary>
-    /// Frees all names used at this level so they can be drawn again.
-    /// </summary>
-    public void recover_platform_names()
-    {
-        platform_names.Clear();
-    }
-}
+	public void sign_btn_clicked ()
+	{
+		// If the signed platform is still on offer, the player must confirm cancelling it first.
+		// Otherwise signing goes ahead at once.
+		if (Globals.self.platform_signed != null && Globals.self.current_available_platforms.Contains (Globals.self.platform_signed)) {
+			Globals.languageTable.SetText (cancel_contract_text, "cancel_contract_text", new string[]{ MultiLanguageTable.GetText (Globals.self.platform_signed.name, null) });
 
-/// <summary>
-/// Traffic per audience group; every group is present from the start, so lookups never miss a key.
-/// </summary>
-public class TrafficData
-{
-    public Dictionary<PersonaType, float> persona_traffic_table = new Dictionary<PersonaType, float>();
+			// Listeners are cleared first so repeated clicks do not stack confirm calls.
+			cancel_confirm_btn.onClick.RemoveAllListeners ();
+			cancel_confirm_btn.onClick.AddListener (() => { new_contract_confirm (); });
 
-    public TrafficData()
-    {
-        persona_traffic_table.Add(PersonaType.pupils, 0);
-        persona_traffic_table.Add(PersonaType.juniors, 0);
-        persona_traffic_table.Add(PersonaType.seniors, 0);
-        persona_traffic_table.Add(PersonaType.college_students, 0);
-        persona_traffic_table.Add(PersonaType.young_staff, 0);
-        persona_traffic_table.Add(PersonaType.mid_ages, 0);
-    }
+			new_contract.Open ();
+		} else {
+			new_contract_confirm ();
+		}
+	}
+	public void new_contract_confirm()
+	{
+		// ChangeCash returns false when the cost cannot be paid; in that case nothing else
+		// happens.
+		if (Globals.office_scene.ChangeCash (-platform_data.get_sign_cost (), cancel_confirm_btn))
+		{
+			Globals.office_scene.ChangeEX (BossExIncreaseDatas.sign_platform, cancel_confirm_btn.transform.position + new Vector3 (0f, 60f, 0f));
 
-    public float get_persona_traffic(PersonaType type)
-    {
-        return persona_traffic_table[type];
-    }
+			Globals.self.sign_new_platform (platform_data);
+			Globals.self.save_to_file ();
 
-    /// <summary>
-    /// Values below Mathf.Epsilon, negatives included, are clamped to 0 so traffic never goes
-    /// negative.
-    /// </summary>
-    public void change_persona_traffic_delta(PersonaType type, float delta)
-    {
-        persona_traffic_table[type] += delta;
-        if (persona_traffic_table[type] < Mathf.Epsilon)
-        {
-            persona_traffic_table[type] = 0;
-        }
-    }
+			var guid = "cooperate_success";
+			var intro = "";
+			var color_word = "good";
+			var first_intro = MultiLanguageTable.GetText ("cooperate_success_intro", new string[] {
+				MultiLanguageTable.GetText (platform_data.name, null), platform_data.get_original_total_traffic ().ToString ("F0")
+			});
+			var first_sprite = Resources.Load<Sprite> ("UI/icon_platform_cooperate");
+			var second_sprite = Resources.Load<Sprite> ("UI/Secretary");
+			UnityEngine.Events.UnityAction first_btn = null;
+			UnityEngine.Events.UnityAction second_btn = null;
+			// Signing during this tutorial step advances it, and both dialog buttons move the
+			// tutorial on.
+			if (Globals.self.assist_idx == PlayerInfo.AssistTutorial.try_platforms_player_move) {
+				Globals.self.assist_idx++;
+				first_btn = () => {
+					Globals.office_scene.NextAssist ();
+				};
+				second_btn = () => {
+					Globals.office_scene.NextAssist ();
+				};
+			}
+			BigCommonWnd.open_thank_boss_UI (guid, intro, color_word, first_intro, first_sprite, second_sprite, first_btn, second_btn);
 
-    public void change_persona_traffic_to(PersonaType type, float to)
-    {
-        persona_traffic_table[type] = to;
-        if (persona_traffic_table[type] < Mathf.Epsilon)
-        {
-            persona_traffic_table[type] = 0;
-        }
-    }
+			UpdateUI ();
 
-    public void change_all_persona_traffic_delta(TrafficData traffic_delta)
-    {
-        // Keys are copied to a list because changing a value while enumerating the dictionary
-        // would throw.
-        foreach (PersonaType type in persona_traffic_table.Keys.ToList())
-        {
-            this.change_persona_traffic_delta(type, traffic_delta.get_persona_traffic(type));
-        }
-    }
+			GameEndingData.sign_new_platform_times += 1;
+			CountlyMethods.RecordEvent ("sign_new_platform", new Dictionary<string, object> () 
+			{
+				{"times", GameEndingData.sign_new_platform_times},
+				{"platform_level", this.platform_data.platform_level_data_ref.level}
+			});
+		}
+	}
+	public class PlatformToolTipData : TooltipData
+	{
+		public PlatformData platfom_data_ref;
+		public string piechart_hovered_persona_name = "";
 
-    public void change_all_persona_traffic_to(float num)
-    {
-        foreach (PersonaType type in persona_traffic_table.Keys.ToList())
-        {
-            this.change_persona_traffic_to(type, num);
-        }
-    }
+		public override void create_data_text()
+		{
+			string left_word = "";
+			string right_word = "";
+			// An empty name means nothing is hovered, and both columns become a single empty line.
+			if (piechart_hovered_persona_name != "") {
+				// The hovered name must match a PersonaType name; pie_hovered turns the chart's
+				// spaces back into underscores.
+				var hovered_persona = platfom_data_ref.get_persona_by_type ((PersonaType)Enum.Parse (typeof(PersonaType), piechart_hovered_persona_name));
 
-    /// <summary>
-    /// Adds a random amount between num/2 and num*2 to each group, ordered correctly even when num
-    /// is negative.
-    /// </summary>
-    public void random_change_traffic_delta(float num)
-    {
-        float min_ratio = Mathf.Min(num / 2f, num * 2f);
-        float max_ratio = Mathf.Max(num / 2f, num * 2f);
-        foreach (PersonaType type in persona_traffic_table.Keys.ToList())
-        {
-            this.change_persona_traffic_delta(type, UnityEngine.Random.Range(min_ratio, max_ratio));
-        }
-    }
+				// Returning here leaves the texts from the previous call in place.
+				if (hovered_persona == null) {
+					return;
+				}
 
-    public float get_total_traffic()
-    {
-        float sum = 0;
-        foreach (float value in persona_traffic_table.Values)
-        {
-            sum += value;
-        }
-        return sum;
-    }
+				left_word += MultiLanguageTable.GetText ("persona_ratio", new string[] {MultiLanguageTable.GetText (hovered_persona.type.ToString (), null), ((hovered_persona.traffic_ratio*100f).ToString("F0"))}) + "\n\n";
+				// The right column gets the same number of line breaks so the two columns stay
+				// row-aligned.
+				right_word += "\n\n";
 
-    public void reset_to_zero()
-    {
-        foreach (PersonaType type in persona_traffic_table.Keys.ToList())
-        {
-            persona_traffic_table[type] = 0;
-        }
-    }
-}
+				var program_list = new List<string> (hovered_persona.get_persona_need_program_names ());
+				left_word = left_word + MultiLanguageTable.GetText ("the_program_attractivc_persona_contains", new string[]{ MultiLanguageTable.GetText (hovered_persona.type.ToString (), null) }) + "\n";
+				right_word += "\n";
 
-/// <summary>
-/// A streaming platform: base traffic, sign cost, audience groups and an optional closing day.
-/// </summary>
-public class PlatformData : ActorData
-{
-    public TrafficData traffic;
-    public PlatformLevelData platform_level_data_ref;
-    public int girl_need_count;
-    public CodeStage.AntiCheat.ObscuredTypes.ObscuredInt traffic_origin;
-    public CodeStage.AntiCheat.ObscuredTypes.ObscuredInt sign_contract_cost;
-    public List<Persona> personas = new List<Persona>();
-    public DateTime signed_date;
-    public string desc;
-    public Sprite choosed_icon;
-    public Sprite unchoosed_icon;
-    public int over_days;
+				foreach (var program_name in program_list) {
+					left_word = left_word + MultiLanguageTable.GetText (program_name, null) + "\n";
+					right_word += "\n";
+				}
+				// Drops the trailing newline so Split yields no empty last row.
+				left_word = left_word.Substring (0, left_word.Length - 1);
+				right_word = right_word.Substring (0, right_word.Length - 1);
+			}
+			left_texts = System.Text.RegularExpressions.Regex.Split (left_word, "\n", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+			right_texts = System.Text.RegularExpressions.Regex.Split (right_word, "\n", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+		}
 
-    /// <summary>
-    /// Builds a platform from stored values; level must be 1 or more because it indexes the level
-    /// list at level-1.
-    /// </summary>
-    public PlatformData(int traffic_origin, string n, int sign_cost, int level, int over_days)
-    {
-        traffic = new TrafficData();
-        platform_level_data_ref = Globals.self.platform_level_data_list[level - 1];
-        name = n;
-        this.traffic_origin = traffic_origin;
-        desc = name + "_desc";
-        sign_contract_cost = sign_cost;
-        girl_need_count = platform_level_data_ref.girl_need_count;
-        choosed_icon = Resources.Load<Sprite>("UI/icon_platform_" + name);
-        unchoosed_icon = Resources.Load<Sprite>("UI/icon_platform_" + name + "_0");
-        // set_traffic only fills groups already in personas, so it sets nothing until those are
-        // added.
-        set_traffic();
-        this.over_days = over_days;
-    }
+		public override void update_data()
+		{
+		}
+	}
+	public PlatformToolTipData pop_texts_data = new PlatformToolTipData ();
+	public void UpdateUI ()
+	{
+		pop_texts_data.platfom_data_ref = platform_data;
+		pie_chart.public_ClearChart ();
+		// Every category is zeroed first so personas the platform lacks show no slice.
+		for (int i = 0; i < pie_chart.DataSource.TotalCategories; ++i) {
+			var category_name = pie_chart.DataSource.GetCategoryName (i);
+			pie_chart.DataSource.SetValue (category_name, 0);
+		}
 
-    /// <summary>
-    /// Builds a random platform; personas must be chosen before set_traffic can spread traffic over
-    /// them.
-    /// </summary>
-    public PlatformData(int level)
-    {
-        traffic = new TrafficData();
-        platform_level_data_ref = Globals.self.platform_level_data_list[level - 1];
-        name = platform_level_data_ref.get_platform_name();
-        traffic_origin = set_random_platform_traffic(level);
-        desc = name + "_desc";
-        sign_contract_cost = set_random_platform_sign_cost(level, traffic_origin);
-        girl_need_count = platform_level_data_ref.girl_need_count;
-        choosed_icon = Resources.Load<Sprite>("UI/icon_platform_" + name);
-        unchoosed_icon = Resources.Load<Sprite>("UI/icon_platform_" + name + "_0");
-        set_random_platform_persona(level);
-        set_traffic();
-        set_over_days();
-    }
+		foreach (var key_value in color_label_dictionary) {
+			key_value.Value.gameObject.SetActive (false);
+		}
 
-    public int set_random_platform_traffic(int level)
-    {
-        // Level 1 gives 100,000 to 400,000; each higher level adds 400,000 (level 3: 900,000 to
-        // 1,200,000).
-        return (UnityEngine.Random.Range(10, 41) + (level - 1) * 40) * 10000;
-    }
+		foreach (var persona in platform_data.personas) {
+			need_color_label (persona);
+		}
 
-    /// <summary>
-    /// Base fee per level plus 1% of traffic, so 250,000 traffic at level 1 costs 1500 + 2500 =
-    /// 4000.
-    /// </summary>
-    public int set_random_platform_sign_cost(int level, int traffic)
-    {
-        if (level == 1)
-        {
-            return 1500 + traffic / 100;
-        }
-        else if (level == 2)
-        {
-            return 5000 + traffic / 100;
-        }
-        else if (level == 3)
-        {
-            return 20000 + traffic / 100;
-        }
-        else if (level == 4)
-        {
-            return 50000 + traffic / 100;
-        }
-        else if (level == 5)
-        {
-            return 100000 + traffic / 100;
-        }
-        return 0;
-    }
+		// The chart is redrawn only after all values are set.
+		pie_chart.QuickInvalidate();
+		pie_chart.EnsureTextController();
+		pie_chart.GenerateChart();
 
-    public string[] return_current_persona_name_list()
-    {
-        string[] list = new string[this.personas.Count];
-        for (int i = 0; i < this.personas.Count; i++)
-        {
-            list[i] = this.personas[i].type.ToString();
-        }
-        return list;
-    }
 
-    public float[] return_each_persona_traffic_ratio_list()
-    {
-        float[] list = new float[this.personas.Count];
-        for (int i = 0; i < this.personas.Count; i++)
-        {
-            list[i] = this.personas[i].traffic_ratio;
-        }
-        return list;
-    }
+		Globals.languageTable.SetText (sign_cost, "settle_in_cost", new string[]{ platform_data.get_sign_cost().ToString("F0") });
+		// The signed check comes first, so a signed platform shows as signed even when over_days
+		// is 0.
+		if (Globals.self.platform_signed == this.platform_data) {
+			signed.SetActive (true);
+			Globals.languageTable.SetText (signed.GetComponent<MultiLanguageUIText> (), "Signed", null);
+			sign_btn.gameObject.SetActive (false);
+		} else if (platform_data.over_days == 0) {
+			signed.SetActive (true);
+			Globals.languageTable.SetText (signed.GetComponent<MultiLanguageUIText> (), "平台倒闭", null);
+			sign_btn.gameObject.SetActive (false);
+		} else {
+			signed.SetActive (false);
+			Globals.languageTable.SetText (signed.GetComponent<MultiLanguageUIText> (), "Signed", null);
+			sign_btn.gameObject.SetActive (true);
+		}
 
-    /// <summary>
-    /// Rebuilds personas from saved names and ratios; both arrays line up by index.
-    /// </summary>
-    public void set_platform_persona(string[] current_persona_name_list, float[] each_persona_traffic_ratio_list)
-    {
-        List<PersonaType> persona_type_list = new List<PersonaType>();
-        persona_type_list.Add(PersonaType.pupils);
-        persona_type_list.Add(PersonaType.juniors);
-        persona_type_list.Add(PersonaType.seniors);
-        persona_type_list.Add(PersonaType.college_students);
-        persona_type_list.Add(PersonaType.young_staff);
-        persona_type_list.Add(PersonaType.mid_ages);
-        for (int i = 0; i < current_persona_name_list.Length; i++)
-        {
-            int remove_index = persona_type_list.FindIndex((PersonaType persona_type) => (persona_type.ToString() == current_persona_name_list[i]));
-            Persona new_persona = new Persona(persona_type_list[remove_index]);
-            new_persona.traffic_ratio = each_persona_traffic_ratio_list[i];
-            this.personas.Add(new_persona);
-        }
-    }
+		var traffic_number = platform_data.get_original_total_traffic().ToString("F0");
+		Globals.languageTable.SetText (this.traffic, "traffic", new string[]{ traffic_number });
 
-    public void set_random_platform_persona(int level)
-    {
-        List<PersonaType> persona_type_list = new List<PersonaType>();
-        persona_type_list.Add(PersonaType.pupils);
-        persona_type_list.Add(PersonaType.juniors);
-        persona_type_list.Add(PersonaType.seniors);
-        persona_type_list.Add(PersonaType.college_students);
-        persona_type_list.Add(PersonaType.young_staff);
-        persona_type_list.Add(PersonaType.mid_ages);
 
-        // Picks level or level+1 groups, with at least two; level 1 gives 2, level 5 gives 5 or 6.
-        int persona_type_count = UnityEngine.Random.Range(level, level + 2);
-        if (persona_type_count == 1)
-        {
-            persona_type_count++;
-        }
-        float[] each_persona_traffic_ratio_list = Globals.get_random_persona_traffic_ratio_list_by_persona_count(persona_type_count);
-        for (int i = 0; i < persona_type_count; i++)
-        {
-            // Draws without replacement, so a platform never gets the same group twice.
-            int remove_index = UnityEngine.Random.Range(0, persona_type_list.Count);
-            Persona new_persona = new Persona(persona_type_list[remove_index]);
-            persona_type_list.RemoveAt(remove_index);
-            new_persona.traffic_ratio = each_persona_traffic_ratio_list[i];
-            personas.Add(new_persona);
-        }
-    }
+	}
 
-    /// <summary>
-    /// Each group gets its ratio share of the skill-boosted base traffic.
-    /// </summary>
-    public void set_traffic()
-    {
-        foreach (Persona per in this.personas)
-        {
-            float traffic = this.get_original_total_traffic() * per.traffic_ratio;
-            this.traffic.change_persona_traffic_to(per.type, traffic);
-        }
-    }
+	public void need_color_label(Persona persona) 
+	{
+		this.color_label_dictionary [persona.type].gameObject.SetActive (true);
 
-    /// <summary>
-    /// A lower level has a higher chance to close (level 1 76%, level 5 16%); -1 means it never
-    /// closes.
-    /// </summary>
-    public void set_over_days()
-    {
-        int random_num = UnityEngine.Random.Range(0, 100);
-        if (platform_level_data_ref.level == 1 && random_num <= 75)
-        {
-            over_days = UnityEngine.Random.Range(75, 120);
-            return;
-        }
-        else if (platform_level_data_ref.level == 2 && random_num <= 60)
-        {
-            over_days = UnityEngine.Random.Range(90, 150);
-            return;
-        }
-        else if (platform_level_data_ref.level == 3 && random_num <= 45)
-        {
-            over_days = UnityEngine.Random.Range(120, 150);
-            return;
-        }
-        else if (platform_level_data_ref.level == 4 && random_num <= 30)
-        {
-            over_days = UnityEngine.Random.Range(120, 150);
-            return;
-        }
-        else if (platform_level_data_ref.level == 5 && random_num <= 15)
-        {
-            over_days = UnityEngine.Random.Range(120, 150);
-            return;
-        }
-        else
-        {
-            over_days = -1;
-        }
-    }
+		var cat_name = persona.type.ToString ();
+		// Chart categories use spaces where the enum uses underscores.
+		cat_name = cat_name.Replace ('_', ' ');
+		pie_chart.DataSource.SetValue (cat_name, persona.traffic_ratio);
+	}
 
-    /// <summary>
-    /// Each tick, traffic drops by 0.13% to 0.15% of its current value but is held at about 10% of
-    /// its base share.
-    /// </summary>
-    public void traffic_decrease_per_second()
-    {
-        List<PersonaType> persona_type_list = new List<PersonaType>();
-        foreach (PersonaType persona_type in this.traffic.persona_traffic_table.Keys)
-        {
-            persona_type_list.Add(persona_type);
-        }
-        foreach (PersonaType persona_type in persona_type_list)
-        {
-            Persona persona = this.get_persona_by_type(persona_type);
-            if (persona != null)
-            {
-                // The base share uses traffic_origin without the skill bonus, unlike set_traffic.
-                float origin_traffic = (int)this.traffic_origin * persona.traffic_ratio;
-                float current_traffic_ratio = this.traffic.get_persona_traffic(persona_type) / origin_traffic;
-                float delta = -origin_traffic * current_traffic_ratio * UnityEngine.Random.Range(0.0013f, 0.0015f);
-                this.traffic.change_persona_traffic_delta(persona_type, delta);
-                if (this.traffic.get_persona_traffic(persona_type) < origin_traffic * 0.1f)
-                {
-                    // Puts traffic back at 95% to 105% of the 10% floor, so it jitters instead of
-                    // staying flat.
-                    this.traffic.change_persona_traffic_to(persona_type, origin_traffic * 0.1f * UnityEngine.Random.Range(0.95f, 1.05f));
-                }
-            }
-        }
-    }
+	public void pie_hovered(ChartAndGraph.PieChart.PieEventArgs pie_event_args)
+	{
+		pop_texts_data.piechart_hovered_persona_name = pie_event_args.Category.Replace(' ', '_');
+	}
 
-    /// <summary>
-    /// Base traffic scaled by the business-talk bonus; the effect is 1 plus the bonus, truncated to
-    /// int.
-    /// </summary>
-    public int get_original_total_traffic()
-    {
-        return (int)((int)this.traffic_origin * Globals.self.boss_data.business_talk.get_current_effect_by_type(BossAbilityData.EffectType.increase_traffic_from_platform));
-    }
-
-    public float get_current_traffic()
-    {
-        return this.traffic.get_total_traffic();
-    }
-
-    /// <summary>
-    /// Fraction of full traffic left; 0.5 means half of it is gone.
-    /// </summary>
-    public float get_traffic_last_ratio()
-    {
-        float current_traffic = this.get_current_traffic();
-        float original_traffic = this.get_original_total_traffic();
-        return (current_traffic / original_traffic);
-    }
-
-    public int get_num_of_programs_that_attract_persona(PersonaType persona_type)
-    {
-        int num = 0;
-        foreach (GirlData gir in Globals.self.GetHiredGirlList())
-        {
-            if (gir.get_current_program().attractive_persona_types.Contains(persona_type))
-            {
-                num += 1;
-            }
-        }
-        return num;
-    }
-
-    /// <summary>
-    /// Splits a group's traffic evenly among hired girls whose program draws it; 0 if none do.
-    /// </summary>
-    public float get_persona_traffic_distribution_to_each_girl(PersonaType persona_type)
-    {
-        if (this.get_num_of_programs_that_attract_persona(persona_type) > 0)
-        {
-            return this.traffic.get_persona_traffic(persona_type) / this.get_num_of_programs_that_attract_persona(persona_type);
-        }
-        return 0;
-    }
-
-    /// <summary>
-    /// Adds up the full traffic share of each of this platform's groups that the program draws.
-    /// </summary>
-    public int get_traffic_to_program(LiveProgramData live_program_data)
-    {
-        float traffic_to_program = 0;
-        foreach (PersonaType persona_type in live_program_data.attractive_persona_types)
-        {
-            if (this.get_persona_types().Contains(persona_type))
-            {
-                traffic_to_program += this.get_original_total_traffic() * this.get_persona_by_type(persona_type).traffic_ratio;
-            }
-        }
-        return (int)traffic_to_program;
-    }
-
-    /// <summary>
-    /// The group must belong to this platform, or get_persona_by_type returns null and this throws.
-    /// </summary>
-    public int get_traffic_to_persona_by_persona_type(PersonaType persona_type)
-    {
-        int traffic_to_persona = 0;
-        traffic_to_persona += (int)(this.get_original_total_traffic() * this.get_persona_by_type(persona_type).traffic_ratio);
-        return traffic_to_persona;
-    }
-
-    public int get_girl_count_by_persona(Persona persona)
-    {
-        int num = 0;
-        foreach (GirlData girl in Globals.self.girl_datas)
-        {
-            if (girl.hired && girl.get_current_program().attractive_persona_types.Contains(persona.type))
-            {
-                num += 1;
-            }
-        }
-        return num;
-    }
-
-    public bool is_platform_need_program(LiveProgramData program_data)
-    {
-        foreach (Persona per in this.personas)
-        {
-            if (program_data.attractive_persona_types.Contains(per.type))
-            {
-                return true;
-            }
-        }
-        return false;
-    }
-
-    public List<Persona> get_personas_attractive_to(LiveProgramData program_data)
-    {
-        List<Persona> persona_list = new List<Persona>();
-        foreach (Persona per in this.personas)
-        {
-            if (program_data.attractive_persona_types.Contains(per.type))
-            {
-                persona_list.Add(per);
-            }
-        }
-        return persona_list;
-    }
-
-    public List<Persona> get_personas_refuse_to(LiveProgramData program_data)
-    {
-        List<Persona> persona_list = new List<Persona>();
-        foreach (Persona per in this.personas)
-        {
-            if (program_data.refuse_persona_types.Contains(per.type))
-            {
-                persona_list.Add(per);
-            }
-        }
-        return persona_list;
-    }
-
-    public int get_different_program_count(LiveProgramData program_data)
-    {
-        int num = 0;
-        foreach (GirlData gir in Globals.self.girl_datas)
-        {
-            if (gir.hired && gir.get_current_program().program.ToString() != program_data.program.ToString())
-            {
-                num += 1;
-            }
-        }
-        return num;
-    }
-
-    /// <summary>
-    /// A girl counts once for each shared group her program draws, so one girl can be counted more
-    /// than once.
-    /// </summary>
-    public int get_same_persona_attractive_program_count(LiveProgramData program_data)
-    {
-        int num = 0;
-        foreach (PersonaType persona_type in program_data.attractive_persona_types)
-        {
-            if (this.get_persona_types().Contains(persona_type))
-            {
-                foreach (GirlData gir in Globals.self.girl_datas)
-                {
-                    if (gir.hired && gir.get_current_program().attractive_persona_types.Contains(persona_type))
-                    {
-                        num += 1;
-                    }
-                }
-            }
-        }
-        return num;
-    }
-
-    public List<PersonaType> get_persona_types()
-    {
-        List<PersonaType> persona_type_list = new List<PersonaType>();
-        foreach (Persona per in this.personas)
-        {
-            persona_type_list.Add(per.type);
-        }
-        return persona_type_list;
-    }
-
-    public Persona get_persona_by_type(PersonaType persona_type)
-    {
-        foreach (Persona per in this.personas)
-        {
-            if (per.type == persona_type)
-            {
-                return per;
-            }
-        }
-        return null;
-    }
-
-    /// <summary>
-    /// The sign fee scaled by the skill multiplier; the effect is negative, so 1 plus it is below
-    /// 1.
-    /// </summary>
-    public float get_sign_cost()
-    {
-        return (int)sign_contract_cost * Globals.self.boss_data.business_talk.get_current_effect_by_type(BossAbilityData.EffectType.decrease_expend_by_sign_platform);
-    }
-
+	public class ExIncreaseData
+	{
+		public static float new_contract;
+	}
 }
