@@ -242,7 +242,7 @@ public class OfficeTests
     }
 
     [Fact]
-    public void Space_stops_a_streaming_girls_fans_gifts_and_events_and_x4_hastens_them()   // issue 26
+    public void Space_stops_a_streaming_girls_fans_gifts_and_events_and_x4_hastens_them()
     {
         OfficeScene office = Boot.PastTutorial();
         GirlData girl = Boot.Hire(office);
