@@ -37,11 +37,11 @@ public class GirlData: ActorData {
             left_text += MultiLanguageTable.GetText("base_traffic_desc_in_tooltip", null) + "\n";
             right_text += "\n";
 
-            foreach(PersonaType type1 in base_traffic.persona_traffic_table.Keys) {
+            foreach(PersonaType persona in base_traffic.persona_traffic_table.Keys) {
                 // Personas under 100 traffic are hidden to keep tiny values out of the list.
-                if(base_traffic.get_persona_traffic(type1) > 100f) {
-                    left_text += MultiLanguageTable.GetText("persona_traffic_in_tooltip", new string[] { MultiLanguageTable.GetText(type1.ToString(), null) }) + "\n";
-                    right_text += "+" + (base_traffic.get_persona_traffic(type1) / 10000f).ToString("F2") + "W\n";
+                if(base_traffic.get_persona_traffic(persona) > 100f) {
+                    left_text += MultiLanguageTable.GetText("persona_traffic_in_tooltip", new string[] { MultiLanguageTable.GetText(persona.ToString(), null) }) + "\n";
+                    right_text += "+" + (base_traffic.get_persona_traffic(persona) / 10000f).ToString("F2") + "W\n";
                 }
             }
             left_text += "\n";
@@ -64,11 +64,11 @@ public class GirlData: ActorData {
             }
 
             // 平台带量 + 临时增加带量
-            foreach(PersonaType type1 in external_traffic_by_platform.persona_traffic_table.Keys) {
+            foreach(PersonaType persona in external_traffic_by_platform.persona_traffic_table.Keys) {
                 // Platform and temporary traffic are merged into one row per persona.
-                float traffic_persona_sum = external_traffic_by_platform.get_persona_traffic(type1) + external_traffic_by_others.get_persona_traffic(type1);
+                float traffic_persona_sum = external_traffic_by_platform.get_persona_traffic(persona) + external_traffic_by_others.get_persona_traffic(persona);
                 if(traffic_persona_sum > 100f) {
-                    left_text += MultiLanguageTable.GetText("persona_traffic_in_tooltip", new string[] { MultiLanguageTable.GetText(type1.ToString(), null) }) + "\n";
+                    left_text += MultiLanguageTable.GetText("persona_traffic_in_tooltip", new string[] { MultiLanguageTable.GetText(persona.ToString(), null) }) + "\n";
                     right_text += "+" + (traffic_persona_sum / 10000f).ToString("F2") + "W\n";
                 }
             }
@@ -93,17 +93,17 @@ public class GirlData: ActorData {
             // Base traffic is recalculated only from the sixth call onward. The counter is not
             // reset here, so every call after that recalculates.
             if(base_traffic_update_counter > 5) {
-                foreach(PersonaType type1 in girl_data_ref.fans_data.fans_list.Keys) {
+                foreach(PersonaType persona in girl_data_ref.fans_data.fans_list.Keys) {
                     // Per-persona base traffic is a fans term plus an ability term, each truncated
                     // to int, then scaled by a random factor. For example, 50000 fans gives 50,
                     // and ability 360 with 6 personas gives 360/18 = 20. The total of 70 times a
                     // random 75..150 (the int overload excludes the maximum) gives 5250..10500.
-                    int traffic_of_persona = (int)(girl_data_ref.fans_data.fans_list[type1] / 1000f)
+                    int traffic_of_persona = (int)(girl_data_ref.fans_data.fans_list[persona] / 1000f)
                                            + (int)(girl_data_ref.attractive_ability_data.attractive_ability / (base_traffic.persona_traffic_table.Count * 3));
                     // The int overload of Random.Range excludes its upper bound, so the factor
                     // runs from 75 to 150 inclusive.
                     traffic_of_persona *= UnityEngine.Random.Range(75, 151);
-                    base_traffic.change_persona_traffic_to(type1, traffic_of_persona);
+                    base_traffic.change_persona_traffic_to(persona, traffic_of_persona);
                 }
             }
         }
@@ -129,18 +129,18 @@ public class GirlData: ActorData {
             // dictionary invalidates the enumerator under Mono's Dictionary and throws.
             List<PersonaType> temp_list = new List<PersonaType>();
 
-            foreach(PersonaType type1 in external_traffic_by_others.persona_traffic_table.Keys) {
-                temp_list.Add(type1);
+            foreach(PersonaType persona in external_traffic_by_others.persona_traffic_table.Keys) {
+                temp_list.Add(persona);
             }
 
-            foreach(PersonaType type2 in temp_list) {
+            foreach(PersonaType persona in temp_list) {
                 float persona_traffic_increase = 0f;
                 // The boost is proportional to the persona's base traffic, so num acts as a ratio.
                 // With num 0.5 and base 8000, 4000 is added, and the sum over all personas is
                 // returned. Personas with zero base traffic get nothing.
-                persona_traffic_increase = num * base_traffic.persona_traffic_table[type2];
+                persona_traffic_increase = num * base_traffic.persona_traffic_table[persona];
                 real_traffic_increased += persona_traffic_increase;
-                external_traffic_by_others.change_persona_traffic_delta(type2, persona_traffic_increase);
+                external_traffic_by_others.change_persona_traffic_delta(persona, persona_traffic_increase);
             }
 
             return real_traffic_increased;
@@ -188,11 +188,11 @@ public class GirlData: ActorData {
         public override void create_data_text() {
             string left_text = "";
             string right_text = "";
-            foreach(PersonaType type1 in fans_list.Keys) {
+            foreach(PersonaType persona in fans_list.Keys) {
                 // Personas with no fans get no row. The separator below is added only when at
                 // least one row was written.
-                if(!Mathf.Approximately(fans_list[type1], 0f)) {
-                    left_text += MultiLanguageTable.GetText(type1.ToString(), null) + "：" + fans_list[type1].ToString("F0") + "人\n";
+                if(!Mathf.Approximately(fans_list[persona], 0f)) {
+                    left_text += MultiLanguageTable.GetText(persona.ToString(), null) + "：" + fans_list[persona].ToString("F0") + "人\n";
                     right_text += "\n";
                 }
             }
@@ -210,14 +210,14 @@ public class GirlData: ActorData {
 
         public void fans_data_increase() {
             fans_count = 0f;
-            foreach(PersonaType type1 in girl_data_ref.fans_increase_data.fans_increase_list.Keys) {
-                fans_list[type1] += girl_data_ref.fans_increase_data.fans_increase_list[type1];
+            foreach(PersonaType persona in girl_data_ref.fans_increase_data.fans_increase_list.Keys) {
+                fans_list[persona] += girl_data_ref.fans_increase_data.fans_increase_list[persona];
                 // Fans never go below zero even when the increase is negative.
-                if(fans_list[type1] <= 0f) {
-                    fans_list[type1] = 0f;
+                if(fans_list[persona] <= 0f) {
+                    fans_list[persona] = 0f;
                 }
 
-                fans_count += fans_list[type1];
+                fans_count += fans_list[persona];
             }
         }
         public string show_fans_count() {
@@ -286,8 +286,8 @@ public class GirlData: ActorData {
             left_text += "\n";
             right_text += "\n";
             string str_temp = "";
-            foreach(PersonaType type1 in girl_data_ref.get_current_program().attractive_persona_types) {
-                str_temp += MultiLanguageTable.GetText(type1.ToString(), null);
+            foreach(PersonaType persona in girl_data_ref.get_current_program().attractive_persona_types) {
+                str_temp += MultiLanguageTable.GetText(persona.ToString(), null);
                 str_temp += "，";
             }
             // Removes the trailing full-width comma. This needs at least one attractive persona,
@@ -297,8 +297,8 @@ public class GirlData: ActorData {
             right_text += "\n";
 
             string str_temp2 = "";
-            foreach(PersonaType type2 in girl_data_ref.get_current_program().refuse_persona_types) {
-                str_temp2 += MultiLanguageTable.GetText(type2.ToString(), null);
+            foreach(PersonaType persona in girl_data_ref.get_current_program().refuse_persona_types) {
+                str_temp2 += MultiLanguageTable.GetText(persona.ToString(), null);
                 str_temp2 += "，";
             }
             // Refused personas may be empty, so the comma is trimmed only when something was
@@ -352,8 +352,8 @@ public class GirlData: ActorData {
             program_score_effect = (girl_data_ref.live_data.live_score - 100f) / 25f;
 
             // 清零fans增加人数
-            foreach(PersonaType key1 in new List<PersonaType>(fans_increase_list.Keys)) {
-                fans_increase_list[key1] = 0f;
+            foreach(PersonaType persona in new List<PersonaType>(fans_increase_list.Keys)) {
+                fans_increase_list[persona] = 0f;
             }
 
             has_furnitures_effect = false;
@@ -361,7 +361,7 @@ public class GirlData: ActorData {
             // Counted once before the loop because it serves as the divisor for the event effects
             // below.
             int persona_num = girl_data_ref.get_current_program().attractive_persona_types.Count;
-            foreach(PersonaType type1 in girl_data_ref.get_current_program().attractive_persona_types) {
+            foreach(PersonaType persona in girl_data_ref.get_current_program().attractive_persona_types) {
                 float increase_effect = 0f;
                 increase_effect += program_score_effect;
 
@@ -376,39 +376,39 @@ public class GirlData: ActorData {
                 // The increase list was cleared to zero just above, so in practice this tests only
                 // whether the persona has no fans yet. A persona with no fans gets no curve-based
                 // growth and relies on the flat and event additions.
-                if(fans_increase_list[type1] < Mathf.Epsilon && girl_data_ref.fans_data.fans_list[type1] < Mathf.Epsilon) {
+                if(fans_increase_list[persona] < Mathf.Epsilon && girl_data_ref.fans_data.fans_list[persona] < Mathf.Epsilon) {
                     increase_effect = 0f;
                 }
 
                 // -0.7f/(1f+x)+0.7f 最大增加fans算法
-                float num2 = (-0.7f / (1f + 0.015f * increase_effect) + 0.7f) / 1000f;
+                float fans_per_traffic = (-0.7f / (1f + 0.015f * increase_effect) + 0.7f) / 1000f;
 
-                fans_increase_list[type1] = num2 * girl_data_ref.traffic_data.get_traffic_to_persona(type1);
-                fans_increase_list[type1] += attractive_persona_increase;
+                fans_increase_list[persona] = fans_per_traffic * girl_data_ref.traffic_data.get_traffic_to_persona(persona);
+                fans_increase_list[persona] += attractive_persona_increase;
                 foreach(FansIncreaseEffect evt in fans_increase_effects) {
                     // Each event's effect is split evenly across the attractive personas, so the
                     // summed increase over all of them equals the event's full effect. This needs
                     // at least one attractive persona, because persona_num is the divisor.
-                    fans_increase_list[type1] += evt.effect / persona_num;
+                    fans_increase_list[persona] += evt.effect / persona_num;
                 }
 
                 if(Globals.test_fans_letter) {
-                    fans_increase_list[type1] += 1000f;
+                    fans_increase_list[persona] += 1000f;
                 }
 
-                temp += fans_increase_list[type1];
+                temp += fans_increase_list[persona];
             }
-            foreach(PersonaType type1 in girl_data_ref.get_current_program().refuse_persona_types) {
-                if(girl_data_ref.fans_data.fans_list[type1] > Mathf.Epsilon) {
+            foreach(PersonaType persona in girl_data_ref.get_current_program().refuse_persona_types) {
+                if(girl_data_ref.fans_data.fans_list[persona] > Mathf.Epsilon) {
                     // Refused personas lose a flat 20 fans per second, but only while they still
                     // have fans. Otherwise their increase is pinned at 0 so the per-second total
                     // does not show a loss that cannot happen.
-                    fans_increase_list[type1] += refuse_persona_decrease;
+                    fans_increase_list[persona] += refuse_persona_decrease;
                 }
                 else {
-                    fans_increase_list[type1] = 0;
+                    fans_increase_list[persona] = 0;
                 }
-                temp += fans_increase_list[type1];
+                temp += fans_increase_list[persona];
             }
 
             fans_increase_count_per_second = temp;
@@ -2712,8 +2712,8 @@ public class GirlData: ActorData {
         company_name_girl_will_jump_to = ini_file.get("company_name_girl_will_jump_to", "");
 
         fans_data.fans_count = (float)ini_file.get("fans", (double)fans_data.fans_count);
-        foreach(PersonaType key1 in new List<PersonaType>(fans_data.fans_list.Keys)) {
-            fans_data.fans_list[key1] = (float)ini_file.get("fans_" + key1.ToString(), (double)fans_data.fans_list[key1]);
+        foreach(PersonaType persona in new List<PersonaType>(fans_data.fans_list.Keys)) {
+            fans_data.fans_list[persona] = (float)ini_file.get("fans_" + persona.ToString(), (double)fans_data.fans_list[persona]);
         }
         tired = (float)ini_file.get("tired", (double)tired);
         satisfaction = (float)ini_file.get("satisfaction", (double)satisfaction);
@@ -2866,12 +2866,12 @@ public class GirlData: ActorData {
         // Saved temporary traffic is restored after the refresh above, so the loaded values
         // replace whatever that first update changed.
         List<PersonaType> type_list = new List<PersonaType>();
-        foreach(PersonaType type1 in traffic_data.external_traffic_by_others.persona_traffic_table.Keys) {
-            type_list.Add(type1);
+        foreach(PersonaType persona in traffic_data.external_traffic_by_others.persona_traffic_table.Keys) {
+            type_list.Add(persona);
         }
-        foreach(PersonaType type1 in type_list) {
-            traffic_data.external_traffic_by_others.persona_traffic_table[type1] = (float)ini_file.get("external_traffic_by_others_" + type1.ToString(),
-                                                                                                (double)traffic_data.external_traffic_by_others.persona_traffic_table[type1]);
+        foreach(PersonaType persona in type_list) {
+            traffic_data.external_traffic_by_others.persona_traffic_table[persona] = (float)ini_file.get("external_traffic_by_others_" + persona.ToString(),
+                                                                                                (double)traffic_data.external_traffic_by_others.persona_traffic_table[persona]);
         }
     }
 
@@ -2918,8 +2918,8 @@ public class GirlData: ActorData {
         }
 
         ini_file.set("fans", (double)fans_data.fans_count);
-        foreach(PersonaType key1 in fans_data.fans_list.Keys) {
-            ini_file.set("fans_" + key1, (double)fans_data.fans_list[key1]);
+        foreach(PersonaType persona in fans_data.fans_list.Keys) {
+            ini_file.set("fans_" + persona, (double)fans_data.fans_list[persona]);
         }
 
         ini_file.set("total_exposure_duration", (double)total_exposure_duration);
@@ -3009,9 +3009,9 @@ public class GirlData: ActorData {
         }
         // Only temporary traffic is saved. Base and platform traffic are rebuilt from fans and the
         // platform after loading.
-        foreach(PersonaType type1 in traffic_data.external_traffic_by_others.persona_traffic_table.Keys) {
-            ini_file.set("external_traffic_by_others_" + type1.ToString(),
-                         (double)traffic_data.external_traffic_by_others.get_persona_traffic(type1));
+        foreach(PersonaType persona in traffic_data.external_traffic_by_others.persona_traffic_table.Keys) {
+            ini_file.set("external_traffic_by_others_" + persona.ToString(),
+                         (double)traffic_data.external_traffic_by_others.get_persona_traffic(persona));
         }
 
         // Saved under the current company name, the same path read_file builds.
