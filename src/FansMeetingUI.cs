@@ -130,13 +130,13 @@ public class FansMeetingUI : Window
             // and text_padding 10, step 0 targets y -20 + 50 = 30 and step 1 targets -20 + 100 =
             // 80, measured from the starting position captured here.
             if (index == 0)
-                cocos2dAction.actions.Add(new MoveTo(this.desc_layout.transform, this.desc_layout.anchoredPosition + new Vector2(0f, (this.fixed_text_height + this.text_padding) * (float) (index + 1)), this.text_scroll_duration, true, 0.0f, true, true));
+                cocos2dAction.actions.Add(new MoveTo(this.desc_layout.transform, this.desc_layout.anchoredPosition + new Vector2(0f, (this.fixed_text_height + this.text_padding) * (index + 1)), this.text_scroll_duration, true, 0.0f, true, true));
             else
             {
                 // Every text after the first waits text_stop_duration before scrolling, so each
                 // line stays readable before the next one rises.
                 cocos2dAction.actions.Add(new SleepFor(this.text_stop_duration, true));
-                cocos2dAction.actions.Add(new MoveTo(this.desc_layout.transform, this.desc_layout.anchoredPosition + new Vector2(0f, (this.fixed_text_height + this.text_padding) * (float) (index + 1)), this.text_scroll_duration, true, 0.0f, true, true));
+                cocos2dAction.actions.Add(new MoveTo(this.desc_layout.transform, this.desc_layout.anchoredPosition + new Vector2(0f, (this.fixed_text_height + this.text_padding) * (index + 1)), this.text_scroll_duration, true, 0.0f, true, true));
             }
         }
         // A final pause before the summary, so the last text is on screen for as long as the
@@ -315,7 +315,7 @@ public class FansMeetingEffect
     {
         // Remaining hours shown as days to one decimal. The result goes negative if this is called
         // after counter passes duration.
-        return ((float) (this.duration - this.counter) / 24f).ToString("F1");
+        return ((this.duration - this.counter) / 24f).ToString("F1");
     }
 }
 
@@ -531,13 +531,13 @@ public class Finance : Window
         this.cleaning_number.text = "￥" + Globals.self.GetCleaningFee().ToString();
         Globals.languageTable.SetText(this.debt, "debt");
         // debt_cash is shown without number formatting, unlike the salary and cash figures.
-        this.debt_number.text = "￥" + (object) Globals.self.debt_cash;
+        this.debt_number.text = "￥" + Globals.self.debt_cash;
         Globals.languageTable.SetText(this.sum_cash, "sum_cash");
         this.sum_cash_number.text = Globals.self.cash_amount.ToString("0");
         Globals.languageTable.SetText(this.pay_btn_text, "out_btn_text", new string[] {Globals.self.GetAllFeeMonthly().ToString()});
         Globals.languageTable.SetText(this.assistant_text, "finance_intro");
         // The debt indicator takes its colour from in_det only while debt is above 0.
-        if ((double) Globals.self.debt_cash > 0.0)
+        if (Globals.self.debt_cash > 0)
             this.det_img.color = this.in_det;
         else
             this.det_img.color = this.no_det;
@@ -587,18 +587,18 @@ public class Finance : Window
             this.girl_salary_name_records[0].gameObject.SetActive(true);
             this.girl_salary_number_records[0].gameObject.SetActive(true);
             Globals.languageTable.SetText(this.girl_salary_name_records[0], "live_room_mgrs_salary_sum");
-            this.girl_salary_number_records[0].text = "￥" + (object) Globals.self.get_live_room_mgr_salary_sum();
-            int index1 = 1;
-            for (int index2 = 0; index2 < Globals.self.girl_datas.Count; ++index2)
+            this.girl_salary_number_records[0].text = "￥" + Globals.self.get_live_room_mgr_salary_sum();
+            int row = 1;
+            for (int i = 0; i < Globals.self.girl_datas.Count; ++i)
             {
-                GirlData girlData = Globals.self.girl_datas[index2];
+                GirlData girlData = Globals.self.girl_datas[i];
                 if (girlData.hired)
                 {
-                    this.girl_salary_name_records[index1].gameObject.SetActive(true);
-                    this.girl_salary_number_records[index1].gameObject.SetActive(true);
-                    this.girl_salary_name_records[index1].text = girlData.stage_name;
-                    this.girl_salary_number_records[index1].text = "￥" + (object) girlData.salary;
-                    ++index1;
+                    this.girl_salary_name_records[row].gameObject.SetActive(true);
+                    this.girl_salary_number_records[row].gameObject.SetActive(true);
+                    this.girl_salary_name_records[row].text = girlData.stage_name;
+                    this.girl_salary_number_records[row].text = "￥" + girlData.salary;
+                    ++row;
                 }
             }
             this.detail_cost_icon.sprite = this.GetIconSpriteByName("icon_bill_salary");
@@ -675,7 +675,7 @@ public class Finance : Window
         {
             this.month_reset_done = true;
             Globals.self.cash_increase_previous_month = Globals.self.cash_increase_during_month;
-            Globals.self.cash_increase_during_month = (ObscuredFloat) 0.0f;
+            Globals.self.cash_increase_during_month = 0.0f;
             foreach (GirlData girlData in Globals.self.girl_datas)
             {
                 girlData.money_earned_during_month = 0.0f;
@@ -683,7 +683,7 @@ public class Finance : Window
                 girlData.last_month_salary = girlData.salary;
                 // A performer paid below her lowest acceptable salary gets a countdown of 2 to 6 days.
                 // Random.Range with ints leaves out the upper bound.
-                if ((double) girlData.last_month_salary < (double) girlData.lowest_salary)
+                if (girlData.last_month_salary < girlData.lowest_salary)
                     girlData.days_to_get_suitable_salary = UnityEngine.Random.Range(2, 7);
             }
         }
@@ -698,7 +698,7 @@ public class Finance : Window
             this.allow_esc_close = true;
             // Each month paid while in debt adds to debt_month. Past the allowed number of months,
             // collection opens if cash covers the debt; otherwise the cannot-pay dialog opens.
-            if ((double) Globals.self.debt_cash > 0.0)
+            if (Globals.self.debt_cash > 0)
             {
                 ++Globals.self.debt_month;
                 if (Globals.self.debt_month > Globals.debt_month_have_to_pay)
@@ -718,8 +718,8 @@ public class Finance : Window
             // The window is hidden and shown again after 0.01 s, which leaves it open so the
             // player can try again.
             this.gameObject.SetActive(false);
-            Globals.office_scene.SleepThenCallFunction(0.01f, (UnityAction) (() => this.gameObject.SetActive(true)), true);
-            if ((double) Globals.self.debt_cash <= 0.0)
+            Globals.office_scene.SleepThenCallFunction(0.01f, () => this.gameObject.SetActive(true), true);
+            if (Globals.self.debt_cash <= 0)
                 return;
             SmallCommonWnd.open_cannot_pay_UI();
         }
