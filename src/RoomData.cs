@@ -474,20 +474,20 @@ public class RoomData
 			{
 				if (furData.type == FurnitureType.直播用桌)
 				{
-					using (List<Vector3>.Enumerator enumerator2 = new_room_editable_list.GetEnumerator())
+					using (List<Vector3>.Enumerator enumerator = new_room_editable_list.GetEnumerator())
 					{
-						while (enumerator2.MoveNext())
+						while (enumerator.MoveNext())
 						{
-							Vector3 vector = enumerator2.Current;
+							Vector3 cell = enumerator.Current;
 							// List.Contains makes each test linear, so the search is quadratic in
 							// the number of blocks.
-							if (new_room_editable_list.Contains(vector + new Vector3(1f, 0f, 0f)) && new_room_editable_list.Contains(vector + new Vector3(0f, 0f, 1f)) && new_room_editable_list.Contains(vector + new Vector3(1f, 0f, 1f)))
+							if (new_room_editable_list.Contains(cell + new Vector3(1f, 0f, 0f)) && new_room_editable_list.Contains(cell + new Vector3(0f, 0f, 1f)) && new_room_editable_list.Contains(cell + new Vector3(1f, 0f, 1f)))
 							{
-								furData.pos = vector * 10f + new Vector3(5f, 0f, 5f);
-								list.Add(vector);
-								list.Add(vector + new Vector3(1f, 0f, 0f));
-								list.Add(vector + new Vector3(0f, 0f, 1f));
-								list.Add(vector + new Vector3(1f, 0f, 1f));
+								furData.pos = cell * 10f + new Vector3(5f, 0f, 5f);
+								list.Add(cell);
+								list.Add(cell + new Vector3(1f, 0f, 0f));
+								list.Add(cell + new Vector3(0f, 0f, 1f));
+								list.Add(cell + new Vector3(1f, 0f, 1f));
 								break;
 							}
 						}
@@ -499,16 +499,16 @@ public class RoomData
 				if (furData.type == FurnitureType.背景布)
 				{
 					furData.rotate_state = 0;
-					using (List<Vector3>.Enumerator enumerator2 = new_room_editable_list.GetEnumerator())
+					using (List<Vector3>.Enumerator enumerator = new_room_editable_list.GetEnumerator())
 					{
-						while (enumerator2.MoveNext())
+						while (enumerator.MoveNext())
 						{
-							Vector3 vector2 = enumerator2.Current;
-							if (new_room_editable_list.Contains(vector2 + new Vector3(1f, 0f, 0f)) && !list.Contains(vector2) && !list.Contains(vector2 + new Vector3(1f, 0f, 0f)))
+							Vector3 cell = enumerator.Current;
+							if (new_room_editable_list.Contains(cell + new Vector3(1f, 0f, 0f)) && !list.Contains(cell) && !list.Contains(cell + new Vector3(1f, 0f, 0f)))
 							{
 								// The offset is 5 on x only, so the backdrop sits on the cell's
 								// edge at z = 0, with its rotation reset to 0 above.
-								furData.pos = vector2 * 10f + new Vector3(5f, 0f, 0f);
+								furData.pos = cell * 10f + new Vector3(5f, 0f, 0f);
 								break;
 							}
 						}
