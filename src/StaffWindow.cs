@@ -170,9 +170,9 @@ public class StaffWindow : Window
 
 
 
-				GameObject obj1 = Instantiate(name_prefab.gameObject, donator_contents_recttrans);
-				obj1.SetActive(true);
-				obj1.GetComponent<DonatorNamePrefab>().init_names(s1, s2, s3, s4, s5, s6);
+				GameObject row = Instantiate(name_prefab.gameObject, donator_contents_recttrans);
+				row.SetActive(true);
+				row.GetComponent<DonatorNamePrefab>().init_names(s1, s2, s3, s4, s5, s6);
 				// The layout is rebuilt after every row so the preferred height is current when
 				// calculate_duration reads it.
 				donator_contents_recttrans.GetComponent<ContentSizeFitter>().SetLayoutVertical();
