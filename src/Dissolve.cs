@@ -126,8 +126,7 @@ public class Dissolve : MonoBehaviour
             Material[] mats = new Material[mr.materials.Length];
             for (int i = 0; i < mats.Length; i++)
             {
-                Material m = new Material(Globals.body_dissolve_mat);
-                mats[i] = m;
+                mats[i] = new Material(Globals.body_dissolve_mat);
             }
             mr.materials = mats;
         }
@@ -136,8 +135,7 @@ public class Dissolve : MonoBehaviour
             Material[] mats = new Material[smr.materials.Length];
             for (int i = 0; i < mats.Length; i++)
             {
-                Material m = new Material(Globals.body_dissolve_mat);
-                mats[i] = m;
+                mats[i] = new Material(Globals.body_dissolve_mat);
             }
             smr.materials = mats;
         }

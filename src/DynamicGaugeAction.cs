@@ -43,8 +43,7 @@ public class DynamicGaugeAction : Cocos2dAction
     {
         if (!completed)
         {
-            float result = 0;
-            result = Mathf.Lerp(_start, _end, ((_ignore_time_scale ?
+            float result = Mathf.Lerp(_start, _end, ((_ignore_time_scale ?
                 Time.realtimeSinceStartup : Globals.in_game_time_since_start) - _start_time) / _duration);
 
             _transform.sizeDelta = new Vector2(Mathf.Clamp(result, 0, _length__ceiling), _transform.sizeDelta.y);

@@ -50,8 +50,7 @@ public class DynamicNumberAction : Cocos2dAction
     {
         if (!completed)
         {
-            float result = 0;
-            result = Mathf.Lerp(_start, _end, ((_ignore_time_scale ?
+            float result = Mathf.Lerp(_start, _end, ((_ignore_time_scale ?
                 Time.realtimeSinceStartup : Globals.in_game_time_since_start) - _start_time) / _duration);
 
             if (_symbol_needed)

@@ -95,8 +95,7 @@ public static class GameEndingData
     {
         items.Clear();
         calculate_value();
-        GameEndingDataItem data = null;
-        data = new GameEndingDataItem();
+        GameEndingDataItem data = new GameEndingDataItem();
         data.mult_language_key = "total_company_income_end";
         data.data = new string[] { total_company_income.ToString("F0") };
         items.Add(data);

@@ -134,11 +134,10 @@ public class GirlData: ActorData {
             }
 
             foreach(PersonaType persona in temp_list) {
-                float persona_traffic_increase = 0f;
                 // The boost is proportional to the persona's base traffic, so num acts as a ratio.
                 // With num 0.5 and base 8000, 4000 is added, and the sum over all personas is
                 // returned. Personas with zero base traffic get nothing.
-                persona_traffic_increase = num * base_traffic.persona_traffic_table[persona];
+                float persona_traffic_increase = num * base_traffic.persona_traffic_table[persona];
                 real_traffic_increased += persona_traffic_increase;
                 external_traffic_by_others.change_persona_traffic_delta(persona, persona_traffic_increase);
             }

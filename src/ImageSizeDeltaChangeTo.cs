@@ -40,10 +40,8 @@ public class ImageSizeDeltaChangeTo : Cocos2dAction
 	{
 		if (!completed)
 		{
-			Vector2 v = new Vector2(0f, 0f);
-
 			float t = ((_ignore_time_scale ? Time.realtimeSinceStartup : Globals.in_game_time_since_start) - _start_time) / _duration;
-			v = t >= 1f ? _end : Vector2.Lerp(_start, _end, t);
+			Vector2 v = t >= 1f ? _end : Vector2.Lerp(_start, _end, t);
 
 			_image.rectTransform.sizeDelta = v;
 

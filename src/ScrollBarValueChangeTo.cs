@@ -32,10 +32,9 @@ public class ScrollBarValueChangeTo : Cocos2dAction {
     public override void Update()
     {
         if(!completed){
-            float time = 0f;
 
             // Lerp clamps t to [0,1]; e.g. duration 2 and 1 second elapsed gives the midpoint.
-            time = Mathf.Lerp(_start, _end, (((_ignore_time_scale ? Time.realtimeSinceStartup : Globals.in_game_time_since_start) - _start_time) / _duration));
+            float time = Mathf.Lerp(_start, _end, (((_ignore_time_scale ? Time.realtimeSinceStartup : Globals.in_game_time_since_start) - _start_time) / _duration));
 
             // The bar and its parent ScrollRect are forced active and enabled every frame, so the
             // parent must hold a ScrollRect.

@@ -22,8 +22,7 @@ public class SkyboxRotation : Cocos2dAction {
 
     public override void Update() {
         if (!completed) {
-            float rotation = 0;
-            rotation = Mathf.Lerp(0, 360, (Time.time - _start_time) / _duration);
+            float rotation = Mathf.Lerp(0, 360, (Time.time - _start_time) / _duration);
             RenderSettings.skybox.SetFloat("_Rotation", rotation);
             if (Time.time - _start_time >= _duration) {
                 EndAction();

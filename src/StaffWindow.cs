@@ -131,9 +131,8 @@ public class StaffWindow : Window
 	/// </summary>
 	float calculate_duration()
 	{
-		float height = 0;
 
-		height = LayoutUtility.GetPreferredHeight(donator_contents_recttrans);
+		float height = LayoutUtility.GetPreferredHeight(donator_contents_recttrans);
 		scroll_dest = new Vector2(donator_contents_recttrans.anchoredPosition.x, donator_contents_recttrans.anchoredPosition.y + height);
 		return height / scroll_speed;
 	}

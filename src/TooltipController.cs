@@ -59,9 +59,8 @@ public class TooltipController : MonoBehaviour
             if (x.Contains("<红>"))
             {
                 red_list.Add(left_num);
-                var str = "";
 
-                str = x.Replace("<红>", "");
+                var str = x.Replace("<红>", "");
                                 
                 tool_tip.leftSideText.Add(new TooltipProperties(str, tool_tip.font, tool_tip.fontStyle, Color.red));
 

@@ -40,9 +40,7 @@ public class WaitRefreshResumesUI : CommonWindowUI
         refresh_last_time.gameObject.SetActive(true);
 
         // Same 10800 game-second wait as the platform search, scaled to real time.
-        SleepFor wait_sleep_action = SleepThenCallFunction(10800f / Globals.game_reality_time_rate, ()=>{refresh();}, false).actions[0] as SleepFor;
-
-        wait_action = wait_sleep_action;
+        wait_action = SleepThenCallFunction(10800f / Globals.game_reality_time_rate, ()=>{refresh();}, false).actions[0] as SleepFor;
 
         wait_time_begin();
     }

@@ -269,14 +269,12 @@ public class BadPublicOpinionShooterWnd : Window
         msg_type_pool.Clear();
         for (int i = 0; i < need_bad_msg_count; i++)
         {
-            MsgType m = MsgType.good;
-            m = MsgType.bad;
+            MsgType m = MsgType.bad;
             msg_type_pool.Add(m);
         }
         for (int i = 0; i < good_msg_count; i++)
         {
             MsgType m = MsgType.good;
-            m = MsgType.good;
             msg_type_pool.Add(m);
         }
     }
@@ -454,8 +452,7 @@ public class BadPublicOpinionShooterWnd : Window
             // A wrong hit puts one bad entry back into the pool and the count, so clearing takes
             // one extra hit.
             need_bad_msg_count++;
-            MsgType m = MsgType.good;
-            m = MsgType.bad;
+            MsgType m = MsgType.bad;
             msg_type_pool.Add(m);
 
             GameObject tip = Instantiate(hit_good_msg_tip_prefab);
