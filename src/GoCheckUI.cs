@@ -41,8 +41,11 @@ public class GoCheckUI : CommonWindowUI
 		{
 			// Every mode shares this un-pause on close, which pairs with the pause above.
 			Globals.office_scene.PauseTime(false);
-			icon.gameObject.SetActive(true);
 		};
+		// Each mode adds its own confirm listener and the birthday mode hides the icon, so both
+		// are reset here, before any mode is set up.
+		confirm_btn.onClick.RemoveAllListeners();
+		icon.gameObject.SetActive(true);
 	}
 
 	// 一、查看财务UI初始化
@@ -53,7 +56,6 @@ public class GoCheckUI : CommonWindowUI
 		icon.sprite = Resources.Load<Sprite>("UI/icon_bill");		// 图标
 		portrait.sprite = Resources.Load<Sprite>("UI/Secretary");	// 玩家头像
 		Globals.languageTable.SetText(main_words, "time-to-pay");		// 主要语句
-		confirm_btn.onClick.RemoveAllListeners();
 		confirm_btn.onClick.AddListener(() => check_finance());		// 确认键监听
 		confirm_btn.gameObject.SetActive(true);						// 确认键工作
 		refuse_btn.gameObject.SetActive(false);						// 拒绝键禁用
@@ -98,7 +100,6 @@ public class GoCheckUI : CommonWindowUI
 			// 非初成，正常语句
 			Globals.languageTable.SetText(main_words, "how_to_respond");
 		}
-		confirm_btn.onClick.RemoveAllListeners();
 		confirm_btn.onClick.AddListener(() => check_wechat());		// 确认键监听
 		refuse_btn.onClick.AddListener(() => small_common_wnd.Close());		// 拒绝键监听
 		confirm_btn.gameObject.SetActive(true);						// 确认键工作
@@ -128,7 +129,6 @@ public class GoCheckUI : CommonWindowUI
 		portrait.sprite = girl_ref.girl_data.portrait_static;	// 妹子头像
 		Globals.languageTable.SetText(title, "client_news");			// 标题
 		Globals.languageTable.SetText(main_words, "my_client_news");	// 主要语句
-		confirm_btn.onClick.RemoveAllListeners();
 		confirm_btn.onClick.AddListener(() => check_client_news());	// 确认键监听
 		confirm_btn.gameObject.SetActive(true);						// 确认键工作
 		refuse_btn.gameObject.SetActive(false);						// 拒绝键禁用
@@ -158,7 +158,6 @@ public class GoCheckUI : CommonWindowUI
 		icon.sprite = Resources.Load<Sprite>("UI/icon_platform_cooperate");	// 图标
 		portrait.sprite = Resources.Load<Sprite>("UI/Secretary");			// 玩家头像
 		Globals.languageTable.SetText(main_words, "can_sign_new_platform");		// 主要语句
-		confirm_btn.onClick.RemoveAllListeners();
 		confirm_btn.onClick.AddListener(() => check_new_platform());			// 确认键监听
 		confirm_btn.gameObject.SetActive(true);								// 确认键工作
 		refuse_btn.gameObject.SetActive(false);								// 拒绝键禁用
@@ -183,12 +182,11 @@ public class GoCheckUI : CommonWindowUI
 	// 五、查看妹子生日期
 	public void init_check_girl_birthday()
 	{
-		// Birthday mode hides the whole icon object. The other modes only set its sprite and never
-		// re-show it.
+		// Birthday mode hides the whole icon object. The other modes only set its sprite; init_UI
+		// shows it again.
 		icon.gameObject.SetActive(false);										// 图标
 		portrait.sprite = girl_ref.girl_data.portrait_static;					// 妹子头像
 		Globals.languageTable.SetText(main_words, "check_girl_birthday", girl_ref.girl_data.stage_name);	// 主要语句
-		confirm_btn.onClick.RemoveAllListeners();
 		confirm_btn.onClick.AddListener(() => check_girl_birthday());			// 确认键监听
 		refuse_btn.onClick.AddListener(() => small_common_wnd.Close());			// 拒绝键监听
 		confirm_btn.gameObject.SetActive(true);									// 确认键工作
