@@ -380,6 +380,7 @@ public class Room : Actor
                         //强制初始化要看见的东西, 这样在LoadGameData里面对这些物体获取的时候不会报错
                         if (i == (int)FacilityData.Facility.desk || i == (int)FacilityData.Facility.coffee_machine)
                         {
+                            facility_objs.Add(nameKey, go);
                             continue;
                         }
                         else
@@ -406,8 +407,7 @@ public class Room : Actor
     }
 
     /// <summary>
-    /// Hides every cached facility; desk and coffee machine are not in the cache and stay as they
-    /// are.
+    /// Hides every cached facility, the desk and coffee machine included.
     /// </summary>
     public void clear_facilities()
     {

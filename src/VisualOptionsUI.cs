@@ -119,7 +119,7 @@ public class VisualOptionsUI : OptionsUI
     }
 
     /// <summary>
-    /// Only moves the index; the quality level itself is applied by LoadAndApply, not here.
+    /// Steps the quality level, applies it and shows its name.
     /// </summary>
     public void GameQuality(Selectable btn)
     {
@@ -135,6 +135,8 @@ public class VisualOptionsUI : OptionsUI
             else
                 CurrentQuality = (CurrentQuality - 1) % QualitySettings.names.Length;
         }
+        QualityText.text = QualitySettings.names[CurrentQuality];
+        QualitySettings.SetQualityLevel(CurrentQuality);
     }
 
     public void AntiStropic(Selectable btn)
@@ -399,6 +401,8 @@ public class VisualOptionsUI : OptionsUI
         System.Array types = System.Enum.GetValues(typeof(ShadowProjection));
         ShadowProjectionText.text = types.GetValue(current_shadowProjection).ToString().ToUpper();
 
+        // The quality level goes first, as setting it resets the shadow settings applied below.
+        QualitySettings.SetQualityLevel(CurrentQuality);
         // Sets the direction before SetShadowEnable(null), which reads it to choose the shadow
         // distance and label.
         nextOptionPressed = _shadowEnable;
@@ -411,7 +415,6 @@ public class VisualOptionsUI : OptionsUI
         // A saved level outside QualitySettings.names throws here, before any later step runs.
         Debug.Log(QualitySettings.names[CurrentQuality]);
         QualityText.text = QualitySettings.names[CurrentQuality];
-        QualitySettings.SetQualityLevel(CurrentQuality);
 
         Globals.languageTable.SetText(FullScreenOnText, (useFullScreen)?"ON":"OFF");
 

@@ -301,6 +301,8 @@ public class TitleTests
         Assert.Equal(20f, QualitySettings.shadowDistance);
         Program.Click(visual + "texture_quality/<<");
         Assert.Equal(3, QualitySettings.masterTextureLimit);
+        Program.Click(visual + "quality/>>");
+        Assert.Equal(QualitySettings.names[1], Text(visual + "QualityText"));
 
         Program.Click(visual + "show_fps/>>");
         EngineHost.RunSeconds(0.5f);
